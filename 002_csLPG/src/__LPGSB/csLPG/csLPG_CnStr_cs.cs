@@ -7,9 +7,10 @@ namespace csLPG
         public static string mIPaddr = "";
         public static string mPswd   = "";
         public static string mPort   = "";
+        public static string workdir = ConfOpt.workdir;
         //-------------------------------------------------------------
         public  static string cnStr = "Provider=Microsoft.Jet.OLEDB.4.0;" +
-                                      "Data Source=" + ConfOpt.workdir + "\\data\\csLPG.mdb;" +
+                                      "Data Source=" + ConfOpt.workdir + "\\data\\cslpg.mdb;" +
                                       "Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
         public static string cnStr4lpg = "Provider=Microsoft.Jet.OLEDB.4.0;" +
                                          "Data Source=" + ConfOpt.workdir + "\\data\\cslpg.mdb;" +

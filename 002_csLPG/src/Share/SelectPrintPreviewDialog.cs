@@ -1,0 +1,73 @@
+using System;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace csLPG
+{
+    //----------------------------------------------------------
+    // 印刷プレビュー。印刷ボタンでプリンタと印刷範囲を選んで閉じる。
+    // 印刷は呼び出し側が mOK を見て行う。FromPage=0 は全ページ。
+    //----------------------------------------------------------
+    public class SelectPrintPreviewDialog : PrintPreviewDialog
+    {
+        bool ok = false;
+
+        public bool mOK { get { return ok; } }
+
+        public int FromPage { get; set; }
+
+        public int ToPage { get; set; }
+
+        // 印刷範囲を選んだら閉じる
+        public bool AutoClose { get; set; }
+
+        public SelectPrintPreviewDialog()
+        {
+            // 元の印刷ボタンを隠して、範囲選択付きの印刷ボタンに置き換える
+            foreach (Control c in Controls)
+            {
+                ToolStrip ts = c as ToolStrip;
+                if (ts != null && ts.Items.Count > 0)
+                {
+                    ts.Items[0].Visible = false;
+                    ToolStripButton b = new ToolStripButton("印刷");
+                    b.Click += (s, e) => selectPrint();
+                    ts.Items.Insert(0, b);
+                    return;
+                }
+                ToolBar tb = c as ToolBar;
+                if (tb != null && tb.Buttons.Count > 0)
+                {
+                    tb.Buttons[0].Visible = false;
+                    ToolBarButton b = new ToolBarButton("印刷");
+                    tb.Buttons.Insert(0, b);
+                    tb.ButtonClick += (s, e) => { if (e.Button == b) selectPrint(); };
+                    return;
+                }
+            }
+        }
+
+        void selectPrint()
+        {
+            PrintDialog pd = new PrintDialog();
+            pd.Document = Document;
+            pd.AllowSomePages = true;
+            pd.UseEXDialog = true;
+            pd.PrinterSettings.FromPage = 1;
+            pd.PrinterSettings.ToPage = 1;
+            if (pd.ShowDialog() != DialogResult.OK) { return; }
+            ok = true;
+            if (pd.PrinterSettings.PrintRange == PrintRange.SomePages)
+            {
+                FromPage = pd.PrinterSettings.FromPage;
+                ToPage = pd.PrinterSettings.ToPage;
+            }
+            else
+            {
+                FromPage = 0;
+                ToPage = 0;
+            }
+            if (AutoClose) { Close(); }
+        }
+    }
+}
