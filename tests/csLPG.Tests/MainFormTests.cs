@@ -15,7 +15,7 @@ namespace csLPG.Tests
         [Fact]
         public void MainFormHasItsTabsAndButtons()
         {
-            using (MainForm f = new MainForm())
+            using (MainForm f = TestDb.NewMainForm())
             {
                 Control[] cs = all(f);
                 string[] tabs = cs.OfType<TabPage>().Select(t => t.Text).ToArray();

@@ -125,17 +125,6 @@ namespace csLPG
         public FormKekka(string mode) : this() { }
     }
 
-    public class FormLAN : Form
-    {
-        public FormLAN(string mode) { Text = "LAN 転送"; }
-        public int cstm1 { set; get; }
-        public int cstm2 { set; get; }
-        public int cstm3 { set; get; }
-        public int cstm4 { set; get; }
-        public int cstm5 { set; get; }
-        public int cstm6 { set; get; }
-    }
-
     public class FormLisence : Form
     {
         public FormLisence() { Text = "ライセンスキーの入力"; }
