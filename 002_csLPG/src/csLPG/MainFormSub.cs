@@ -16,10 +16,16 @@ namespace csLPG
             DbFunc.cmd.ExecuteNonQuery();
         }
 
-        static void detachSample()
+        // ひな形を外して、集めた SQL を流す
+        static void detachSample(List<string> sqls)
         {
             DbFunc.cmd.CommandText = "detach database smpl";
             DbFunc.cmd.ExecuteNonQuery();
+            foreach (string s in sqls)
+            {
+                DbFunc.cmd.CommandText = s;
+                DbFunc.cmd.ExecuteNonQuery();
+            }
         }
 
         // 足りないテーブルを作る
@@ -35,12 +41,7 @@ namespace csLPG
                 sqls.Add(DbFunc.reader[0].ToString());
             }
             DbFunc.reader.Close();
-            detachSample();
-            foreach (string s in sqls)
-            {
-                DbFunc.cmd.CommandText = s;
-                DbFunc.cmd.ExecuteNonQuery();
-            }
+            detachSample(sqls);
         }
 
         // 足りない列を加える
@@ -59,12 +60,7 @@ namespace csLPG
                 sqls.Add(s);
             }
             DbFunc.reader.Close();
-            detachSample();
-            foreach (string s in sqls)
-            {
-                DbFunc.cmd.CommandText = s;
-                DbFunc.cmd.ExecuteNonQuery();
-            }
+            detachSample(sqls);
         }
 
         // データベース最適化
