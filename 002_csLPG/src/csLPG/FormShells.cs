@@ -4,11 +4,6 @@ using System.Windows.Forms;
 
 namespace csLPG
 {
-    public class AboutBox1 : Form
-    {
-        public AboutBox1() { Text = "バージョン情報"; }
-    }
-
     public class DialogYesNoCan : Form
     {
         public DialogYesNoCan() { Text = "確認"; }
@@ -17,11 +12,6 @@ namespace csLPG
     public class Form4AutoKen : Form
     {
         public Form4AutoKen() { Text = "自動検針する顧客の登録"; }
-    }
-
-    public class Form4yayoi : Form
-    {
-        public Form4yayoi() { Text = "弥生販売用CSV作成"; }
     }
 
     public class FormAddressMenu : Form
@@ -37,11 +27,6 @@ namespace csLPG
     public class FormAutoFromFile : Form
     {
         public FormAutoFromFile(int mode) { Text = "自動検針 検針結果の取込"; }
-    }
-
-    public class FormBackup : Form
-    {
-        public FormBackup(string mode) { Text = "バックアップと復元"; }
     }
 
     public class FormBankMenu : Form
@@ -109,11 +94,6 @@ namespace csLPG
         public FormGroupReg() { Text = "顧客グループの設定"; }
     }
 
-    public class FormImport : Form
-    {
-        public FormImport() { Text = "CSV ファイルより取込"; }
-    }
-
     public class FormJun : Form
     {
         public FormJun() { Text = "検針順の設定"; }
@@ -123,11 +103,6 @@ namespace csLPG
     {
         public FormKekka() { Text = "振替結果"; }
         public FormKekka(string mode) : this() { }
-    }
-
-    public class FormLisence : Form
-    {
-        public FormLisence() { Text = "ライセンスキーの入力"; }
     }
 
     public class FormModRyokin : Form
