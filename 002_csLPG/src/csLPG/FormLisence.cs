@@ -100,9 +100,9 @@ namespace csLPG
             // textBox1
             // 
             this.textBox1.ImeMode = ImeMode.Disable;
-            this.textBox1.Location = new System.Drawing.Point(150, 66);
+            this.textBox1.Location = new System.Drawing.Point(165, 66);
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(420, 23);
+            this.textBox1.Size = new System.Drawing.Size(405, 23);
             this.textBox1.TabIndex = 0;
             // 
             // btnOk
