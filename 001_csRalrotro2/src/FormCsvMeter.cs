@@ -48,7 +48,7 @@ namespace csRalrotro
                 return;
             }
 
-            StreamReader streamReader = new StreamReader(filename, Encoding.Default);
+            StreamReader streamReader = new StreamReader(filename, Encoding.GetEncoding("shift_jis"));
             int num = 0;
             DbFunc.cmd.CommandText = "select  count(*)  from  meter where cstmid > 0";
             num = int.Parse(DbFunc.cmd.ExecuteScalar().ToString());

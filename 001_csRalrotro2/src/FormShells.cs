@@ -1,20 +1,9 @@
-// 仮の空フォーム (compile shell): FormReg, FormRegSogo, MySub が開く、まだ書かれていない画面。
+// 仮の空フォーム (compile shell): MySub が開く、まだ書かれていない画面。
 // 各画面は後の issue で本物に置き換える。
 using System.Windows.Forms;
 
 namespace csRalrotro
 {
-    public class RegCode : Form
-    {
-        public RegCode(string kind) { Text = kind + "の登録"; }
-    }
-
-    public class RegSogoHantei : Form
-    {
-        public RegSogoHantei(int codeBase) { Text = "総合判定・改善通知事項の登録"; }
-        public string MyFontSize { set; get; }
-    }
-
     public class FormTenKey : Form
     {
         public FormTenKey() { Text = "テンキー"; }
