@@ -35,7 +35,7 @@ namespace csRalrotro
             {
                 case "ガスメータ種別": codeFrom = 50; codeTo = 59; break;
                 case "供給用途": codeFrom = 100; codeTo = 199; break;
-                case "調整器種別": codeFrom = 200; codeTo = 299; break;
+                case "調整器種別": codeFrom = 40; codeTo = 49; break;
                 case "接続管種別": codeFrom = 300; codeTo = 399; break;
                 case "安全機器の種類": codeFrom = 400; codeTo = 499; break;
                 case "警報器の種類": codeFrom = 500; codeTo = 599; break;
