@@ -374,7 +374,7 @@ namespace csLPG
       {
         string tmp = dtbl.Rows[i]["予想日"].ToString();
         if (tmp.Length > 10) tmp = tmp.Substring(0, 10);
-        this.dataGridView1.Rows.Add(new object[] { dtbl.Rows[i]["検針日"].ToString().Substring(0, 10), dtbl.Rows[i]["指針"], dtbl.Rows[i]["消費量"], dtbl.Rows[i]["平均"], dtbl.Rows[i]["料金"], dtbl.Rows[i]["切指針"], tmp, "" });
+        this.dataGridView1.Rows.Add(new object[] { dtbl.Rows[i]["検針日"].ToString().Substring(0, 10), dtbl.Rows[i]["指針"], dtbl.Rows[i]["消費量"], dtbl.Rows[i]["平均"], dtbl.Rows[i]["料金"], dtbl.Rows[i]["切指針"], tmp });
         if (dtbl.Rows[i]["chng"].ToString() == "chng")
         {
           this.dataGridView1.Rows.Add(new object[] { dtbl.Rows[i]["交換日"].ToString().Substring(0, 10), dtbl.Rows[i]["旧指針"], dtbl.Rows[i]["旧消費量"] });
