@@ -135,7 +135,7 @@ namespace csLPG
                 this.dateTimePicker1.Enabled = true;
                 string[] strArray = this.comboBox1.Text.Split(new char[] { ':' });
                 this.bankid = int.Parse(strArray[0]);
-                this.dateTimePicker1.Text = this.trnsDate[this.bankid];
+                this.dateTimePicker1.Text = this.trnsDate[this.bankid].Split(' ')[0];
                 this.toolStripStatusLabel1.Text = "注意！顧客登録して一度も検針をしていない場合は正常に機能しません。";
                 if (ConfOpt.banks[this.bankid].kouiki == "1")
                     btnDisp2.Visible = true;
