@@ -54,21 +54,6 @@ namespace csLPG
         public FormBill4Auto() { Text = "A4四分割の請求（ハガキ）の作成"; }
     }
 
-    public class FormBombHistory : Form
-    {
-        public FormBombHistory() { Text = "容器回転履歴の表示と削除"; }
-    }
-
-    public class FormBombReg : Form
-    {
-        public FormBombReg() { Text = "容器の登録と変更"; }
-    }
-
-    public class FormBombSearch : Form
-    {
-        public FormBombSearch() { Text = "充填期限切れ容器の検索"; }
-    }
-
     public class FormColSyukei : Form
     {
         public FormColSyukei() { Text = "集金の集計"; }
@@ -97,11 +82,6 @@ namespace csLPG
     public class FormFromHandy : Form
     {
         public FormFromHandy(string mode) { Text = "ハンディからの取込"; }
-    }
-
-    public class FormGenryoTyosei : Form
-    {
-        public FormGenryoTyosei() { Text = "原料調整費"; }
     }
 
     public class FormGroupReg : Form
@@ -198,11 +178,6 @@ namespace csLPG
     public class FormPrintData4HCenter : Form
     {
         public FormPrintData4HCenter() { Text = "配送センタ用検針結果の印刷"; }
-    }
-
-    public class FormRate : Form
-    {
-        public FormRate(string mode, int rank) { Text = "料金種別の登録"; }
     }
 
     public class FormRateCstm : Form
