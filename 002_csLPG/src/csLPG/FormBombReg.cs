@@ -38,6 +38,7 @@ namespace csLPG
             dtbl = new DataTable();
             DbFunc.adpt.Fill(dtbl);
             dataGridView1.DataSource = dtbl;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridView1.Columns["製造"].DefaultCellStyle.Format = "yyyy/MM";
             dataGridView1.Columns["検査"].DefaultCellStyle.Format = "yyyy/MM/dd";
             dataGridView1.Columns["期限s"].DefaultCellStyle.Format = "yyyy/MM";
@@ -172,7 +173,6 @@ namespace csLPG
             // dataGridView1
             // 
             this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridView1.Location = new System.Drawing.Point(19, 60);
             this.dataGridView1.MultiSelect = false;
             this.dataGridView1.Name = "dataGridView1";

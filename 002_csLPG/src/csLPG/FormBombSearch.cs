@@ -40,6 +40,7 @@ namespace csLPG
             dtbl = new DataTable();
             DbFunc.adpt.Fill(dtbl);
             dataGridView1.DataSource = dtbl;
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridView1.Columns["期限s"].DefaultCellStyle.Format = "yyyy/MM";
         }
 
@@ -102,7 +103,6 @@ namespace csLPG
             // dataGridView1
             // 
             this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridView1.Location = new System.Drawing.Point(19, 100);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
