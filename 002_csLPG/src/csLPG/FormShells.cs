@@ -89,11 +89,6 @@ namespace csLPG
         public FormCstmMvRm() { Text = "顧客番号の変更、削除"; }
     }
 
-    public class FormCstmReg : Form
-    {
-        public FormCstmReg(string mode) { Text = "顧客の登録"; }
-    }
-
     public class FormFromHandy : Form
     {
         public FormFromHandy(string mode) { Text = "ハンディからの取込"; }

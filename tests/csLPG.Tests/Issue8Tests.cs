@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using csLPG;
+using Xunit;
+
+namespace csLPG.Tests
+{
+    // issue 8: 顧客と基本データの登録画面
+    public class Issue8Tests
+    {
+        static void open()
+        {
+            TestDb.Fresh();
+            DbFunc.open();
+            ConfOpt.cstm_keta = 5;
+            ConfOpt.decideCstmFmt();
+            ConfOpt.confBanks();
+            ConfOpt.confNumCstm();
+        }
+
+        static object scalar(string sql)
+        {
+            DbFunc.cmd.CommandText = sql;
+            return DbFunc.cmd.ExecuteScalar();
+        }
+
+        [Fact]
+        public void CstmRegSinkiWritesTheCustomerAndItsRows()
+        {
+            open();
+            using (FormCstmReg f = new FormCstmReg("sinki"))
+            {
+                TestDb.Call(f, "FormCstmReg_Load", null, EventArgs.Empty);
+                TestDb.Field<TextBox>(f, "textBoxCstm").Text = "123";
+                TestDb.Field<TextBox>(f, "textBoxName").Text = "Yamada";
+                TestDb.Field<TextBox>(f, "textBoxTel").Text = "03-1111";
+                TestDb.Field<TextBox>(f, "textBoxSiyo").Text = "B";
+                TestDb.Field<CheckBox>(f, "checkBoxOfix2").Checked = true;
+                TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal("Yamada|03-1111|2|123|1", scalar("select name||'|'||tel||'|'||bomb||'|'||kensinjun||'|'||ofix2 from cstminfo where cstmid=123"));
+                Assert.Equal("B", scalar("select siyo from yobi where cstmid=123"));
+                Assert.Equal(1L, Convert.ToInt64(scalar("select count(*) from otheritem where cstmid=123")));
+                Assert.Contains("00123:Yamada", ConfOpt.numCstmsAll);
+                Assert.Equal(true, TestDb.Call(f, "numUsed", 123));
+                Assert.Equal(false, TestDb.Call(f, "numUsed", 124));
+            }
+            DbFunc.close();
+        }
+    }
+}
