@@ -47,5 +47,32 @@ namespace csLPG.Tests
             }
             DbFunc.close();
         }
+
+        [Fact]
+        public void CstmMvRmMovesDeletesAndRestoresInEveryTable()
+        {
+            open();
+            TestDb.Exec("insert into cstminfo (cstmid,name) values(5,'A')");
+            TestDb.Exec("insert into cstminfo (cstmid,name) values(6,'B')");
+            TestDb.Exec("insert into data (cstmid,lastflag) values(5,1)");
+            TestDb.Exec("insert into yobi (cstmid,siyo) values(5,'B')");
+            using (FormCstmMvRm f = new FormCstmMvRm())
+            {
+                TestDb.Call(f, "FormCstmMvRm_Load", null, EventArgs.Empty);
+                TestDb.Field<ComboBox>(f, "comboBoxCstm").Text = "00005:A";
+                TestDb.Field<TextBox>(f, "textBoxNew").Text = "7";
+                TestDb.Call(f, "btnMove_Click", null, EventArgs.Empty);
+                Assert.Equal("7|7|7", scalar("select group_concat(cstmid,'|') from (select cstmid from cstminfo where name='A' union all select cstmid from data union all select cstmid from yobi)"));
+                Assert.Equal(false, TestDb.Call(f, "chngNum", 7, 6));
+                Assert.Equal(true, TestDb.Call(f, "chngNum", 7, -7));
+                TestDb.Call(f, "updateList");
+                Assert.Equal(new[] { "-00007:A" }, ConfOpt.numCstms4restore);
+                Assert.DoesNotContain("00007:A", ConfOpt.numCstmsAll);
+                TestDb.Field<ComboBox>(f, "comboBoxRestore").Text = "-00007:A";
+                TestDb.Call(f, "btnRestore_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(7L, Convert.ToInt64(scalar("select cstmid from data")));
+            DbFunc.close();
+        }
     }
 }

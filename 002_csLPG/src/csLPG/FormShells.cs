@@ -84,11 +84,6 @@ namespace csLPG
         public FormCommentEach() { Text = "個別のコメント作成"; }
     }
 
-    public class FormCstmMvRm : Form
-    {
-        public FormCstmMvRm() { Text = "顧客番号の変更、削除"; }
-    }
-
     public class FormFromHandy : Form
     {
         public FormFromHandy(string mode) { Text = "ハンディからの取込"; }
