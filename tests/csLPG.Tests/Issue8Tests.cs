@@ -74,5 +74,51 @@ namespace csLPG.Tests
             Assert.Equal(7L, Convert.ToInt64(scalar("select cstmid from data")));
             DbFunc.close();
         }
+
+        // 一覧の 3 列目を書き換えて保存する画面: 正しい値は保存され、誤った値があれば何も保存しない
+        static void gridJob(Form f, string col, string good, string bad, string seed = null)
+        {
+            open();
+            if (seed != null) TestDb.Exec(seed);
+            TestDb.Exec("insert into cstminfo (cstmid,name) values(1,'A')");
+            TestDb.Exec("insert into cstminfo (cstmid,name) values(2,'B')");
+            TestDb.Call(f, f.GetType().Name + "_Load", null, EventArgs.Empty);
+            System.Data.DataTable dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
+            dt.Rows[0][2] = int.Parse(good);
+            TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
+            Assert.Equal(good, scalar("select " + col + " from cstminfo where cstmid=1").ToString());
+            dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
+            dt.Rows[0][2] = int.Parse(bad);
+            dt.Rows[1][2] = int.Parse(good);
+            Assert.Equal(false, TestDb.Call(f, "saveList"));
+            Assert.Equal(1L, Convert.ToInt64(scalar("select count(*) from cstminfo where " + col + "=" + good)));
+            f.Dispose();
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void JunSetsTheReadingOrderThatKensinLists()
+        {
+            gridJob(new FormJun(), "kensinjun", "5", "-1");
+            Assert.Equal(new[] { "00002:B", "00001:A" }, ConfOpt.numCstms4kjun);
+        }
+
+        [Fact]
+        public void GroupRegSetsTheGroup()
+        {
+            gridJob(new FormGroupReg(), "grp", "3", "-2");
+        }
+
+        [Fact]
+        public void RateCstmTakesOnlyAKnownRank()
+        {
+            gridJob(new FormRateCstm(), "rank", "1", "9", "insert into Mryokinsyubetu (rank,料金種別) values(1,'業務用')");
+        }
+
+        [Fact]
+        public void NyukinPlanCstmTakesZeroOrOne()
+        {
+            gridJob(new FormNyukinPlanCstm(), "nyukin_plan_month", "1", "2");
+        }
     }
 }

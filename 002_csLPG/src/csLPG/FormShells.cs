@@ -94,19 +94,9 @@ namespace csLPG
         public FormGenryoTyosei() { Text = "原料調整費"; }
     }
 
-    public class FormGroupReg : Form
-    {
-        public FormGroupReg() { Text = "顧客グループの設定"; }
-    }
-
     public class FormImport : Form
     {
         public FormImport() { Text = "CSV ファイルより取込"; }
-    }
-
-    public class FormJun : Form
-    {
-        public FormJun() { Text = "検針順の設定"; }
     }
 
     public class FormKekka : Form
@@ -143,11 +133,6 @@ namespace csLPG
     public class FormNyukinFromFileCsv : Form
     {
         public FormNyukinFromFileCsv() { Text = "CSVファイルから一括入金処理"; }
-    }
-
-    public class FormNyukinPlanCstm : Form
-    {
-        public FormNyukinPlanCstm() { Text = "入金予定の個別設定"; }
     }
 
     public class FormNyukinSyukin : Form
@@ -193,11 +178,6 @@ namespace csLPG
     public class FormRate : Form
     {
         public FormRate(string mode, int rank) { Text = "料金種別の登録"; }
-    }
-
-    public class FormRateCstm : Form
-    {
-        public FormRateCstm() { Text = "顧客別料金種別登録"; }
     }
 
     public class FormSyugoHaiso : Form
