@@ -120,5 +120,74 @@ namespace csLPG.Tests
         {
             gridJob(new FormNyukinPlanCstm(), "nyukin_plan_month", "1", "2");
         }
+
+        [Fact]
+        public void BankMenuAddsABankThatConfBanksReads()
+        {
+            open();
+            using (FormBankMenu f = new FormBankMenu())
+            {
+                TestDb.Call(f, "FormBankMenu_Load", null, EventArgs.Empty);
+                System.Data.DataTable dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
+                System.Data.DataRow r = dt.NewRow();
+                r["銀行名"] = "Mizuho";
+                r["銀行番号"] = 1;
+                r["振替日"] = new DateTime(2026, 1, 27);
+                dt.Rows.Add(r);
+                Assert.Equal(true, TestDb.Call(f, "saveList"));
+                Assert.Equal("0001", ConfOpt.banks[1].bank_num);
+                Assert.Equal("Mizuho", ConfOpt.banks[1].bank_name);
+                TestDb.Call(f, "updateList");
+                dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
+                dt.Rows[0]["銀行番号"] = 12345;
+                Assert.Equal(false, TestDb.Call(f, "saveList"));
+            }
+            Assert.Equal(1L, Convert.ToInt64(scalar("select 銀行番号 from Mginko where id=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void YagoTantoEtcSavesNamesThatConfOptReads()
+        {
+            open();
+            using (FormYagoTantoEtc f = new FormYagoTantoEtc())
+            {
+                TestDb.Call(f, "FormYagoTantoEtc_Load", null, EventArgs.Empty);
+                TestDb.Field<TextBox[]>(f, "textBoxYago")[2].Text = "Sato Gas";
+                TestDb.Field<TextBox[]>(f, "textBoxOth")[1].Text = "Lease";
+                TestDb.Field<System.Data.DataTable>(f, "dtbl").Rows[1]["c2"] = "Suzuki";
+                Assert.Equal(true, TestDb.Call(f, "saveAll"));
+                Assert.Equal("Sato Gas", ConfOpt.yago[2]);
+                Assert.Equal("Lease", ConfOpt.oth4item[1]);
+                Assert.Equal("Suzuki", ConfOpt.tanto[2]);
+                TestDb.Field<TextBox[]>(f, "textBoxOth")[1].Text = "ab";
+                Assert.Equal(false, TestDb.Call(f, "saveAll"));
+            }
+            Assert.Equal("Lease", scalar("select oth1 from MyagoOthItem where id=0"));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void AddressMenuAddsTheListsTheAddressBoxesUse()
+        {
+            open();
+            using (FormAddressMenu f = new FormAddressMenu())
+            {
+                TestDb.Call(f, "FormAddressMenu_Load", null, EventArgs.Empty);
+                Assert.Equal(true, TestDb.Call(f, "addCity", "Mito"));
+                Assert.Equal(true, TestDb.Call(f, "addTown", "Omachi"));
+                Assert.Equal(false, TestDb.Call(f, "addCity", "Mito"));
+            }
+            Assert.Equal("1|0||1|1|Omachi", scalar("select group_concat(city||'|'||code||'|'||jusyo,'|') from (select * from pre_jusyo2 where city=1 order by code)"));
+            using (FormCstmReg c = new FormCstmReg("sinki"))
+            {
+                TestDb.Call(c, "FormCstmReg_Load", null, EventArgs.Empty);
+                ComboBox a1 = TestDb.Field<ComboBox>(c, "comboBoxAddr1");
+                a1.SelectedIndex = 1;
+                Assert.Equal("Mito", a1.Text);
+                Assert.Equal(new object[] { "", "Omachi" }, TestDb.Field<ComboBox>(c, "comboBoxAddr2").Items.Cast<object>().ToArray());
+            }
+            DbFunc.close();
+        }
     }
 }

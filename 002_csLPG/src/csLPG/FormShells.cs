@@ -24,11 +24,6 @@ namespace csLPG
         public Form4yayoi() { Text = "弥生販売用CSV作成"; }
     }
 
-    public class FormAddressMenu : Form
-    {
-        public FormAddressMenu() { Text = "顧客の住所登録"; }
-    }
-
     public class FormAtena : Form
     {
         public FormAtena() { Text = "宛名シールの印刷"; }
@@ -42,11 +37,6 @@ namespace csLPG
     public class FormBackup : Form
     {
         public FormBackup(string mode) { Text = "バックアップと復元"; }
-    }
-
-    public class FormBankMenu : Form
-    {
-        public FormBankMenu() { Text = "銀行の登録"; }
     }
 
     public class FormBill4Auto : Form
@@ -188,11 +178,6 @@ namespace csLPG
     public class FormTrns2 : Form
     {
         public FormTrns2() { Text = "振替データの作成"; }
-    }
-
-    public class FormYagoTantoEtc : Form
-    {
-        public FormYagoTantoEtc() { Text = "屋号、担当者等の登録"; }
     }
 
     public class FormZanList : Form
