@@ -463,11 +463,11 @@ namespace csLPG
             //
             // btnSave / btnClose
             //
-            this.btnSave.Location = new Point(420, 410);
+            this.btnSave.Location = new Point(520, 410);
             this.btnSave.Size = new Size(100, 32);
             this.btnSave.Text = "保存";
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.btnClose.Location = new Point(540, 410);
+            this.btnClose.Location = new Point(640, 410);
             this.btnClose.Size = new Size(100, 32);
             this.btnClose.Text = "閉じる";
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
@@ -476,7 +476,7 @@ namespace csLPG
             //
             // FormCstmReg
             //
-            this.ClientSize = new Size(680, 460);
+            this.ClientSize = new Size(780, 460);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Name = "FormCstmReg";
             this.Text = "顧客の登録";
