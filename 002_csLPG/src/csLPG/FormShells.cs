@@ -14,11 +14,6 @@ namespace csLPG
         public Form4AutoKen() { Text = "自動検針する顧客の登録"; }
     }
 
-    public class FormAddressMenu : Form
-    {
-        public FormAddressMenu() { Text = "顧客の住所登録"; }
-    }
-
     public class FormAtena : Form
     {
         public FormAtena() { Text = "宛名シールの印刷"; }
@@ -27,11 +22,6 @@ namespace csLPG
     public class FormAutoFromFile : Form
     {
         public FormAutoFromFile(int mode) { Text = "自動検針 検針結果の取込"; }
-    }
-
-    public class FormBankMenu : Form
-    {
-        public FormBankMenu() { Text = "銀行の登録"; }
     }
 
     public class FormBill4Auto : Form
@@ -54,29 +44,9 @@ namespace csLPG
         public FormCommentEach() { Text = "個別のコメント作成"; }
     }
 
-    public class FormCstmMvRm : Form
-    {
-        public FormCstmMvRm() { Text = "顧客番号の変更、削除"; }
-    }
-
-    public class FormCstmReg : Form
-    {
-        public FormCstmReg(string mode) { Text = "顧客の登録"; }
-    }
-
     public class FormFromHandy : Form
     {
         public FormFromHandy(string mode) { Text = "ハンディからの取込"; }
-    }
-
-    public class FormGroupReg : Form
-    {
-        public FormGroupReg() { Text = "顧客グループの設定"; }
-    }
-
-    public class FormJun : Form
-    {
-        public FormJun() { Text = "検針順の設定"; }
     }
 
     public class FormKekka : Form
@@ -108,11 +78,6 @@ namespace csLPG
     public class FormNyukinFromFileCsv : Form
     {
         public FormNyukinFromFileCsv() { Text = "CSVファイルから一括入金処理"; }
-    }
-
-    public class FormNyukinPlanCstm : Form
-    {
-        public FormNyukinPlanCstm() { Text = "入金予定の個別設定"; }
     }
 
     public class FormNyukinSyukin : Form
@@ -155,11 +120,6 @@ namespace csLPG
         public FormPrintData4HCenter() { Text = "配送センタ用検針結果の印刷"; }
     }
 
-    public class FormRateCstm : Form
-    {
-        public FormRateCstm() { Text = "顧客別料金種別登録"; }
-    }
-
     public class FormSyugoHaiso : Form
     {
         public FormSyugoHaiso(string mode) { Text = "集合住宅の配送後の整理"; }
@@ -168,11 +128,6 @@ namespace csLPG
     public class FormTrns2 : Form
     {
         public FormTrns2() { Text = "振替データの作成"; }
-    }
-
-    public class FormYagoTantoEtc : Form
-    {
-        public FormYagoTantoEtc() { Text = "屋号、担当者等の登録"; }
     }
 
     public class FormZanList : Form
