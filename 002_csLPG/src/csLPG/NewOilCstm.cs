@@ -442,7 +442,7 @@ namespace csLPG
 		private void textBoxPost_KeyDown( object sender, KeyEventArgs e )
 		{
 			if ( e.KeyCode == Keys.Return ) {
-				if ( textBoxAddr12.Text.Trim() == "" )
+				if ( ConfOpt.jzip && textBoxAddr12.Text.Trim() == "" )
 					textBoxAddr12.Text = MyAddr.searchAddr12( textBoxPost.Text.Trim(), checkBoxPref.Checked );
 				this.SelectNextControl( this.ActiveControl, true, true, true, true );
 			}
