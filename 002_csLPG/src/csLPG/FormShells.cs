@@ -145,26 +145,6 @@ namespace csLPG
         public FormOilCstmListPrint() { Text = "灯油顧客リスト"; }
     }
 
-    public class FormOilPlan : Form
-    {
-        public FormOilPlan() { Text = "灯油の配送予測の作成"; }
-    }
-
-    public class FormOther : Form
-    {
-        public FormOther() { Text = "その他の予定表"; }
-    }
-
-    public class FormOtherPlanDisp : Form
-    {
-        public FormOtherPlanDisp() { Text = "その他の予定表 一覧表示"; }
-    }
-
-    public class FormPlan : Form
-    {
-        public FormPlan() { Text = "配送予測の作成"; }
-    }
-
     public class FormPointPrint : Form
     {
         public FormPointPrint() { Text = "ポイント一覧表の作成"; }
@@ -183,11 +163,6 @@ namespace csLPG
     public class FormRateCstm : Form
     {
         public FormRateCstm() { Text = "顧客別料金種別登録"; }
-    }
-
-    public class FormSyugoHaiso : Form
-    {
-        public FormSyugoHaiso(string mode) { Text = "集合住宅の配送後の整理"; }
     }
 
     public class FormTrns2 : Form
