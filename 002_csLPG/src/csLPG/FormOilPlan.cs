@@ -78,7 +78,11 @@ namespace csLPG
             float y = 40;
             g.DrawString("灯油の配送予測 " + dateTimePicker1.Value.ToShortDateString() + " から " + ConfOpt.plan_days + " 日", fnt, Brushes.Black, 40, y);
             y += 30;
-            g.DrawString("顧客番号　氏名　　　　　　　　　　電話番号　　　　前回配送日　切れ予想日", fnt, Brushes.Black, 40, y);
+            float[] x = { 40, 120, 360, 480, 580 };
+            for (int i = 0; i < 5; i++)
+            {
+                g.DrawString(dataGridView1.Columns[i].HeaderText, fnt, Brushes.Black, x[i], y);
+            }
             y += 20;
             int n = 0;
             while (pos < dtbl.Rows.Count && n < 50)
@@ -185,9 +189,9 @@ namespace csLPG
             this.dataGridView1.ColumnCount = 5;
             this.dataGridView1.Columns[0].HeaderText = "顧客番号";
             this.dataGridView1.Columns[1].HeaderText = "氏名";
-            this.dataGridView1.Columns[1].Width = 200;
+            this.dataGridView1.Columns[1].Width = 170;
             this.dataGridView1.Columns[2].HeaderText = "電話番号";
-            this.dataGridView1.Columns[2].Width = 130;
+            this.dataGridView1.Columns[2].Width = 110;
             this.dataGridView1.Columns[3].HeaderText = "前回配送日";
             this.dataGridView1.Columns[3].Width = 120;
             this.dataGridView1.Columns[4].HeaderText = "切れ予想日";

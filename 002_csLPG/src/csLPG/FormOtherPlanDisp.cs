@@ -149,10 +149,10 @@ namespace csLPG
             this.dataGridView1.ColumnCount = 5;
             this.dataGridView1.Columns[0].HeaderText = "顧客番号";
             this.dataGridView1.Columns[1].HeaderText = "氏名";
-            this.dataGridView1.Columns[1].Width = 200;
+            this.dataGridView1.Columns[1].Width = 150;
             this.dataGridView1.Columns[2].HeaderText = "予定月";
             this.dataGridView1.Columns[3].HeaderText = "項目";
-            this.dataGridView1.Columns[3].Width = 120;
+            this.dataGridView1.Columns[3].Width = 100;
             this.dataGridView1.Columns[4].HeaderText = "金額";
             this.dataGridView1.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             this.dataGridView1.Location = new System.Drawing.Point(20, 135);
