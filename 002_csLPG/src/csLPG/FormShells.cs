@@ -9,16 +9,6 @@ namespace csLPG
         public DialogYesNoCan() { Text = "確認"; }
     }
 
-    public class Form4AutoKen : Form
-    {
-        public Form4AutoKen() { Text = "自動検針する顧客の登録"; }
-    }
-
-    public class FormAtena : Form
-    {
-        public FormAtena() { Text = "宛名シールの印刷"; }
-    }
-
     public class FormAutoFromFile : Form
     {
         public FormAutoFromFile(int mode) { Text = "自動検針 検針結果の取込"; }
@@ -85,11 +75,6 @@ namespace csLPG
         public FormNyukinSyukin() { Text = "一括入金（集金）"; }
     }
 
-    public class FormOilCstmListPrint : Form
-    {
-        public FormOilCstmListPrint() { Text = "灯油顧客リスト"; }
-    }
-
     public class FormOilPlan : Form
     {
         public FormOilPlan() { Text = "灯油の配送予測の作成"; }
@@ -108,11 +93,6 @@ namespace csLPG
     public class FormPlan : Form
     {
         public FormPlan() { Text = "配送予測の作成"; }
-    }
-
-    public class FormPointPrint : Form
-    {
-        public FormPointPrint() { Text = "ポイント一覧表の作成"; }
     }
 
     public class FormPrintData4HCenter : Form
