@@ -9,11 +9,6 @@ namespace csLPG
         public DialogYesNoCan() { Text = "確認"; }
     }
 
-    public class FormAutoFromFile : Form
-    {
-        public FormAutoFromFile(int mode) { Text = "自動検針 検針結果の取込"; }
-    }
-
     public class FormBill4Auto : Form
     {
         public FormBill4Auto() { Text = "A4四分割の請求（ハガキ）の作成"; }

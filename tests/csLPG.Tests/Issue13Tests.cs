@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using csLPG;
+using Xunit;
+
+namespace csLPG.Tests
+{
+    // 宛名シール、ポイント一覧、灯油顧客リスト、自動検針の顧客登録と検針結果の取込
+    public class Issue13Tests
+    {
+        static object Scalar(string sql)
+        {
+            DbFunc.cmd.CommandText = sql;
+            return DbFunc.cmd.ExecuteScalar();
+        }
+
+        static void Open()
+        {
+            TestDb.Fresh();
+            DbFunc.open();
+            ConfOpt.jzip = true;
+            ConfOpt.cstmIdSql = "format$(c.cstmid,'00000') as cid ";
+            TestDb.Exec("insert into cstminfo (cstmid,name,jzip,addr12,addr3,rank) values (1,'甲','100-0001','東京都千代田区','1-1',0)");
+            TestDb.Exec("insert into cstminfo (cstmid,name,jzip,addr12,addr3,rank) values (2,'乙','100-0002','東京都港区','2-2',0)");
+            TestDb.Exec("insert into data (cstmid,検針日,指針,差引残,prePt,addPt,point,lastflag) values (1,#2024/01/10#,100,500,10,5,15,1)");
+            TestDb.Exec("insert into data (cstmid,検針日,指針,差引残,prePt,addPt,point,lastflag) values (2,#2024/01/10#,200,0,0,3,3,1)");
+        }
+
+        [Fact]
+        public void AutoKenCustomerIsRegistered()
+        {
+            Open();
+            using (Form4AutoKen f = new Form4AutoKen())
+            {
+                TestDb.Field<TextBox>(f, "textBox1").Text = "9";
+                Assert.Equal("顧客番号 9 は登録されていません", TestDb.Call(f, "checkInput"));
+                TestDb.Field<TextBox>(f, "textBox1").Text = "2";
+                TestDb.Call(f, "buttonAdd_Click", null, EventArgs.Empty);
+                Assert.Equal(1, TestDb.Field<DataTable>(f, "dtbl").Rows.Count);
+            }
+            Assert.Equal(1L, Convert.ToInt64(Scalar("select autokensin from cstminfo where cstmid=2")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void PointsAreListed()
+        {
+            Open();
+            using (FormPointPrint f = new FormPointPrint())
+            {
+                TestDb.Field<TextBox>(f, "textBox1").Text = "a";
+                Assert.Equal("顧客の範囲の入力ミスです", TestDb.Call(f, "checkInput"));
+                TestDb.Field<TextBox>(f, "textBox1").Text = "1";
+                TestDb.Field<TextBox>(f, "textBox2").Text = "2";
+                TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                DataTable t = TestDb.Field<DataTable>(f, "dtbl");
+                Assert.Equal("00001", t.Rows[0]["cid"]);
+                Assert.Equal(15, Convert.ToInt32(t.Rows[0]["累計ポイント"]));
+                Assert.Equal(3, Convert.ToInt32(t.Rows[1]["今回ポイント"]));
+            }
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void OilCustomersAreListedInRange()
+        {
+            Open();
+            TestDb.Exec("insert into cstminfo4oil (cstmid,name,vol,yobi,jzip,addr12,addr3) values (5,'丙',18,200,'100-0005','東京都','5')");
+            TestDb.Exec("insert into cstminfo4oil (cstmid,name,vol,yobi) values (50,'丁',18,200)");
+            using (FormOilCstmListPrint f = new FormOilCstmListPrint())
+            {
+                TestDb.Field<TextBox>(f, "textBox1").Text = "1";
+                TestDb.Field<TextBox>(f, "textBox2").Text = "10";
+                TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                DataTable t = TestDb.Field<DataTable>(f, "dtbl");
+                Assert.Equal(1, t.Rows.Count);
+                Assert.Equal("東京都5", TestDb.Call(f, "addr", t.Rows[0]));
+            }
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void LabelsAreListedForTheRange()
+        {
+            Open();
+            using (FormAtena f = new FormAtena())
+            {
+                TestDb.Field<TextBox>(f, "textBox1").Text = "2";
+                TestDb.Field<TextBox>(f, "textBox2").Text = "2";
+                TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                DataTable t = TestDb.Field<DataTable>(f, "dtbl");
+                Assert.Equal(1, t.Rows.Count);
+                Assert.Equal("東京都港区", t.Rows[0]["住所１"]);
+            }
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void AutoReadingIsStoredForTheBill()
+        {
+            Open();
+            CalcRate.confRate();
+            TestDb.Exec("update cstminfo set autokensin=1");
+            using (FormAutoFromFile f = new FormAutoFromFile(0))
+            {
+                Assert.Equal("自動検針の顧客ではありません", TestDb.Call(f, "saveLine", (object)new[] { "9", "2024/02/10", "120" }));
+                Assert.Equal("前回の検針より前です", TestDb.Call(f, "saveLine", (object)new[] { "1", "2024/01/01", "120" }));
+                Assert.Equal("", TestDb.Call(f, "saveLine", (object)new[] { "1", "2024/02/10", "112.5" }));
+            }
+            Assert.Equal(12.5, Convert.ToDouble(Scalar("select 消費量 from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(31L, Convert.ToInt64(Scalar("select 期間 from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(500 + CalcRate.calcRate(0, 12.5), Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void AutoReadingForTheForecastOnlyMarksTheLastRow()
+        {
+            Open();
+            TestDb.Exec("update cstminfo set autokensin=1");
+            string fname = Path.GetFullPath("auto.csv");
+            File.WriteAllText(fname, "1,2024/02/10,130\n2,2024/02/11,x\n");
+            using (FormAutoFromFile f = new FormAutoFromFile(1))
+            {
+                TestDb.Call(f, "readFile", fname);
+                Assert.StartsWith("1 件取り込みました", TestDb.Field<Label>(f, "labelKekka").Text);
+            }
+            Assert.Equal(130.0, Convert.ToDouble(Scalar("select 配送指針 from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from data where cstmid=1")));
+            DbFunc.close();
+        }
+    }
+}
