@@ -38,9 +38,9 @@ namespace csLPG
                 ToolBar tb = c as ToolBar;
                 if (tb != null && tb.Buttons.Count > 0)
                 {
-                    tb.Buttons[0].Visible = false;
-                    ToolBarButton b = new ToolBarButton("印刷");
-                    tb.Buttons.Insert(0, b);
+                    // Mono: 印刷ボタンの Tag を変えて元の処理から外し、こちらで受ける
+                    ToolBarButton b = tb.Buttons[0];
+                    b.Tag = -1;
                     tb.ButtonClick += (s, e) => { if (e.Button == b) selectPrint(); };
                     return;
                 }
