@@ -49,12 +49,6 @@ namespace csLPG
         public FormFromHandy(string mode) { Text = "ハンディからの取込"; }
     }
 
-    public class FormKekka : Form
-    {
-        public FormKekka() { Text = "振替結果"; }
-        public FormKekka(string mode) : this() { }
-    }
-
     public class FormModRyokin : Form
     {
         public FormModRyokin() { Text = "入金予定額、その他の変更"; }
@@ -123,11 +117,6 @@ namespace csLPG
     public class FormSyugoHaiso : Form
     {
         public FormSyugoHaiso(string mode) { Text = "集合住宅の配送後の整理"; }
-    }
-
-    public class FormTrns2 : Form
-    {
-        public FormTrns2() { Text = "振替データの作成"; }
     }
 
     public class FormZanList : Form

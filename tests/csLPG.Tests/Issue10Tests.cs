@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using csLPG;
+using Xunit;
+
+namespace csLPG.Tests
+{
+    // issue 10: 振替データ・振替結果・入金処理・残高リスト・集金の集計
+    public class Issue10Tests
+    {
+        // 振替の顧客 2 人 (銀行 1)、集金の顧客 1 人
+        static MainForm start()
+        {
+            TestDb.Fresh();
+            DbFunc.open();
+            TestDb.Exec("insert into Mginko (id,銀行名,銀行番号,銀行名半角カナ,口座名半角カナ,口座番号,事業主番号,振替日,FDFile名,kaigyo,endoffile) values(1,'みどり銀行',1234,'ﾐﾄﾞﾘ','ｶ)ﾔﾏﾀﾞｶﾞｽ','012-1-7654321','987654',#2024/05/27#,'fd10.txt',1,1)");
+            TestDb.Exec("insert into cstminfo (cstmid,name,koza,k_name,k_num) values(1,'山田 太郎',1,'ﾔﾏﾀﾞ ﾀﾛｳ','101-1-1111111')");
+            TestDb.Exec("insert into cstminfo (cstmid,name,koza,k_name,k_num) values(2,'鈴木 一郎',1,'ｽｽﾞｷ ｲﾁﾛｳ','102-2-2222222')");
+            TestDb.Exec("insert into cstminfo (cstmid,name,koza) values(3,'佐藤 花子',0)");
+            TestDb.Exec("insert into data (cstmid,検針日,料金,前月残,差引残,nyukin_plan,lastflag) values(1,#2024/05/10#,5000,5000,10000,10000,1)");
+            TestDb.Exec("insert into data (cstmid,検針日,料金,差引残,nyukin_plan,lastflag) values(2,#2024/05/12#,4000,4000,4000,1)");
+            TestDb.Exec("insert into data (cstmid,検針日,料金,差引残,nyukin_plan,lastflag) values(3,#2024/05/13#,3000,3000,3000,1)");
+            DbFunc.close();
+            MainForm f = TestDb.NewMainForm();
+            TestDb.Call(f, "MainForm_Load", null, EventArgs.Empty);
+            DbFunc.open();
+            return f;
+        }
+
+        static object scalar(string sql)
+        {
+            DbFunc.cmd.CommandText = sql;
+            return DbFunc.cmd.ExecuteScalar();
+        }
+
+        static string fdFile { get { return ConfOpt.workdir + "\\fd10.txt"; } }
+
+        static void makeTrns()
+        {
+            using (FormTrns2 f = new FormTrns2())
+            {
+                TestDb.Call(f, "FormTrns2_Load", null, EventArgs.Empty);
+                TestDb.Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                TestDb.Field<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2024, 6, 27);
+                TestDb.Call(f, "btnMake_Click", null, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
+        public void Trns2WritesZenginFileAndKeepsDate()
+        {
+            using (MainForm m = start())
+            {
+                makeTrns();
+                byte[] b = File.ReadAllBytes(fdFile);
+                Assert.Equal(5 * 122 + 1, b.Length);
+                Assert.Equal(0x1a, b[b.Length - 1]);
+                Encoding sjis = Encoding.GetEncoding("shift_jis");
+                string[] rec = sjis.GetString(b, 0, b.Length - 1).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal("19100000987654ｶ)ﾔﾏﾀﾞｶﾞｽ" + new string(' ', 31) + "06271234ﾐﾄﾞﾘ" + new string(' ', 11) + "012" + new string(' ', 15) + "17654321" + new string(' ', 17), rec[0]);
+                Assert.Equal("21234ﾐﾄﾞﾘ" + new string(' ', 11) + "101" + new string(' ', 19) + "11111111ﾔﾏﾀﾞ ﾀﾛｳ" + new string(' ', 22) + "00000100000" + "00000000000000000001" + "0" + new string(' ', 8), rec[1]);
+                Assert.Equal("8000002000000014000", rec[3].Substring(0, 19));
+                Assert.Equal("9", rec[4].Trim());
+                Assert.Equal(new DateTime(2024, 6, 27), scalar("select 振替日 from data where cstmid=2 and lastflag=1"));
+                Assert.Equal(DBNull.Value, scalar("select 振替日 from data where cstmid=3"));
+            }
+        }
+
+        [Fact]
+        public void KekkaImportStoresPaidAndReportsUnknownCustomer()
+        {
+            using (MainForm m = start())
+            {
+                makeTrns();
+                // 顧客 2 は振替不能 (1)、顧客 9 は登録のない顧客
+                Encoding sjis = Encoding.GetEncoding("shift_jis");
+                string s = sjis.GetString(File.ReadAllBytes(fdFile));
+                string[] rec = s.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                rec[2] = rec[2].Substring(0, 111) + "1" + rec[2].Substring(112);
+                string r9 = rec[2].Substring(0, 91) + "00000000000000000009" + rec[2].Substring(111);
+                File.WriteAllText(fdFile, rec[0] + rec[1] + rec[2] + r9 + rec[3] + rec[4], sjis);
+                using (FormKekka f = new FormKekka("import"))
+                {
+                    TestDb.Call(f, "FormKekka_Load", null, EventArgs.Empty);
+                    TestDb.Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                    TestDb.Call(f, "btnImport_Click", null, EventArgs.Empty);
+                    Assert.Contains("該当しない顧客番号: 9", TestDb.Field<Label>(f, "lblMsg").Text);
+                }
+                Assert.Equal("06/27", scalar("select 振替済日 from data where cstmid=1"));
+                Assert.Equal(10000, scalar("select 振替済額 from data where cstmid=1"));
+                Assert.Equal(0, scalar("select 振替済額 from data where cstmid=2"));
+            }
+        }
+    }
+}
