@@ -93,5 +93,62 @@ namespace csLPG.Tests
                 Assert.Equal(0, scalar("select 振替済額 from data where cstmid=2"));
             }
         }
+            [Fact]
+        public void NyukinEachLowersBalanceAndRefusesUnknown()
+        {
+            using (MainForm m = start())
+            using (FormNyukinEach f = new FormNyukinEach())
+            {
+                TestDb.Field<TextBox>(f, "tBxCstm").Text = "8";
+                TestDb.Call(f, "tBxCstm_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Contains("8 の検針データがありません", TestDb.Field<Label>(f, "lblMsg").Text);
+                TestDb.Field<TextBox>(f, "tBxCstm").Text = "3";
+                TestDb.Call(f, "tBxCstm_KeyDown", null, new KeyEventArgs(Keys.Return));
+                TestDb.Field<TextBox>(f, "tBxDate").Text = "2024/06/05";
+                TestDb.Field<TextBox>(f, "tBxGaku").Text = "2000";
+                TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(2000, scalar("select 集金額 from data where cstmid=3"));
+                Assert.Equal(1000, scalar("select 差引残 from data where cstmid=3"));
+                Assert.Equal(new DateTime(2024, 6, 5), scalar("select 集金日 from data where cstmid=3"));
+            }
+        }
+
+        [Fact]
+        public void NyukinFromFilePaysTransferredOnly()
+        {
+            using (MainForm m = start())
+            {
+                makeTrns();
+                Encoding sjis = Encoding.GetEncoding("shift_jis");
+                string s = sjis.GetString(File.ReadAllBytes(fdFile));
+                string[] rec = s.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                rec[2] = rec[2].Substring(0, 111) + "1" + rec[2].Substring(112);
+                File.WriteAllText(fdFile, rec[0] + rec[1] + rec[2] + rec[3] + rec[4], sjis);
+                using (FormNyukinFromFile f = new FormNyukinFromFile())
+                {
+                    TestDb.Call(f, "FormNyukinFromFile_Load", null, EventArgs.Empty);
+                    TestDb.Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                    TestDb.Call(f, "btnExe_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(10000, scalar("select 振替額 from data where cstmid=1"));
+                Assert.Equal(0, scalar("select 差引残 from data where cstmid=1"));
+                Assert.Equal(0, scalar("select 振替額 from data where cstmid=2"));
+            }
+        }
+
+        [Fact]
+        public void NyukinFromCsvPaysByKindAndReportsUnknown()
+        {
+            using (MainForm m = start())
+            using (FormNyukinFromFileCsv f = new FormNyukinFromFileCsv())
+            {
+                File.WriteAllText(TestDb.Field<TextBox>(f, "tBxFile").Text, "2,2024/06/10,4000\r\n3,2024/06/11,3000\r\n7,2024/06/11,100\r\n");
+                TestDb.Call(f, "btnExe_Click", null, EventArgs.Empty);
+                Assert.Equal("2 件入金しました。 入金できない顧客番号: 7", TestDb.Field<Label>(f, "lblMsg").Text);
+                Assert.Equal(4000, scalar("select 振替額 from data where cstmid=2"));
+                Assert.Equal(3000, scalar("select 集金額 from data where cstmid=3"));
+                Assert.Equal(0, scalar("select 差引残 from data where cstmid=3"));
+            }
+        }
     }
 }

@@ -59,21 +59,6 @@ namespace csLPG
         public FormModTrnsDate() { Text = "振替日訂正"; }
     }
 
-    public class FormNyukinEach : Form
-    {
-        public FormNyukinEach() { Text = "入金処理（顧客別）"; }
-    }
-
-    public class FormNyukinFromFile : Form
-    {
-        public FormNyukinFromFile() { Text = "結果ファイルから一括入金処理"; }
-    }
-
-    public class FormNyukinFromFileCsv : Form
-    {
-        public FormNyukinFromFileCsv() { Text = "CSVファイルから一括入金処理"; }
-    }
-
     public class FormNyukinSyukin : Form
     {
         public FormNyukinSyukin() { Text = "一括入金（集金）"; }
