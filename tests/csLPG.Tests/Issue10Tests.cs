@@ -150,5 +150,57 @@ namespace csLPG.Tests
                 Assert.Equal(0, scalar("select 差引残 from data where cstmid=3"));
             }
         }
+            [Fact]
+        public void NyukinSyukinPaysCollectionCustomersOnly()
+        {
+            using (MainForm m = start())
+            using (FormNyukinSyukin f = new FormNyukinSyukin())
+            {
+                TestDb.Call(f, "btnDisp_Click", null, EventArgs.Empty);
+                Assert.Equal(1, TestDb.Field<DataGridView>(f, "dataGridView1").Rows.Count);
+                TestDb.Field<TextBox>(f, "tBxDate").Text = "2024/06/15";
+                TestDb.Call(f, "btnIkkatu_Click", null, EventArgs.Empty);
+                Assert.Equal(3000, scalar("select 集金額 from data where cstmid=3"));
+                Assert.Equal(0, scalar("select 差引残 from data where cstmid=3"));
+                Assert.Equal(0, scalar("select 集金額 from data where cstmid=1"));
+            }
+        }
+
+        [Fact]
+        public void ModTrnsDateMovesRowsAndRefusesBadDate()
+        {
+            using (MainForm m = start())
+            using (FormModTrnsDate f = new FormModTrnsDate())
+            {
+                makeTrns();
+                TestDb.Field<TextBox>(f, "tBxOld").Text = "2024/06/27";
+                TestDb.Field<TextBox>(f, "tBxNew").Text = "x";
+                TestDb.Call(f, "btnExe_Click", null, EventArgs.Empty);
+                Assert.Equal(new DateTime(2024, 6, 27), scalar("select 振替日 from data where cstmid=1"));
+                TestDb.Field<TextBox>(f, "tBxNew").Text = "2024/06/26";
+                TestDb.Call(f, "btnExe_Click", null, EventArgs.Empty);
+                Assert.Equal("2 件訂正しました。", TestDb.Field<Label>(f, "lblMsg").Text);
+                Assert.Equal(new DateTime(2024, 6, 26), scalar("select 振替日 from data where cstmid=2"));
+                Assert.Equal(new DateTime(2024, 6, 26), scalar("select 振替日 from Mginko where id=1"));
+            }
+        }
+
+        [Fact]
+        public void ModRyokinChangesPlanAndOtherWithBalance()
+        {
+            using (MainForm m = start())
+            using (FormModRyokin f = new FormModRyokin())
+            {
+                TestDb.Field<TextBox>(f, "tBxCstm").Text = "2";
+                TestDb.Call(f, "tBxCstm_KeyDown", null, new KeyEventArgs(Keys.Return));
+                TextBox[] t = TestDb.Field<TextBox[]>(f, "tBxs");
+                t[0].Text = "5000";
+                t[2].Text = "1000";
+                TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(5000, scalar("select nyukin_plan from data where cstmid=2"));
+                Assert.Equal(1000, scalar("select oth2 from data where cstmid=2"));
+                Assert.Equal(5000, scalar("select 差引残 from data where cstmid=2"));
+            }
+        }
     }
 }

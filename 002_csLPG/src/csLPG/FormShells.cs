@@ -49,21 +49,6 @@ namespace csLPG
         public FormFromHandy(string mode) { Text = "ハンディからの取込"; }
     }
 
-    public class FormModRyokin : Form
-    {
-        public FormModRyokin() { Text = "入金予定額、その他の変更"; }
-    }
-
-    public class FormModTrnsDate : Form
-    {
-        public FormModTrnsDate() { Text = "振替日訂正"; }
-    }
-
-    public class FormNyukinSyukin : Form
-    {
-        public FormNyukinSyukin() { Text = "一括入金（集金）"; }
-    }
-
     public class FormOilCstmListPrint : Form
     {
         public FormOilCstmListPrint() { Text = "灯油顧客リスト"; }
