@@ -202,5 +202,19 @@ namespace csLPG.Tests
                 Assert.Equal(5000, scalar("select 差引残 from data where cstmid=2"));
             }
         }
+            [Fact]
+        public void ZanListShowsOpenBalancesOnly()
+        {
+            using (MainForm m = start())
+            using (FormZanList f = new FormZanList())
+            {
+                TestDb.Exec("update data set 差引残=0 where cstmid=2");
+                TestDb.Call(f, "FormZanList_Load", null, EventArgs.Empty);
+                DataGridView g = TestDb.Field<DataGridView>(f, "dataGridView1");
+                Assert.Equal(2, g.Rows.Count);
+                Assert.Equal("3", g.Rows[1].Cells[0].Value);
+                Assert.Equal("残高のある顧客 2 件　残高合計 13000 円", TestDb.Field<Label>(f, "lblMsg").Text);
+            }
+        }
     }
 }

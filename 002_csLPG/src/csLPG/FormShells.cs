@@ -89,9 +89,4 @@ namespace csLPG
         public FormSyugoHaiso(string mode) { Text = "集合住宅の配送後の整理"; }
     }
 
-    public class FormZanList : Form
-    {
-        public FormZanList() { Text = "残高リスト一覧"; }
-    }
-
 }
