@@ -34,55 +34,8 @@ namespace csLPG
         public FormFromHandy(string mode) { Text = "ハンディからの取込"; }
     }
 
-    public class FormKekka : Form
-    {
-        public FormKekka() { Text = "振替結果"; }
-        public FormKekka(string mode) : this() { }
-    }
-
-    public class FormModRyokin : Form
-    {
-        public FormModRyokin() { Text = "入金予定額、その他の変更"; }
-    }
-
-    public class FormModTrnsDate : Form
-    {
-        public FormModTrnsDate() { Text = "振替日訂正"; }
-    }
-
-    public class FormNyukinEach : Form
-    {
-        public FormNyukinEach() { Text = "入金処理（顧客別）"; }
-    }
-
-    public class FormNyukinFromFile : Form
-    {
-        public FormNyukinFromFile() { Text = "結果ファイルから一括入金処理"; }
-    }
-
-    public class FormNyukinFromFileCsv : Form
-    {
-        public FormNyukinFromFileCsv() { Text = "CSVファイルから一括入金処理"; }
-    }
-
-    public class FormNyukinSyukin : Form
-    {
-        public FormNyukinSyukin() { Text = "一括入金（集金）"; }
-    }
-
     public class FormPrintData4HCenter : Form
     {
         public FormPrintData4HCenter() { Text = "配送センタ用検針結果の印刷"; }
     }
-
-    public class FormTrns2 : Form
-    {
-        public FormTrns2() { Text = "振替データの作成"; }
-    }
-
-    public class FormZanList : Form
-    {
-        public FormZanList() { Text = "残高リスト一覧"; }
-    }
-
 }
