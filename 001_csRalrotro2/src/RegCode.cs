@@ -31,6 +31,8 @@ namespace csRalrotro
             this.kind = kind;
 
             // 種類ごとのコードの範囲
+            // ガスメータ種別 50～59 (FormCsvMeter)、調整器種別 41～43 (FormCsvReg の説明) の 40 番台、
+            // 配管供給管の材料 1101～1106 (MyKoji)。ほかはコードに手がかりがなく、重ならない 100 刻みの範囲とする
             switch (kind)
             {
                 case "ガスメータ種別": codeFrom = 50; codeTo = 59; break;
@@ -44,7 +46,7 @@ namespace csRalrotro
                 case "ガス栓の種類": codeFrom = 800; codeTo = 899; break;
                 case "燃焼器具の接続管": codeFrom = 900; codeTo = 999; break;
                 case "燃焼器具の安全装置": codeFrom = 1000; codeTo = 1099; break;
-                case "配管供給管の材料": codeFrom = 1101; codeTo = 1199; break;
+                case "配管供給管の材料": codeFrom = 1101; codeTo = 1106; break;
                 case "試験器具": codeFrom = 1200; codeTo = 1299; break;
                 case "建造物構造": codeFrom = 1300; codeTo = 1399; break;
                 case "埋設管の安全器具": codeFrom = 1400; codeTo = 1499; break;

@@ -73,15 +73,6 @@ namespace csRalrotro
             for (int i = 0; i < 20; i++)
             {
                 object v = this.dataGridView1.Rows[i].Cells[1].Value;
-                if (v != null && v.ToString().Trim().Length > 255)
-                {
-                    this.labelMsg.Text = (codeBase + i).ToString() + " の文が長すぎます (255 文字まで)";
-                    return;
-                }
-            }
-            for (int i = 0; i < 20; i++)
-            {
-                object v = this.dataGridView1.Rows[i].Cells[1].Value;
                 string name = (v == null) ? "" : v.ToString().Trim();
                 int code = codeBase + i;
                 DbFunc.cmd.CommandText = "delete from Mcodetbl where code=" + code.ToString();

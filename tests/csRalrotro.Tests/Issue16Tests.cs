@@ -121,7 +121,7 @@ namespace csRalrotro.Tests
         }
 
         [Fact]
-        public void RegSogoHanteiSavesTextsWithCallersFontAndRefusesTooLong()
+        public void RegSogoHanteiSavesTextsWithCallersFontAndDeletesEmptied()
         {
             using (MainForm m = start())
             using (RegSogoHantei f = new RegSogoHantei(9020))
@@ -136,9 +136,10 @@ namespace csRalrotro.Tests
                 Assert.Equal("ガス漏れ警報器を設置してください", scalar("select name from Mcodetbl where code=9021"));
                 Assert.Equal("ガス漏れ警報器を設置してください", MyHash.myCode["9021"]);
 
-                g.Rows[1].Cells[1].Value = new string('あ', 256);
+                // 空にした行は削除
+                g.Rows[1].Cells[1].Value = "";
                 call(f, "buttonReg_Click", null, EventArgs.Empty);
-                Assert.Equal("ガス漏れ警報器を設置してください", scalar("select name from Mcodetbl where code=9021"));
+                Assert.Null(scalar("select name from Mcodetbl where code=9021"));
                 f.Close();
             }
         }
