@@ -511,7 +511,7 @@ namespace csRalrotro
 			// 
 			// panel1
 			// 
-			this.panel1.AutoSize = true;
+			this.panel1.AutoSize = false;
 			this.panel1.Controls.Add(this.buttonCsv);
 			this.panel1.Controls.Add(this.buttonPrint);
 			this.panel1.Controls.Add(this.buttonClose2);
