@@ -19,21 +19,6 @@ namespace csLPG
         public FormColSyukei() { Text = "集金の集計"; }
     }
 
-    public class FormCommentAll : Form
-    {
-        public FormCommentAll() { Text = "共通のコメント作成"; }
-    }
-
-    public class FormCommentEach : Form
-    {
-        public FormCommentEach() { Text = "個別のコメント作成"; }
-    }
-
-    public class FormFromHandy : Form
-    {
-        public FormFromHandy(string mode) { Text = "ハンディからの取込"; }
-    }
-
     public class FormKekka : Form
     {
         public FormKekka() { Text = "振替結果"; }
