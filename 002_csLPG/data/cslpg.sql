@@ -198,7 +198,3 @@ INSERT INTO MkaniGas (id, 改定年月日) VALUES (1, '2019-10-01 00:00:00');
 -- 住所 0 (未設定): 顧客一覧が pre_jusyo1/pre_jusyo2 と結合するため
 INSERT INTO pre_jusyo1 (code, jusyo) VALUES (0, '');
 INSERT INTO pre_jusyo2 (city, code, jusyo) VALUES (0, 0, '');
-
--- 住所 1 (都道府県) と住所 2 (市町村) の見本。code は選択肢の順 (灯油顧客の登録画面が SelectedIndex を code として使う)
-INSERT INTO pre_jusyo1 (code, jusyo) VALUES (1, '東京都'), (2, '大阪府'), (3, '福岡県');
-INSERT INTO pre_jusyo2 (city, code, jusyo) VALUES (1, 0, '千代田区'), (1, 1, '新宿区'), (2, 0, '大阪市'), (2, 1, '堺市'), (3, 0, '福岡市'), (3, 1, '北九州市');
