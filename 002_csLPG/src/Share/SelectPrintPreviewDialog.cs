@@ -38,10 +38,16 @@ namespace csLPG
                 ToolBar tb = c as ToolBar;
                 if (tb != null && tb.Buttons.Count > 0)
                 {
+                    // Mono の ToolBar は Insert したボタンを並べないので、閉じるボタンの左にボタンを置く
                     tb.Buttons[0].Visible = false;
-                    ToolBarButton b = new ToolBarButton("印刷");
-                    tb.Buttons.Insert(0, b);
-                    tb.ButtonClick += (s, e) => { if (e.Button == b) selectPrint(); };
+                    Button b = new Button();
+                    b.Text = "印刷";
+                    foreach (Control x in tb.Controls)
+                    {
+                        if (x is Button) { b.SetBounds(x.Left - 40, x.Top, 38, x.Height); }
+                    }
+                    b.Click += (s, e) => selectPrint();
+                    tb.Controls.Add(b);
                     return;
                 }
             }
@@ -57,6 +63,8 @@ namespace csLPG
             pd.PrinterSettings.ToPage = 1;
             if (pd.ShowDialog() != DialogResult.OK) { return; }
             ok = true;
+            // Mono のプレビューは文書にプレビュー用の PrintController を残すので、プリンタへ出すものに戻す
+            Document.PrintController = new StandardPrintController();
             if (pd.PrinterSettings.PrintRange == PrintRange.SomePages)
             {
                 FromPage = pd.PrinterSettings.FromPage;

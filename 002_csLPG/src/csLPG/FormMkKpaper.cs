@@ -344,7 +344,7 @@ namespace csLPG
                     break;
                 }
             }
-            hdc.Dispose();
+            // hdc は印刷側の e.Graphics: Mono は次のページと印刷の終わりにも使うので Dispose しない
             font2.Dispose();
             font.Dispose();
         }
