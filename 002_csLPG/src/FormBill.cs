@@ -1271,11 +1271,11 @@ namespace csLPG
 
             string strSQL2 = string.Format(
             "select \r\n" +
-            "d.cstmid , t.* from data as d \r\n" +
+            "d.cstmid , t.* from (data as d inner join cstminfo as c on c.cstmid=d.cstmid) \r\n" +
             "left join tenken as t ON (\r\n" +
             "d.cstmid=t.cstmid\r\n" +
-            "and d.検針日=t.tdate\r\n" +
-            "and d.検針日 between {0} and {1}\r\n {2} ) ",tmpTime, tmp2Time, strwhereKyaku);
+            "and d.検針日=t.tdate) where c.syugoflag=0\r\n" +
+            "and d.検針日 between {0} and {1}\r\n {2} {3} {4}",tmpTime, tmp2Time, strwhereKyaku, strComboGrp, strorderby);
 
             DbFunc.createAdapter(strSQL2);
             dtbl4tnkn = new DataTable();
@@ -1434,13 +1434,8 @@ namespace csLPG
             DbFunc.adpt.Fill(dtbl);
 
 
-            string strSQL2 = string.Format(
-                "select \r\n" +
-                "d.cstmid , t.* from data as d \r\n" +
-                "left join tenken as t ON (\r\n" +
-                "d.cstmid=t.cstmid\r\n" +
-                "and d.検針日=t.tdate\r\n" +
-                "and d.lastflag=1\r\n {0} ) ", strwhereKyaku);
+            // dtbl と同じ行を同じ順に (行番号で dtbl と組む)
+            string strSQL2 = "select d.cstmid , t.* " + strSQL.Substring(strSQL.IndexOf("from data d"));
 
             DbFunc.createAdapter(strSQL2);
             dtbl4tnkn = new DataTable();
