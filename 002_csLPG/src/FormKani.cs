@@ -313,7 +313,7 @@ namespace csLPG
 
             gr.DrawLine(new Pen(Color.Black), xl + h744, yl + yinc, xl + h744, yl + yinc * (v + 2));
 
-            gr.Dispose();
+            // gr.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
             goshikku13.Dispose();
             goshikku11.Dispose();
 

@@ -547,7 +547,7 @@ namespace csLPG
                     break;
                 }
             }
-            g.Dispose();
+            // g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
             fnt.Dispose();
             fnt8.Dispose();
         }
@@ -660,7 +660,7 @@ namespace csLPG
                     break;
                 }
             }
-            g.Dispose();
+            // g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
             fnt.Dispose();
             fnt8.Dispose();
         }

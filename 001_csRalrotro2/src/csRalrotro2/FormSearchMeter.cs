@@ -948,7 +948,7 @@ namespace csRalrotro
 					break;
 				}
 			}			
-			gr.Dispose();
+			// gr.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			fnt12.Dispose();
 			fnt10.Dispose();			
 			fnt8.Dispose();
@@ -1281,7 +1281,7 @@ order by  substr(交換期限,0,8);
 				gr.DrawString(ThisYear.ToString() + " まで" + uzumi.ToString().PadLeft(4), fnt2, Brushes.Black,
 					x0 + dw, fx0);
 			}
-			gr.Dispose();
+			// gr.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			fnt3.Dispose();
 			fnt2.Dispose();			
 			fnt1.Dispose();

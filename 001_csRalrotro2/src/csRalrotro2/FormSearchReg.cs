@@ -423,7 +423,7 @@ and k.cstmid <> {3}
 					break;
 				}
 			}
-			g.Dispose();
+			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			fnt12.Dispose();
 			fnt9.Dispose();
 			fnt.Dispose();
@@ -555,7 +555,7 @@ and k.cstmid <> {3}
 					break;
 				}
 			}
-			g.Dispose();
+			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			fnt12.Dispose();
 			fnt9.Dispose();
 			fnt.Dispose();

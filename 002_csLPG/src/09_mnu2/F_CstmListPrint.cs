@@ -437,7 +437,7 @@ namespace csLPG
 					break;
 				}
 			}
-			g.Dispose();
+			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			txtFont.Dispose();
 			txtFont2.Dispose();
 			txtFont3.Dispose();
@@ -562,7 +562,7 @@ namespace csLPG
 					break;
 				}
 			}
-			g.Dispose();
+			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			txtFont.Dispose();
 			txtFont2.Dispose();
 			txtFont3.Dispose();

@@ -57,6 +57,8 @@ namespace csLPG
             pd.PrinterSettings.ToPage = 1;
             if (pd.ShowDialog() != DialogResult.OK) { return; }
             ok = true;
+            // Mono のプレビューは文書にプレビュー用の PrintController を残すので、プリンタへ出すものに戻す
+            Document.PrintController = new StandardPrintController();
             if (pd.PrinterSettings.PrintRange == PrintRange.SomePages)
             {
                 FromPage = pd.PrinterSettings.FromPage;

@@ -370,7 +370,7 @@ namespace csLPG
             g.DrawLine(new Pen(System.Drawing.Color.Black), top + vledw, left + (1 * hsp), top + vledw, left + (maxk + 2) * hsp); // 外枠2
 
             // リソースを解放する
-            g.Dispose();
+            // g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
             fn.Dispose();
             fn2.Dispose();
         }

@@ -735,7 +735,7 @@ private void InitializeMarginsHard()
 		Graphics grf=e.Graphics;
 		grf.DrawRectangle(Pens.Black, 0, 0,745, 393);
 		grf.DrawRectangle(Pens.Black, 39.3F, 39.3F,393, 393);
-		grf.Dispose();
+		// grf.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 	}
 	//-------------------------------------------------
 	private void バージョン情報ToolStripMenuItem_Click(object sender, System.EventArgs e)

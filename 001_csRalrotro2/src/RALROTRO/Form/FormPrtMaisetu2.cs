@@ -433,7 +433,7 @@ namespace csRalrotro
                     break;
                 }
             }
-            g.Dispose();
+            // g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
             myFontH.Dispose();
             myFont.Dispose();
         }

@@ -716,7 +716,7 @@ DataGridViewAutoSizeRowsMode.AllCells;
                 }
             }
             ////片付け
-            g.Dispose();
+            // g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
             fnt10.Dispose();
             fnt09.Dispose();
             pen10.Dispose();

@@ -558,7 +558,7 @@ namespace csLPG
 					break;
 				}
 			}
-			g.Dispose();
+			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			f1.Dispose();
 			f.Dispose();
 
@@ -876,7 +876,7 @@ namespace csLPG
 					break;
 				}
 			}
-			g.Dispose();
+			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			f1.Dispose();
 			f.Dispose();
 
