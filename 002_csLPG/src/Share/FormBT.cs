@@ -453,7 +453,7 @@ namespace csLPG
 
         private static string ResolveUnder(string baseDir, string name)
         {
-            string root = Path.GetFullPath(baseDir);
+            string root = Path.GetFullPath(baseDir.TrimEnd('\\'));
             if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 root += Path.DirectorySeparatorChar;

@@ -415,13 +415,13 @@ namespace csLPG
             {
                 byLAN = true;
                 byBT = false;
-                zDrive = "C";  //ダミー
+                zDrive = Path.GetPathRoot(Directory.GetCurrentDirectory());  //ダミー
             }
             if (zDrive == "BT")
             {
                 byLAN = true;
                 byBT = true;
-                zDrive = "C";  //ダミー
+                zDrive = Path.GetPathRoot(Directory.GetCurrentDirectory());  //ダミー
             }
             // 顧客の範囲の入力チェック
             if (cstmRangChk() == false)
@@ -627,7 +627,7 @@ namespace csLPG
                 string sFile = zDrive + handySetDir + "android";
                 if (byLAN == true)
                 {
-                    sFile = ConfOpt.workdir + "/dataToHandy/android";
+                    sFile = ConfOpt.workdir + @"\dataToHandy" + Path.DirectorySeparatorChar + "android";
                 }
                 sw = new StreamWriter(sFile, false, enc_utf8);
 
@@ -1272,7 +1272,7 @@ namespace csLPG
             if (byLAN == true)
             {
                 zDrive = "";
-                handyDataDir = ConfOpt.workdir + @"\dataToHandy\";
+                handyDataDir = ConfOpt.workdir + @"\dataToHandy" + Path.DirectorySeparatorChar;
             }
             else
             {

@@ -9,11 +9,6 @@ namespace csLPG
         public AboutBox1() { Text = "バージョン情報"; }
     }
 
-    public class DialogYesNoCan : Form
-    {
-        public DialogYesNoCan() { Text = "確認"; }
-    }
-
     public class Form4AutoKen : Form
     {
         public Form4AutoKen() { Text = "自動検針する顧客の登録"; }

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using csLPG;
+using Xunit;
+
+namespace csLPG.Tests
+{
+    public class Issue7Tests
+    {
+        // モーダルで開いた画面 T に act をしてから閉じる
+        static void whenShown<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                act(f);
+                f.Close();
+            };
+            t.Start();
+        }
+
+        static string sharedDir()
+        {
+            string d = Path.Combine(Directory.GetCurrentDirectory(), "nas");
+            Directory.CreateDirectory(d);
+            File.WriteAllText(ConfOpt.workdir + @"\set\lanpath.txt", d);
+            return d;
+        }
+
+        static FormToHandyData openToHandy(string from, string to)
+        {
+            TestDb.Fresh();
+            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            DbFunc.open();
+            foreach (int id in new[] { 1, 2 })
+            {
+                TestDb.Exec("insert into cstminfo (cstmid,name) values(" + id + ",'客" + id + "')");
+                TestDb.Exec("insert into data (cstmid,検針日,指針,lastflag) values(" + id + "," + DbFunc.dbdate("2024/05/01") + ",12.5,1)");
+            }
+            FormToHandyData f = new FormToHandyData("kensin");
+            TestDb.Call(f, "FormToHandyData_Load", null, EventArgs.Empty);
+            TestDb.Field<ComboBox>(f, "comboBox1").SelectedItem = "LAN";
+            TestDb.Field<TextBox>(f, "tBxCstm1").Text = from;
+            TestDb.Field<TextBox>(f, "tBxCstm2").Text = to;
+            return f;
+        }
+
+        [Fact]
+        public void KensinDataForTwoCustomersGoesToTheSharedFolder()
+        {
+            FormToHandyData f = openToHandy("1", "2");
+            string nas = sharedDir();
+            whenShown<FormLAN>(l => TestDb.Call(l, "buttonTenso_Click", null, EventArgs.Empty));
+            TestDb.Call(f, "btnToHandy_Click", null, EventArgs.Empty);
+            DbFunc.close();
+            f.Dispose();
+            Assert.StartsWith("2024.05.01,12.5,", File.ReadAllText(Path.Combine(nas, "00002")));
+            Assert.Contains("00001:", File.ReadAllText(Path.Combine(nas, "num_name.utf")));
+            Assert.True(File.Exists(Path.Combine(nas, "android")));
+            Assert.Equal("1,2,0,0,0,0", File.ReadAllText(Path.Combine(nas, "get.txt")));
+        }
+
+        [Fact]
+        public void RangeWithNoCustomerIsReported()
+        {
+            FormToHandyData f = openToHandy("50", "60");
+            string shown = null;
+            whenShown<Form>(m => shown = string.Join(" ", m.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(x => x.GetValue(m)).OfType<string>()) + m.Text);
+            TestDb.Call(f, "btnToHandy_Click", null, EventArgs.Empty);
+            DbFunc.close();
+            f.Dispose();
+            Assert.Contains("該当するデータはありませんでした", shown);
+        }
+
+        [Fact]
+        public void LanDeleteEmptiesTheSharedFolder()
+        {
+            TestDb.Fresh();
+            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            string nas = sharedDir();
+            File.WriteAllText(Path.Combine(nas, "00001"), "x");
+            using (FormSelWi_Bt f = new FormSelWi_Bt())
+            {
+                TestDb.Call(f, "FormSelWi_Bt_Load", null, EventArgs.Empty);
+                whenShown<FormLAN>(l => TestDb.Call(l, "delZdata"));
+                TestDb.Call(f, "btnConnect_Click", null, EventArgs.Empty);
+            }
+            Assert.Empty(Directory.GetFiles(nas));
+        }
+
+        [Fact]
+        public void YesNoCancelDialogAnswersCancel()
+        {
+            using (DialogYesNoCan d = new DialogYesNoCan())
+            {
+                whenShown<DialogYesNoCan>(x => x.Controls.OfType<Button>().First(b => b.Text == "キャンセル").PerformClick());
+                Assert.Equal(DialogResult.Cancel, d.ShowDialog());
+            }
+        }
+
+        [Fact]
+        public void BluetoothPeerGetsEveryFileOfDataToHandy()
+        {
+            TestDb.Fresh();
+            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            string toHandy = ConfOpt.workdir + @"\dataToHandy";
+            File.WriteAllBytes(Path.Combine(toHandy, "00001"), new byte[] { 0xe5, 0xae, 0xa2, 10 });
+            File.WriteAllText(Path.Combine(toHandy, "android"), "abc,A");
+            Environment.SetEnvironmentVariable("CSLPG_BT_PORT", "50107");
+            Dictionary<string, byte[]> got = new Dictionary<string, byte[]>();
+            Thread peer = new Thread(() =>
+            {
+                TcpClient c = null;
+                for (int i = 0; i < 50 && c == null; i++)
+                {
+                    try { c = new TcpClient("127.0.0.1", 50107); } catch (SocketException) { Thread.Sleep(100); }
+                }
+                StreamReader r = new StreamReader(c.GetStream());
+                StreamWriter w = new StreamWriter(c.GetStream());
+                w.WriteLine(ProtocolEncoder.ToBase64EncodedData("h1.txt", Encoding.ASCII.GetBytes("handy")));
+                w.Flush();
+                string line;
+                while ((line = r.ReadLine()) != null && !line.StartsWith("pcdone"))
+                {
+                    got[ProtocolEncoder.GetFileNameFromStreamText(line)] = ProtocolEncoder.GetDataFromStreamText(line);
+                }
+                c.Close();
+            });
+            peer.Start();
+            using (FormBT f = new FormBT("tenso"))
+            {
+                f.cstm1 = 1;
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    if (!TestDb.Field<bool>(f, "mSendReady")) return;
+                    t.Stop();
+                    Thread.Sleep(300);
+                    TestDb.Call(f, "buttonTenso_Click", null, EventArgs.Empty);
+                    peer.Join(5000);
+                    f.Close();
+                };
+                t.Start();
+                f.ShowDialog();
+            }
+            Assert.Equal("1,0,0,0,0,0,", Encoding.ASCII.GetString(got["get.txt"]));
+            Assert.Equal(new byte[] { 0xe5, 0xae, 0xa2, 10 }, got["00001"]);
+            Assert.Equal("abc,A", Encoding.ASCII.GetString(got["android"]));
+            Assert.Equal("handy", File.ReadAllText(Path.Combine(ConfOpt.workdir + @"\handyDataTmp", "h1.txt")));
+        }
+    }
+}
