@@ -4,11 +4,6 @@ using System.Windows.Forms;
 
 namespace csLPG
 {
-    public class DialogYesNoCan : Form
-    {
-        public DialogYesNoCan() { Text = "確認"; }
-    }
-
     public class FormBill4Auto : Form
     {
         public FormBill4Auto() { Text = "A4四分割の請求（ハガキ）の作成"; }
