@@ -85,7 +85,7 @@ namespace csRalrotro
             addButton("ガスメータの CSV 取込", () => new FormCsvMeter());
             addButton("調整器の CSV 取込", () => new FormCsvReg());
             addButton("タブレットへ転送 (USB・LAN)", () => new FormUSB());
-            addButton("タブレットと Bluetooth 送受信", () => new FormBT());
+            addButton("タブレットと Bluetooth 送受信", () => new FormBT { PortName = ConfOpt.btport });
             addButton("csLPG から顧客を取込", () => new FormLPG());
             addButton("履歴の一括追加", () => new FormAddSyuti());
             addButton("ガスメータの検索", () => new FormSearchMeter());

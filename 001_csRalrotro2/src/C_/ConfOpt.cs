@@ -29,6 +29,9 @@ namespace csRalrotro
         public static string[] btptName = new string[] { "SP650V", "SP650V 1マーク", "SP650F", "SP650F 1マーク" };
         public static int btprinter = 0;
 
+        // タブレットと Bluetooth で送受信する COM ポート (環境変数 CSRALROTRO_BT_PORT、例 /tmp/ttyA)
+        public static string btport = System.Environment.GetEnvironmentVariable("CSRALROTRO_BT_PORT") ?? "COM3";
+
         public static string workdir = "C:\\0csLpg";
 
         // mdbからオプションと項目名を読み込む

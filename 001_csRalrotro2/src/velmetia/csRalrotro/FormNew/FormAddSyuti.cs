@@ -104,6 +104,7 @@ namespace csRalrotro {
 
 			if ( ! DbFunc.open4lpg() ) {
 				System.Windows.Forms.MessageBox.Show( db24 + "のデータベースに接続できません" );
+				CnStr.cnStr4lpg1	= genCnStr;
 				return false;
 			}
 

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using csRalrotro;
+using Xunit;
+
+namespace csRalrotro.Tests
+{
+    // issue 17: csLPG からの取込、履歴の一括追加、タブレットへの転送 (USB)、テンキー、Bluetooth 送受信
+    public class Issue17Tests
+    {
+        static string repo;
+
+        // 新しい作業フォルダで起動し (MainForm_Load)、保安管理に顧客 1～3、csLPG のデータベースも置く
+        static MainForm start()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "001_csRalrotro2"))) { dir = Path.GetDirectoryName(dir); }
+            repo = dir;
+            string work = Path.Combine(Path.GetTempPath(), "csralrotro-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(dir, "001_csRalrotro2", "bin", "Debug", "net48", "sample"), Path.Combine(work, "sample"));
+            Directory.SetCurrentDirectory(work);
+            MainForm f = new MainForm();
+            call(f, "MainForm_Load", null, EventArgs.Empty);
+            File.Copy(Path.Combine(dir, "002_csLPG", "bin", "Debug", "net48", "sample"), ConfOpt.workdir + "\\data\\cslpg.mdb");
+            exec("cshoan2", "insert into kihon (cstmid,氏名,住所1,住所2) values (1,'山田',0,0),(2,'鈴木',0,0),(3,'佐藤',0,0)");
+            return f;
+        }
+
+        static void exec(string db, params string[] sqls)
+        {
+            using (var cn = new SqliteConnection("Data Source=" + ConfOpt.workdir + "\\data\\" + db + ".mdb"))
+            {
+                cn.Open();
+                foreach (string s in sqls) { using (var c = cn.CreateCommand()) { c.CommandText = s; c.ExecuteNonQuery(); } }
+            }
+        }
+
+        static string scalar(string db, string sql)
+        {
+            using (var cn = new SqliteConnection("Data Source=" + ConfOpt.workdir + "\\data\\" + db + ".mdb"))
+            {
+                cn.Open();
+                using (var c = cn.CreateCommand()) { c.CommandText = sql; object o = c.ExecuteScalar(); return o == null ? null : o.ToString(); }
+            }
+        }
+
+        static object call(object f, string name, params object[] args)
+        {
+            return f.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+        }
+
+        static T field<T>(object f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        // 手続きの中で出るメッセージボックスを閉じ、その文を集める
+        static List<string> answering(Action act)
+        {
+            List<string> msgs = new List<string>();
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 100;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form b in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    FieldInfo fi = b.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    msgs.Add(fi != null ? (string)fi.GetValue(b) : b.Text);
+                    b.Close();
+                }
+            };
+            t.Start();
+            try { act(); } finally { t.Stop(); t.Dispose(); }
+            return msgs;
+        }
+
+        [Fact]
+        public void LpgImportsRangeInOneGoCopiesBackAndNamesMissingSisterDb()
+        {
+            using (MainForm m = start())
+            using (FormLPG f = new FormLPG())
+            {
+                exec("cslpg", "insert into cstminfo (cstmid,name,tel,jzip,addr1,addr2,addr3,addr12,mapnum,heisen) values "
+                    + "(2,'鈴木一郎','0123-45-6789','100-0001',0,0,'1-2-3','見本町','A-1',0),(3,'佐藤花子','099','100-0002',0,0,'4-5','見本町','B-2',1),(7,'外','1','1',0,0,'','','',0)");
+                f.Show();
+                field<TextBox>(f, "textBox1").Text = "2";
+                field<TextBox>(f, "textBox2").Text = "4";
+                Assert.Contains("データを取り込みました\nデータを反映するために\ncsRalrotro2を終了してください",
+                    answering(() => call(f, "buttonImportCstm_Click", null, EventArgs.Empty)));
+                Assert.Equal("鈴木一郎", scalar("cshoan2", "select 氏名 from kihon where cstmid=2"));
+                Assert.Equal("1", scalar("cshoan2", "select 閉栓 from kihon where cstmid=3"));
+                Assert.Equal("0", scalar("cshoan2", "select count(*) from kihon where cstmid=7"));
+
+                // 保安管理で直した電話番号を csLPG1 へ写す
+                exec("cshoan2", "update kihon set 電話番号='011-222' where cstmid=2");
+                Assert.Contains("コピーしました", answering(() => call(f, "buttonCopy1_Click", null, EventArgs.Empty)));
+                Assert.Equal("011-222", scalar("cslpg", "select tel from cstminfo where cstmid=2"));
+
+                // ガス灯油検針 (csLPG2) のデータベースはない
+                Assert.Contains("ガス灯油検針のデータベースに接続できません",
+                    answering(() => call(f, "buttonImport2_Click", null, EventArgs.Empty)));
+                field<TextBox>(f, "textBox1").Text = "8";
+                field<TextBox>(f, "textBox2").Text = "9";
+                Assert.Contains("取り込むデータがありませんでした",
+                    answering(() => call(f, "buttonImportCstm_Click", null, EventArgs.Empty)));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void AddSyutiTodayOrByMeterReadingDateAndAllGood()
+        {
+            using (MainForm m = start())
+            using (FormAddSyuti f = new FormAddSyuti())
+            {
+                f.Show();
+                field<TextBox>(f, "textBoxCstm1").Text = "1";
+                field<TextBox>(f, "textBoxCstm2").Text = "2";
+                field<ComboBox>(f, "comboBoxContent").SelectedIndex = 1;
+                // 実施者なしは断る
+                Assert.Contains("実施者を指定してください", answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty)));
+                Assert.Equal("0", scalar("cshoan2", "select count(*) from syuti"));
+
+                field<ComboBox>(f, "comboBoxPerson").SelectedIndex = 1;
+                Assert.Contains("追加しました", answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty)));
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=2 and id=1"));
+                Assert.Equal("定期保安点検", scalar("cshoan2", "select 内容 from syuti where cstmid=1 and id=1"));
+
+                // csLPG1 の検針日で: 顧客 2 は検針がないので追加できない
+                exec("cslpg", "insert into data (cstmid,検針日) values (1,'2026-11-05 00:00:00')");
+                field<CheckBox>(f, "checkBox1").Checked = true;
+                field<ComboBox>(f, "comboBoxCsLpg").SelectedIndex = 1;
+                field<TextBox>(f, "textBoxKdate").Text = "2026/11";
+                answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty));
+                Assert.Equal("2026-11-05", scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=1 and id=2"));
+                Assert.Equal("0", scalar("cshoan2", "select count(*) from syuti where cstmid=2 and id=2"));
+                Assert.Contains("顧客番号 2 は追加できませんでした", field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()));
+
+                exec("cshoan2", "insert into reg (cstmid,id,判定) values (1,1,77)");
+                answering(() => call(f, "buttonAllGood_Click", null, EventArgs.Empty));
+                Assert.Equal("76", scalar("cshoan2", "select 判定 from reg where cstmid=1"));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void UsbWritesTabletFilesToChosenDriveAndRefusesDriveNotReady()
+        {
+            using (MainForm m = start())
+            using (FormUSB f = new FormUSB())
+            {
+                exec("cshoan2", "insert into meter (cstmid,id,型式,交換期限) values (2,1,'M''2','2030-03-01 00:00:00')");
+                Directory.CreateDirectory("H:/Android/data/com.example.ralrotro");
+                f.Show();
+                ComboBox drv = field<ComboBox>(f, "comboBox1");
+                drv.Text = "G";
+                call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                CheckedListBox list = field<CheckedListBox>(f, "checkedListBox1");
+                Assert.Equal(3, list.Items.Count);
+                list.SetItemChecked(1, true);
+                Assert.Contains("Tablet Data 作成先ドライブの準備ができていません",
+                    answering(() => call(f, "button転送_Click", null, EventArgs.Empty)));
+
+                drv.Text = "H";
+                answering(() => call(f, "button転送_Click", null, EventArgs.Empty));
+                string d = "H:/Android/data/com.example.ralrotro/0FromTo/";
+                string data = File.ReadAllText(d + "tabletData.sql");
+                Assert.Contains("delete from meter where cstmid=00002;", data);
+                Assert.Contains("insert into meter values(2,1,0,0,'','M''2',0,0,'2030/03/01',", data);
+                Assert.DoesNotContain("where cstmid=00001;", data);
+                Assert.Contains("insert into Msyuti_bunsyo values(2,'定期保安点検');", File.ReadAllText(d + "tabletCode.sql"));
+                Assert.Contains("noPref,", File.ReadAllText(d + "option.txt"));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void TenKeysFillMdataAndCancelKeepsIt()
+        {
+            using (FormTenKey f = new FormTenKey("float"))
+            {
+                f.Mdata = "1";
+                f.Show();
+                Button dot = field<Button>(f, "buttonDot");
+                Button two = f.Controls.OfType<Button>().First(b => b.Text == "2");
+                call(f, "buttonNum_Click", two, EventArgs.Empty);
+                call(f, "buttonDot_Click", dot, EventArgs.Empty);
+                call(f, "buttonDot_Click", dot, EventArgs.Empty);
+                call(f, "buttonNum_Click", two, EventArgs.Empty);
+                call(f, "buttonOK_Click", null, EventArgs.Empty);
+                Assert.Equal("12.2", f.Mdata);
+            }
+            using (FormTenKey f = new FormTenKey("int"))
+            {
+                Assert.False(field<Button>(f, "buttonDot").Enabled);
+            }
+            using (FormTenKeyAlp f = new FormTenKeyAlp())
+            {
+                f.Mdata = "A1";
+                f.Show();
+                call(f, "buttonKey_Click", f.Controls.OfType<Button>().First(b => b.Text == "Z"), EventArgs.Empty);
+                call(f, "buttonBS_Click", null, EventArgs.Empty);
+                call(f, "buttonKey_Click", f.Controls.OfType<Button>().First(b => b.Text == "B"), EventArgs.Empty);
+                Assert.Equal("A1B", f.Mdata);
+                call(f, "buttonCancel_Click", null, EventArgs.Empty);
+                Assert.Equal("A1", f.Mdata);
+            }
+        }
+    }
+}
