@@ -215,5 +215,53 @@ namespace csRalrotro.Tests
                 Assert.Equal("A1", f.Mdata);
             }
         }
+
+        // Bluetooth の仮想 COM ポートの代わりに socat の擬似端末の組。向こうの端でタブレット役が答える
+        [Fact]
+        public void BtSendsTabletFilesAndStoresFilesSentBack()
+        {
+            using (MainForm m = start())
+            {
+                string a = Path.Combine(Path.GetTempPath(), "bt17a-" + Guid.NewGuid().ToString("N"));
+                string b = a.Replace("bt17a-", "bt17b-");
+                Process socat = Process.Start("socat", "pty,raw,echo=0,link=" + a + " pty,raw,echo=0,link=" + b);
+                try
+                {
+                    for (int i = 0; i < 50 && !(File.Exists(a) && File.Exists(b)); i++) { Thread.Sleep(100); }
+                    File.WriteAllText(ConfOpt.workdir + "\\dataToHandy\\tabletCode.sql", "delete from Mlabel;");
+                    File.WriteAllText(ConfOpt.workdir + "\\dataToHandy\\tabletData.sql", "delete from kihon;");
+                    using (FileStream peer = new FileStream(b, FileMode.Open, FileAccess.ReadWrite))
+                    using (FormBT f = new FormBT { PortName = a })
+                    {
+                        StreamReader rd = new StreamReader(peer);
+                        Action<string> say = (x) => { byte[] y = Encoding.ASCII.GetBytes(x + "\n"); peer.Write(y, 0, y.Length); peer.Flush(); };
+                        Func<Func<bool>, bool> wait = (c) => { for (int i = 0; i < 100 && !c(); i++) { Application.DoEvents(); Thread.Sleep(50); } return c(); };
+                        f.Show();
+                        TextBox log = field<TextBox>(f, "textBoxReceivedMessage");
+                        Assert.Contains("Bluetooth サーバーを開始しました", log.Text);
+
+                        // つながる前の送信は断る
+                        Assert.Contains("Android との接続ができていません", answering(() => call(f, "buttonTenso_Click", null, EventArgs.Empty)));
+                        say("BTconnect?");
+                        Assert.True(wait(() => log.Text.Contains("Android が接続しました")));
+
+                        call(f, "buttonTenso_Click", null, EventArgs.Empty);
+                        List<string> got = new List<string>();
+                        Thread t = new Thread(() => { string l; while ((l = rd.ReadLine()) != null) { got.Add(l); if (l.StartsWith("pcdone")) break; } });
+                        t.Start();
+                        Assert.True(t.Join(5000));
+                        Assert.Equal(new[] { "tabletCode.sql", "tabletData.sql", "pcdone" }, got.Select(l => csLPG.ProtocolEncoder.GetFileNameFromStreamText(l)).ToArray());
+                        Assert.Equal("delete from kihon;", Encoding.UTF8.GetString(csLPG.ProtocolEncoder.GetDataFromStreamText(got[1])));
+
+                        say(csLPG.ProtocolEncoder.ToBase64EncodedData("kensa.txt", Encoding.UTF8.GetBytes("1,2,3")));
+                        say("done?");
+                        Assert.True(wait(() => log.Text.Contains("受信完了しました")));
+                        Assert.Equal("1,2,3", File.ReadAllText(ConfOpt.workdir + "\\dataFromHandy\\kensa.txt"));
+                        call(f, "buttonCloseForm_Click", null, EventArgs.Empty);
+                    }
+                }
+                finally { socat.Kill(); socat.WaitForExit(); }
+            }
+        }
     }
 }

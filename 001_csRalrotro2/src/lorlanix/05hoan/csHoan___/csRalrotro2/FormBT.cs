@@ -308,7 +308,7 @@ namespace csRalrotro
                 return false;
             }
 
-            string fn = System.IO.Path.GetFileName(path);
+            string fn = System.IO.Path.GetFileName(path.Replace('\\', '/'));
             byte[] db = MyFileIO.ReadFile(path);
             if (db.Length == 0)
             {
