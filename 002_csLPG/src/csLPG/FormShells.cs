@@ -14,11 +14,6 @@ namespace csLPG
         public FormBill4Auto() { Text = "A4四分割の請求（ハガキ）の作成"; }
     }
 
-    public class FormColSyukei : Form
-    {
-        public FormColSyukei() { Text = "集金の集計"; }
-    }
-
     public class FormCommentAll : Form
     {
         public FormCommentAll() { Text = "共通のコメント作成"; }
