@@ -105,6 +105,7 @@ namespace csLPG
             // tBxCstm
             this.tBxCstm.Location = new System.Drawing.Point(140, 12);
             this.tBxCstm.Size = new System.Drawing.Size(100, 23);
+            this.tBxCstm.TabIndex = 0;
             this.tBxCstm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tBxCstm_KeyDown);
             // lblCstm
             this.lblCstm.AutoSize = true;
