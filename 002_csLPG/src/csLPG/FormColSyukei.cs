@@ -67,7 +67,6 @@ namespace csLPG
             prtDlg.Document = printDocument1;
             prtDlg.Width = 900;
             prtDlg.Height = 700;
-            prtDlg.AutoClose = true;
             prtDlg.ShowDialog();
             if (prtDlg.mOK)
             {
