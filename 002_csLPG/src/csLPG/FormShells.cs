@@ -9,11 +9,6 @@ namespace csLPG
         public FormBill4Auto() { Text = "A4四分割の請求（ハガキ）の作成"; }
     }
 
-    public class FormColSyukei : Form
-    {
-        public FormColSyukei() { Text = "集金の集計"; }
-    }
-
     public class FormPrintData4HCenter : Form
     {
         public FormPrintData4HCenter() { Text = "配送センタ用検針結果の印刷"; }
