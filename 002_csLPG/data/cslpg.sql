@@ -12,6 +12,7 @@ CREATE TABLE cstminfo (
   grp INT DEFAULT 0, noday INT DEFAULT 0, memo1 TEXT, k_name TEXT, k_num TEXT,
   each_prn_point INT DEFAULT 0, nyukin_plan_month INT DEFAULT 0,
   ofix1 INT DEFAULT 0, ofix2 INT DEFAULT 0, ofix3 INT DEFAULT 0, ofix4 INT DEFAULT 0, otherItem TEXT
+  , hcenter INT DEFAULT 0
 );
 
 -- 検針・請求・入金 (lastflag=1 が顧客ごとの最新行)。前検針日・振替済日は 'MM/dd' の文字列

@@ -49,6 +49,7 @@ namespace csLPG
         private string[] oth4item = ConfOpt.oth4item;
         private string cstmidFmt;
         private Dictionary<string, string> ranks;
+        protected string strAuto = "";
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label label1;
@@ -1361,6 +1362,7 @@ namespace csLPG
             }
             if (hyo) sSQL = "";
             string tSQL = "";
+            tSQL = strAuto;
 
             string strSQL = string.Format(
             "select " +

@@ -27,6 +27,7 @@ namespace csLPG
         private TextBox textBoxAddr12;
         private ComboBox comboBoxKoza;
         private ComboBox comboBoxRank;
+        private ComboBox comboBoxHcenter;
         private TextBox textBoxBomb;
         private TextBox textBoxSiyo;
         private TextBox textBoxYobi;
@@ -99,6 +100,13 @@ namespace csLPG
             }
             DbFunc.reader.Close();
             if (comboBoxRank.Items.Count > 0) comboBoxRank.SelectedIndex = 0;
+
+            //配送センタ (MareaTanto id=2、0 = 自家配送)
+            for (int i = 0; i < ConfOpt.haiso_center.Length; i++)
+            {
+                if (i == 0 || !string.IsNullOrEmpty(ConfOpt.haiso_center[i])) comboBoxHcenter.Items.Add(i.ToString() + ":" + ConfOpt.haiso_center[i]);
+            }
+            comboBoxHcenter.SelectedIndex = 0;
 
             checkBoxOfix1.Text = ConfOpt.oth4item[1];
             checkBoxOfix2.Text = ConfOpt.oth4item[2];
@@ -244,6 +252,7 @@ namespace csLPG
                     " ,kensinjun =" + textBoxKjun.Text +
                     " ,grp =" + textBoxGrp.Text +
                     " ,heisen =" + (checkBoxHeisen.Checked ? "1" : "0") +
+                    " ,hcenter =" + comboBoxHcenter.Text.Split(':')[0] +
                     " ,memo1 ='" + q(textBoxMemo.Text) +
                     "' ,ofix1 =" + (checkBoxOfix1.Checked ? "1" : "0") +
                     " ,ofix2 =" + (checkBoxOfix2.Checked ? "1" : "0") +
@@ -286,6 +295,7 @@ namespace csLPG
             comboBoxAddr2.SelectedIndex = 0;
             comboBoxKoza.SelectedIndex = 0;
             if (comboBoxRank.Items.Count > 0) comboBoxRank.SelectedIndex = 0;
+            comboBoxHcenter.SelectedIndex = 0;
         }
 
         private void btnRead_Click(object sender, EventArgs e)
@@ -326,6 +336,10 @@ namespace csLPG
             for (int i = 0; i < comboBoxRank.Items.Count; i++)
             {
                 if (comboBoxRank.Items[i].ToString().Split(':')[0] == r["rank"].ToString()) comboBoxRank.SelectedIndex = i;
+            }
+            for (int i = 0; i < comboBoxHcenter.Items.Count; i++)
+            {
+                if (comboBoxHcenter.Items[i].ToString().Split(':')[0] == r["hcenter"].ToString()) comboBoxHcenter.SelectedIndex = i;
             }
             textBoxBomb.Text = r["bomb"].ToString();
             textBoxKjun.Text = r["kensinjun"].ToString();
@@ -391,6 +405,7 @@ namespace csLPG
             this.textBoxAddr12 = new TextBox();
             this.comboBoxKoza = new ComboBox();
             this.comboBoxRank = new ComboBox();
+            this.comboBoxHcenter = new ComboBox();
             this.textBoxBomb = new TextBox();
             this.textBoxSiyo = new TextBox();
             this.textBoxYobi = new TextBox();
@@ -424,6 +439,7 @@ namespace csLPG
             this.comboBoxAddr2.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxKoza.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxRank.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBoxHcenter.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxAddr1.SelectedIndexChanged += new EventHandler(this.comboBoxAddr1_SelectedIndexChanged);
             this.textBoxBomb.Text = "2";
             addItem("顧客番号", this.textBoxCstm, 20, 55, 100);
@@ -444,6 +460,7 @@ namespace csLPG
             addItem("検針順", this.textBoxKjun, 420, 205, 100);
             addItem("グループ", this.textBoxGrp, 420, 235, 60);
             addItem("メモ", this.textBoxMemo, 420, 265, 220);
+            addItem("配送センタ", this.comboBoxHcenter, 420, 325, 220);
             this.checkBoxHeisen.Text = "閉栓";
             this.checkBoxHeisen.Location = new Point(535, 295);
             this.checkBoxHeisen.Size = new Size(100, 24);

@@ -9,11 +9,6 @@ namespace csLPG
         public DialogYesNoCan() { Text = "確認"; }
     }
 
-    public class FormBill4Auto : Form
-    {
-        public FormBill4Auto() { Text = "A4四分割の請求（ハガキ）の作成"; }
-    }
-
     public class FormColSyukei : Form
     {
         public FormColSyukei() { Text = "集金の集計"; }
@@ -68,11 +63,6 @@ namespace csLPG
     public class FormNyukinSyukin : Form
     {
         public FormNyukinSyukin() { Text = "一括入金（集金）"; }
-    }
-
-    public class FormPrintData4HCenter : Form
-    {
-        public FormPrintData4HCenter() { Text = "配送センタ用検針結果の印刷"; }
     }
 
     public class FormTrns2 : Form
