@@ -57,6 +57,8 @@ namespace csLPG
             pd.PrinterSettings.ToPage = 1;
             if (pd.ShowDialog() != DialogResult.OK) { return; }
             ok = true;
+            // Mono のプレビューは PrintController をプレビュー用のまま残すので、印刷用に戻す
+            Document.PrintController = new StandardPrintController();
             if (pd.PrinterSettings.PrintRange == PrintRange.SomePages)
             {
                 FromPage = pd.PrinterSettings.FromPage;
