@@ -158,5 +158,90 @@ namespace csLPG.Tests
             Assert.Equal("abc,A", Encoding.ASCII.GetString(got["android"]));
             Assert.Equal("handy", File.ReadAllText(Path.Combine(ConfOpt.workdir + @"\handyDataTmp", "h1.txt")));
         }
+
+        [Fact]
+        public void BluetoothDeleteIsAnsweredByTheHandy()
+        {
+            TestDb.Fresh();
+            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            Environment.SetEnvironmentVariable("CSLPG_BT_PORT", "50107");
+            List<string> got = new List<string>();
+            Thread peer = new Thread(() =>
+            {
+                TcpClient c = null;
+                for (int i = 0; i < 50 && c == null; i++)
+                {
+                    try { c = new TcpClient("127.0.0.1", 50107); } catch (SocketException) { Thread.Sleep(100); }
+                }
+                StreamReader r = new StreamReader(c.GetStream());
+                StreamWriter w = new StreamWriter(c.GetStream());
+                string line;
+                while ((line = r.ReadLine()) != null)
+                {
+                    got.Add(ProtocolEncoder.GetFileNameFromStreamText(line));
+                    if (got.Contains("delZdata")) break;
+                }
+                w.WriteLine(ProtocolEncoder.ToBase64EncodedData("delZdataDone", new byte[2]));
+                w.Flush();
+                r.ReadLine();
+                c.Close();
+            });
+            peer.Start();
+            string shown = "";
+            using (FormSelWi_Bt f = new FormSelWi_Bt())
+            {
+                TestDb.Call(f, "FormSelWi_Bt_Load", null, EventArgs.Empty);
+                TestDb.Field<ComboBox>(f, "comboBox1").SelectedItem = "BT";
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+                int ticks = 0;
+                t.Tick += (s, e) =>
+                {
+                    FormBT b = Application.OpenForms.OfType<FormBT>().FirstOrDefault();
+                    if (b == null || !TestDb.Field<bool>(b, "mSendReady")) return;
+                    shown = TestDb.Field<TextBox>(b, "textBoxReceivedMessage").Text;
+                    if (ticks++ == 0)
+                    {
+                        whenShown<DialogYesNo>(d => d.Controls.OfType<Button>().First(x => x.Text == "はい").PerformClick());
+                        TestDb.Call(b, "buttonDeleteHdata_Click", null, EventArgs.Empty);
+                    }
+                    else if (shown.Contains("削除しました") || ticks > 25)
+                    {
+                        t.Stop();
+                        b.Close();
+                    }
+                };
+                t.Start();
+                TestDb.Call(f, "btnConnect_Click", null, EventArgs.Empty);
+            }
+            peer.Join(5000);
+            Assert.Contains("delZdata", got);
+            Assert.Contains("ハンディのデータを削除しました", shown);
+        }
+
+        [Fact]
+        public void SyukinDataGoesOnlyForCustomersWithMoneyToCollect()
+        {
+            TestDb.Fresh();
+            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            DbFunc.open();
+            foreach (int id in new[] { 1, 2 })
+            {
+                TestDb.Exec("insert into cstminfo (cstmid,name) values(" + id + ",'客" + id + "')");
+                TestDb.Exec("insert into data (cstmid,検針日,指針,lastflag,nyukin_plan) values(" + id + "," + DbFunc.dbdate("2024/05/01") + ",12.5,1," + (id == 1 ? 3000 : 0) + ")");
+            }
+            FormToHandyData f = new FormToHandyData("syukin");
+            TestDb.Call(f, "FormToHandyData_Load", null, EventArgs.Empty);
+            TestDb.Field<ComboBox>(f, "comboBox1").SelectedItem = "LAN";
+            TestDb.Field<TextBox>(f, "tBxCstm1").Text = "1";
+            TestDb.Field<TextBox>(f, "tBxCstm2").Text = "2";
+            string nas = sharedDir();
+            whenShown<FormLAN>(l => TestDb.Call(l, "buttonTenso_Click", null, EventArgs.Empty));
+            TestDb.Call(f, "btnToHandy_Click", null, EventArgs.Empty);
+            DbFunc.close();
+            f.Dispose();
+            Assert.Equal("syukin", File.ReadAllText(Path.Combine(nas, "mode.utf")).Trim());
+            Assert.StartsWith("00001,", File.ReadAllText(Path.Combine(nas, "cstmlist.utf")));
+            Assert.False(File.Exists(Path.Combine(nas, "00002")));
+        }
     }
 }
