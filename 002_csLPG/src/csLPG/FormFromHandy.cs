@@ -14,6 +14,7 @@ namespace csLPG
         private System.ComponentModel.IContainer components;
         private Button btnClose;
         private Button btnExec;
+        private Button btnBT;
         private Label label1;
         private Label label2;
         private ListBox listBox1;
@@ -39,6 +40,7 @@ namespace csLPG
             else if (mode == "rescue")
             {
                 this.Text = "レスキューモード";
+                btnBT.Visible = false;
                 label1.Text = "前回取り込んだハンディのデータから、もう一度取り込みます";
             }
             else
@@ -253,6 +255,15 @@ namespace csLPG
             return rett;
         }
 
+        // ハンディの結果を Bluetooth で dataFromHandy に受信する
+        private void btnBT_Click(object sender, EventArgs e)
+        {
+            FormBT Bt = new FormBT("");
+            Bt.Font = this.Font;
+            Bt.ShowDialog();
+            Bt.Dispose();
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
@@ -273,6 +284,7 @@ namespace csLPG
         {
             this.btnClose = new Button();
             this.btnExec = new Button();
+            this.btnBT = new Button();
             this.label1 = new Label();
             this.label2 = new Label();
             this.listBox1 = new ListBox();
@@ -297,6 +309,16 @@ namespace csLPG
             this.btnExec.Text = "取込";
             this.btnExec.UseVisualStyleBackColor = true;
             this.btnExec.Click += new EventHandler(this.btnExec_Click);
+            // 
+            // btnBT
+            // 
+            this.btnBT.Location = new System.Drawing.Point(300, 12);
+            this.btnBT.Name = "btnBT";
+            this.btnBT.Size = new System.Drawing.Size(180, 33);
+            this.btnBT.TabIndex = 0;
+            this.btnBT.Text = "ハンディから受信";
+            this.btnBT.UseVisualStyleBackColor = true;
+            this.btnBT.Click += new EventHandler(this.btnBT_Click);
             // 
             // label1
             // 
@@ -330,6 +352,7 @@ namespace csLPG
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.btnExec);
+            this.Controls.Add(this.btnBT);
             this.Controls.Add(this.btnClose);
             this.Font = new System.Drawing.Font("ＭＳ ゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Name = "FormFromHandy";
