@@ -15,12 +15,13 @@ namespace csLPG
         private Button btnPrint;
         private Label label1;
         private Label label2;
-        private DateTimePicker dateTimePicker1;
-        private DataGridView dataGridView1;
+        protected DateTimePicker dateTimePicker1;
+        protected DataGridView dataGridView1;
         private PrintDocument printDocument1;
         private DataTable dtbl;
         private SelectPrintPreviewDialog prtDlg;
         private int pos;
+        protected string title = "配送予測";   // 印刷の表題 (灯油は FormOilPlan)
 
         public FormPlan()
         {
@@ -28,14 +29,20 @@ namespace csLPG
             label1.Text = string.Format("基準日から {0} 日以内に切れる顧客", ConfOpt.plan_days);
         }
 
+        // d1 から d2 までに切れる顧客を読む SQL (列は 顧客番号, 氏名, 電話, 前回配送日, 切れ予想日 の順)
+        protected virtual string planSql(string d1, string d2)
+        {
+            return "select c.cstmid, c.name, c.tel, d.配送日, d.予想日 from cstminfo c, data d " +
+                "where c.cstmid=d.cstmid and d.lastflag=1 and c.cstmid>0 and c.heisen=0 " +
+                "and d.予想日 between " + DbFunc.dbdate(d1) + " and " + DbFunc.dbdate(d2) + " " + ConfOpt.orderByPlanFmt;
+        }
+
         //表示ボタン
-        private void btnDisp_Click(object sender, EventArgs e)
+        protected void btnDisp_Click(object sender, EventArgs e)
         {
             string d1 = dateTimePicker1.Value.ToShortDateString();
             string d2 = MySub.date_calc(d1, ConfOpt.plan_days);
-            string sql = "select c.cstmid, c.name, c.tel, d.配送日, d.予想日 from cstminfo c, data d " +
-                "where c.cstmid=d.cstmid and d.lastflag=1 and c.cstmid>0 and c.heisen=0 " +
-                "and d.予想日 between " + DbFunc.dbdate(d1) + " and " + DbFunc.dbdate(d2) + " " + ConfOpt.orderByPlanFmt;
+            string sql = planSql(d1, d2);
             dtbl = new DataTable();
             DbFunc.createAdapter(sql);
             DbFunc.adpt.Fill(dtbl);
@@ -44,8 +51,8 @@ namespace csLPG
             foreach (DataRow r in dtbl.Rows)
             {
                 dataGridView1.Rows.Add(string.Format(ConfOpt.cstmidFmt, r["cstmid"]), r["name"], r["tel"],
-                    r["配送日"].ToString().Length > 10 ? r["配送日"].ToString().Substring(0, 10) : "",
-                    r["予想日"].ToString().Substring(0, 10));
+                    r[3].ToString().Length > 10 ? r[3].ToString().Substring(0, 10) : "",
+                    r[4].ToString().Substring(0, 10));
             }
             label2.Text = dtbl.Rows.Count == 0 ? "該当する顧客はありません" : dtbl.Rows.Count + " 件";
             btnPrint.Enabled = dtbl.Rows.Count > 0;
@@ -76,7 +83,7 @@ namespace csLPG
             Graphics g = e.Graphics;
             Font fnt = new Font("ＭＳ ゴシック", 10);
             float y = 40;
-            g.DrawString("配送予測 " + dateTimePicker1.Value.ToShortDateString() + " から " + ConfOpt.plan_days + " 日", fnt, Brushes.Black, 40, y);
+            g.DrawString(title + " " + dateTimePicker1.Value.ToShortDateString() + " から " + ConfOpt.plan_days + " 日", fnt, Brushes.Black, 40, y);
             y += 30;
             float[] x = { 40, 120, 360, 480, 580 };
             for (int i = 0; i < 5; i++)
