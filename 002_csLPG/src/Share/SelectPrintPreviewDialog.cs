@@ -47,6 +47,21 @@ namespace csLPG
             }
         }
 
+        // プレビューを出して閉じたら、印刷が選ばれたかを返す (zoom 0 はプレビューの自動倍率)
+        public static bool preview(PrintDocument doc, int width, double zoom, bool autoClose)
+        {
+            SelectPrintPreviewDialog prtDlg = new SelectPrintPreviewDialog();
+            prtDlg.Document = doc;
+            prtDlg.Width = width;
+            prtDlg.Height = 700;
+            if (zoom > 0) { prtDlg.PrintPreviewControl.Zoom = zoom; }
+            prtDlg.AutoClose = autoClose;
+            prtDlg.ShowDialog();
+            bool ok = prtDlg.mOK;
+            prtDlg.Dispose();
+            return ok;
+        }
+
         void selectPrint()
         {
             PrintDialog pd = new PrintDialog();

@@ -37,12 +37,7 @@ namespace csLPG
 			DbFunc.createAdapter(sqlStr);
 			dtbl = new DataTable();
 			DbFunc.adpt.Fill(dtbl);
-			dataGridView1.DataSource = dtbl;
-			dataGridView1.Columns[0].HeaderText = "No";
-			dataGridView1.AllowUserToAddRows = false;
-			dataGridView1.ReadOnly = true;
-			dataGridView1.RowHeadersWidth = 5;
-			dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+			MySubList.dispTable(dataGridView1, dtbl);
 		}
 
 		// 入力の確認。よければ ""

@@ -21,7 +21,6 @@ namespace csLPG
 		private System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.DataGridView dataGridView1;
 		private System.Drawing.Printing.PrintDocument printDocument1;
-		private SelectPrintPreviewDialog prtDlg;
 		private DataTable dtbl;
 		private int pos;
 		private int num1, num2;
@@ -64,31 +63,18 @@ namespace csLPG
 			DbFunc.createAdapter(sqlStr);
 			dtbl = new DataTable();
 			DbFunc.adpt.Fill(dtbl);
-			dataGridView1.DataSource = dtbl;
-			dataGridView1.Columns[0].HeaderText = "No";
-			dataGridView1.AllowUserToAddRows = false;
-			dataGridView1.ReadOnly = true;
-			dataGridView1.RowHeadersWidth = 5;
-			dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+			MySubList.dispTable(dataGridView1, dtbl);
 			buttonPrint.Enabled = true;
 		}
 
 		private void buttonPrint_Click(object sender, EventArgs e)
 		{
 			pos = 0;
-			prtDlg = new SelectPrintPreviewDialog();
-			prtDlg.Document = printDocument1;
-			prtDlg.Width = 1000;
-			prtDlg.Height = 700;
-			prtDlg.PrintPreviewControl.Zoom = 1;
-			prtDlg.AutoClose = true;
-			prtDlg.ShowDialog();
-			if (prtDlg.mOK)
+			if (SelectPrintPreviewDialog.preview(printDocument1, 1000, 1.0, true))
 			{
 				pos = 0;
 				printDocument1.Print();
 			}
-			prtDlg.Dispose();
 		}
 
 		// 1枚 3列×8段のシールに、郵便番号・住所・氏名を印刷する

@@ -20,7 +20,6 @@ namespace csLPG
         private Button btnClose;
         private DataGridView dataGridView1;
         private PrintDocument printDocument1;
-        private SelectPrintPreviewDialog prtDlg;
         private int pos;
 
         public FormColSyukei()
@@ -63,17 +62,11 @@ namespace csLPG
         private void btnPrnt_Click(object sender, EventArgs e)
         {
             pos = 0;
-            prtDlg = new SelectPrintPreviewDialog();
-            prtDlg.Document = printDocument1;
-            prtDlg.Width = 900;
-            prtDlg.Height = 700;
-            prtDlg.ShowDialog();
-            if (prtDlg.mOK)
+            if (SelectPrintPreviewDialog.preview(printDocument1, 900, 0, false))
             {
                 pos = 0;
                 printDocument1.Print();
             }
-            prtDlg.Dispose();
         }
 
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)

@@ -19,7 +19,6 @@ namespace csLPG
         protected DataGridView dataGridView1;
         private PrintDocument printDocument1;
         private DataTable dtbl;
-        private SelectPrintPreviewDialog prtDlg;
         private int pos;
         protected string title = "配送予測";   // 印刷の表題 (灯油は FormOilPlan)
 
@@ -62,19 +61,11 @@ namespace csLPG
         private void btnPrint_Click(object sender, EventArgs e)
         {
             pos = 0;
-            prtDlg = new SelectPrintPreviewDialog();
-            prtDlg.Document = printDocument1;
-            prtDlg.Width = 1000;
-            prtDlg.Height = 700;
-            prtDlg.PrintPreviewControl.Zoom = 1.0;
-            prtDlg.AutoClose = true;
-            prtDlg.ShowDialog();
-            if (prtDlg.mOK)
+            if (SelectPrintPreviewDialog.preview(printDocument1, 1000, 1.0, true))
             {
                 pos = 0;
                 printDocument1.Print();   // プリント実行
             }
-            prtDlg.Dispose();
         }
 
         //プリント実行部 1ページ50行
