@@ -14,6 +14,24 @@ namespace csLPG.Tests
 {
     public class Issue7Tests
     {
+        // 新しいデータベースで MainForm を開いて閉じる (作業フォルダと設定を用意する)
+        static void start()
+        {
+            TestDb.Fresh();
+            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+        }
+
+        // ハンディ役: BT の受け口 (ポート 50107) につながるまで待つ
+        static TcpClient connect()
+        {
+            TcpClient c = null;
+            for (int i = 0; i < 50 && c == null; i++)
+            {
+                try { c = new TcpClient("127.0.0.1", 50107); } catch (SocketException) { Thread.Sleep(100); }
+            }
+            return c;
+        }
+
         // モーダルで開いた画面 T に act をしてから閉じる
         static void whenShown<T>(Action<T> act) where T : Form
         {
@@ -39,8 +57,7 @@ namespace csLPG.Tests
 
         static FormToHandyData openToHandy(string from, string to)
         {
-            TestDb.Fresh();
-            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            start();
             DbFunc.open();
             foreach (int id in new[] { 1, 2 })
             {
@@ -85,8 +102,7 @@ namespace csLPG.Tests
         [Fact]
         public void LanDeleteEmptiesTheSharedFolder()
         {
-            TestDb.Fresh();
-            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            start();
             string nas = sharedDir();
             File.WriteAllText(Path.Combine(nas, "00001"), "x");
             using (FormSelWi_Bt f = new FormSelWi_Bt())
@@ -111,8 +127,7 @@ namespace csLPG.Tests
         [Fact]
         public void BluetoothPeerGetsEveryFileOfDataToHandy()
         {
-            TestDb.Fresh();
-            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            start();
             string toHandy = ConfOpt.workdir + @"\dataToHandy";
             File.WriteAllBytes(Path.Combine(toHandy, "00001"), new byte[] { 0xe5, 0xae, 0xa2, 10 });
             File.WriteAllText(Path.Combine(toHandy, "android"), "abc,A");
@@ -120,11 +135,7 @@ namespace csLPG.Tests
             Dictionary<string, byte[]> got = new Dictionary<string, byte[]>();
             Thread peer = new Thread(() =>
             {
-                TcpClient c = null;
-                for (int i = 0; i < 50 && c == null; i++)
-                {
-                    try { c = new TcpClient("127.0.0.1", 50107); } catch (SocketException) { Thread.Sleep(100); }
-                }
+                TcpClient c = connect();
                 StreamReader r = new StreamReader(c.GetStream());
                 StreamWriter w = new StreamWriter(c.GetStream());
                 w.WriteLine(ProtocolEncoder.ToBase64EncodedData("h1.txt", Encoding.ASCII.GetBytes("handy")));
@@ -162,17 +173,12 @@ namespace csLPG.Tests
         [Fact]
         public void BluetoothDeleteIsAnsweredByTheHandy()
         {
-            TestDb.Fresh();
-            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            start();
             Environment.SetEnvironmentVariable("CSLPG_BT_PORT", "50107");
             List<string> got = new List<string>();
             Thread peer = new Thread(() =>
             {
-                TcpClient c = null;
-                for (int i = 0; i < 50 && c == null; i++)
-                {
-                    try { c = new TcpClient("127.0.0.1", 50107); } catch (SocketException) { Thread.Sleep(100); }
-                }
+                TcpClient c = connect();
                 StreamReader r = new StreamReader(c.GetStream());
                 StreamWriter w = new StreamWriter(c.GetStream());
                 string line;
@@ -221,8 +227,7 @@ namespace csLPG.Tests
         [Fact]
         public void SyukinDataGoesOnlyForCustomersWithMoneyToCollect()
         {
-            TestDb.Fresh();
-            using (MainForm m = TestDb.NewMainForm()) { TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty); }
+            start();
             DbFunc.open();
             foreach (int id in new[] { 1, 2 })
             {
