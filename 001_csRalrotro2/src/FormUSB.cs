@@ -56,9 +56,9 @@ namespace csRalrotro
         private void button転送_Click(object sender, EventArgs e)
         {
             if( comboBox1.Text == "LAN" ) {
-                wfile = CnStr.workdir + @"\dataToHandy\tabletData.sql";
-                wfile4code = CnStr.workdir + @"\dataToHandy\tabletCode.sql";
-                wfile4option = CnStr.workdir + @"\dataToHandy\option.txt";
+                wfile = CnStr.workdir + @"\dataToHandy" + Path.DirectorySeparatorChar + "tabletData.sql";
+                wfile4code = CnStr.workdir + @"\dataToHandy" + Path.DirectorySeparatorChar + "tabletCode.sql";
+                wfile4option = CnStr.workdir + @"\dataToHandy" + Path.DirectorySeparatorChar + "option.txt";
             } else if ( ! driveCheck() ) return;
             
             List<string> cstmlist = new List<string>();

@@ -183,6 +183,45 @@ namespace csRalrotro.Tests
             }
         }
 
+        // LAN: dataToHandy に書いたファイルを FormLAN がハンディの共有フォルダへ送る
+        [Fact]
+        public void UsbLanSendsTabletFilesThroughFormLanToSharedFolder()
+        {
+            using (MainForm m = start())
+            using (FormUSB f = new FormUSB())
+            {
+                string nas = Path.Combine(Path.GetTempPath(), "nas17-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(nas);
+                f.Show();
+                field<ComboBox>(f, "comboBox1").Text = "LAN";
+                call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                Assert.Contains("顧客が選択されていません", answering(() => call(f, "button転送_Click", null, EventArgs.Empty)));
+                field<CheckedListBox>(f, "checkedListBox1").SetItemChecked(0, true);
+
+                string log = null;
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    csLPG.FormLAN l = Application.OpenForms.OfType<csLPG.FormLAN>().FirstOrDefault();
+                    if (l == null) return;
+                    t.Stop();
+                    field<TextBox>(l, "textBoxPath").Text = nas;
+                    call(l, "buttonTenso_Click", null, EventArgs.Empty);
+                    log = field<TextBox>(l, "textBoxReceivedMessage").Text;
+                    l.Close();
+                };
+                t.Start();
+                call(f, "button転送_Click", null, EventArgs.Empty);
+                t.Dispose();
+                Assert.Contains("送信完了しました", log);
+                Assert.Contains("delete from kihon where cstmid=00001;", File.ReadAllText(Path.Combine(nas, "tabletData.sql")));
+                Assert.DoesNotContain("cstmid=00002", File.ReadAllText(Path.Combine(nas, "tabletData.sql")));
+                Assert.Contains("delete from Mlabel;", File.ReadAllText(Path.Combine(nas, "tabletCode.sql")));
+                Assert.True(File.Exists(Path.Combine(nas, "option.txt")));
+                f.Close();
+            }
+        }
+
         [Fact]
         public void TenKeysFillMdataAndCancelKeepsIt()
         {
@@ -228,8 +267,8 @@ namespace csRalrotro.Tests
                 try
                 {
                     for (int i = 0; i < 50 && !(File.Exists(a) && File.Exists(b)); i++) { Thread.Sleep(100); }
-                    File.WriteAllText(ConfOpt.workdir + "\\dataToHandy\\tabletCode.sql", "delete from Mlabel;");
-                    File.WriteAllText(ConfOpt.workdir + "\\dataToHandy\\tabletData.sql", "delete from kihon;");
+                    File.WriteAllText(ConfOpt.workdir + "\\dataToHandy" + Path.DirectorySeparatorChar + "tabletCode.sql", "delete from Mlabel;");
+                    File.WriteAllText(ConfOpt.workdir + "\\dataToHandy" + Path.DirectorySeparatorChar + "tabletData.sql", "delete from kihon;");
                     using (FileStream peer = new FileStream(b, FileMode.Open, FileAccess.ReadWrite))
                     using (FormBT f = new FormBT { PortName = a })
                     {

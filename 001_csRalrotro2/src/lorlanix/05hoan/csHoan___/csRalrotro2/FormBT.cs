@@ -223,9 +223,9 @@ namespace csRalrotro
             bgrnd = true;
 
 
-            string[] sendf = new string[] { CnStr.workdir + "\\dataToHandy\\tabletCode.sql",
-                CnStr.workdir + "\\dataToHandy\\option.txt",
-                CnStr.workdir + "\\dataToHandy\\tabletData.sql" };
+            string[] sendf = new string[] { CnStr.workdir + "\\dataToHandy" + System.IO.Path.DirectorySeparatorChar + "tabletCode.sql",
+                CnStr.workdir + "\\dataToHandy" + System.IO.Path.DirectorySeparatorChar + "option.txt",
+                CnStr.workdir + "\\dataToHandy" + System.IO.Path.DirectorySeparatorChar + "tabletData.sql" };
             foreach (string f in sendf)
             {
                 if (!mSendReady)
