@@ -343,8 +343,8 @@ private void InitializeMarginsHard()
 		FormOptions f=new FormOptions();
 		f.Font=this.Font;
 		f.ShowDialog();
-		if(bef!=ConfOpt.cstm_keta){ ConfOpt.confNumCstm(); }
 		ConfOpt.setOptions();
+		if(bef!=ConfOpt.cstm_keta){ ConfOpt.confNumCstm(); }
 		DbFunc.close();
 	}
 	//-------------------------------------------------
