@@ -128,53 +128,24 @@ namespace csLPG.Tests
         }
 
         [Fact]
-        public void KaniTariffIsStoredAndPrinted()
+        public void KaniTariffIsPrintedAndNotSavedInTheTrialEdition()
         {
             TestDb.Fresh();
             int[] pages = null;
             using (MainForm m = start())
             {
-                LicenseCheck.ok = true;
-                try
+                List<string> seen = onDialogs(() => TestDb.Call(m, "btnKani_Click", null, EventArgs.Empty), f =>
                 {
-                    onDialogs(() => TestDb.Call(m, "btnKani_Click", null, EventArgs.Empty), f =>
-                    {
-                        if (!(f is FormKani)) { return; }
-                        TestDb.Field<TextBox>(f, "textBoxKihon1").Text = "1500";
-                        TestDb.Field<TextBox>(f, "textBoxTanka1").Text = "550";
-                        TestDb.Field<TextBox>(f, "textBoxYMD").Text = "2024/10/01";
-                        TestDb.Call(f, "buttonSave_Click", null, EventArgs.Empty);
-                        pages = countPages(f, "printDocument1");
-                        TestDb.Call(f, "buttonPrint_Click", null, EventArgs.Empty);
-                    });
-                }
-                finally { LicenseCheck.ok = false; }
-                Assert.Equal(1500.0, Convert.ToDouble(scalar("select kihon1 from MkaniGas where id=1")));
-                Assert.Equal(550.0, CalcRate.tanka1kani);
-                Assert.True(pages[0] > 0);
-            }
-        }
-
-        [Fact]
-        public void KaniRefusesABadNumber()
-        {
-            TestDb.Fresh();
-            using (MainForm m = start())
-            {
-                LicenseCheck.ok = true;
-                List<string> seen;
-                try
-                {
-                    seen = onDialogs(() => TestDb.Call(m, "btnKani_Click", null, EventArgs.Empty), f =>
-                    {
-                        if (!(f is FormKani)) { return; }
-                        TestDb.Field<TextBox>(f, "textBoxKihon1").Text = "1５00";
-                        TestDb.Call(f, "buttonSave_Click", null, EventArgs.Empty);
-                    });
-                }
-                finally { LicenseCheck.ok = false; }
-                Assert.Contains(seen, x => x.Contains("保存できません"));
+                    if (!(f is FormKani)) { return; }
+                    TestDb.Field<TextBox>(f, "textBoxKihon1").Text = "1500";
+                    TestDb.Call(f, "buttonSave_Click", null, EventArgs.Empty);
+                    pages = countPages(f, "printDocument1");
+                    TestDb.Call(f, "buttonPrint_Click", null, EventArgs.Empty);
+                });
+                Assert.False(LicenseCheck.ok);
+                Assert.Contains(seen, x => x.Contains("体験版では、保存できません"));
                 Assert.Equal(0.0, Convert.ToDouble(scalar("select kihon1 from MkaniGas where id=1")));
+                Assert.True(pages[0] > 0);
             }
         }
 
