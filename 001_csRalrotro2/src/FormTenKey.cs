@@ -11,18 +11,23 @@ namespace csRalrotro
     public class FormTenKey : Form
     {
         private string mode = "";
-        private string orgData = "";
+        protected string orgData = "";
+        protected Size keySize = new Size(70, 60);
 
-        private TextBox textBox1;
-        private Button buttonOK;
-        private Button buttonCancel;
-        private Button buttonClear;
-        private Button buttonBS;
+        protected TextBox textBox1;
+        protected Button buttonOK;
+        protected Button buttonCancel;
+        protected Button buttonClear;
+        protected Button buttonBS;
         private Button buttonDot;
 
         public FormTenKey()
         {
             InitializeComponent();
+        }
+        // 英数字キー (FormTenKeyAlp) は自分でキーを並べる
+        protected FormTenKey(bool ownKeys)
+        {
         }
         public FormTenKey(string mode) : this()
         {
@@ -37,8 +42,8 @@ namespace csRalrotro
             get { return textBox1.Text; }
         }
 
-        // 数字のキー
-        private void buttonNum_Click(object sender, EventArgs e)
+        // 数字 (英数字) のキー
+        protected void buttonNum_Click(object sender, EventArgs e)
         {
             textBox1.Text += ((Button)sender).Text;
         }
@@ -52,7 +57,7 @@ namespace csRalrotro
             }
         }
 
-        private void buttonBS_Click(object sender, EventArgs e)
+        protected void buttonBS_Click(object sender, EventArgs e)
         {
             if (textBox1.Text.Length > 0)
             {
@@ -60,29 +65,29 @@ namespace csRalrotro
             }
         }
 
-        private void buttonClear_Click(object sender, EventArgs e)
+        protected void buttonClear_Click(object sender, EventArgs e)
         {
             textBox1.Text = "";
         }
 
-        private void buttonOK_Click(object sender, EventArgs e)
+        protected void buttonOK_Click(object sender, EventArgs e)
         {
             Close();
         }
 
         // 取消は元のデータに戻す
-        private void buttonCancel_Click(object sender, EventArgs e)
+        protected void buttonCancel_Click(object sender, EventArgs e)
         {
             textBox1.Text = orgData;
             Close();
         }
 
-        private Button newKey(string text, int x, int y, EventHandler click)
+        protected Button newKey(string text, int x, int y, EventHandler click)
         {
             Button b = new Button();
             b.Text = text;
             b.Location = new Point(x, y);
-            b.Size = new Size(70, 60);
+            b.Size = keySize;
             b.TabStop = false;
             b.Click += click;
             this.Controls.Add(b);

@@ -7,69 +7,12 @@ namespace csRalrotro
     //----------------------------------------------------------
     // 画面の英数字キー。押したキーの文字を Mdata に入れて返す
     //----------------------------------------------------------
-    public class FormTenKeyAlp : Form
+    public class FormTenKeyAlp : FormTenKey
     {
-        private string orgData = "";
-
-        private TextBox textBox1;
-        private Button buttonOK;
-        private Button buttonCancel;
-        private Button buttonClear;
-        private Button buttonBS;
-
-        public FormTenKeyAlp()
+        public FormTenKeyAlp() : base(true)
         {
+            keySize = new Size(54, 50);
             InitializeComponent();
-        }
-
-        // 入出力のデータ
-        public string Mdata
-        {
-            set { orgData = value ?? ""; textBox1.Text = orgData; }
-            get { return textBox1.Text; }
-        }
-
-        // 英数字のキー
-        private void buttonKey_Click(object sender, EventArgs e)
-        {
-            textBox1.Text += ((Button)sender).Text;
-        }
-
-        private void buttonBS_Click(object sender, EventArgs e)
-        {
-            if (textBox1.Text.Length > 0)
-            {
-                textBox1.Text = textBox1.Text.Substring(0, textBox1.Text.Length - 1);
-            }
-        }
-
-        private void buttonClear_Click(object sender, EventArgs e)
-        {
-            textBox1.Text = "";
-        }
-
-        private void buttonOK_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        // 取消は元のデータに戻す
-        private void buttonCancel_Click(object sender, EventArgs e)
-        {
-            textBox1.Text = orgData;
-            Close();
-        }
-
-        private Button newKey(string text, int x, int y, EventHandler click)
-        {
-            Button b = new Button();
-            b.Text = text;
-            b.Location = new Point(x, y);
-            b.Size = new Size(54, 50);
-            b.TabStop = false;
-            b.Click += click;
-            this.Controls.Add(b);
-            return b;
         }
 
         private void InitializeComponent()
@@ -89,7 +32,7 @@ namespace csRalrotro
             string keys = "1234567890ABCDEFGHIJKLMNOPQRSTUVWXYZ-.";
             for (int i = 0; i < keys.Length; i++)
             {
-                newKey(keys.Substring(i, 1), 10 + (i % 10) * 56, 55 + (i / 10) * 55, new EventHandler(this.buttonKey_Click));
+                newKey(keys.Substring(i, 1), 10 + (i % 10) * 56, 55 + (i / 10) * 55, new EventHandler(this.buttonNum_Click));
             }
             this.buttonBS = newKey("←", 10 + 8 * 56, 55 + 3 * 55, new EventHandler(this.buttonBS_Click));
             this.buttonClear = newKey("C", 10 + 9 * 56, 55 + 3 * 55, new EventHandler(this.buttonClear_Click));

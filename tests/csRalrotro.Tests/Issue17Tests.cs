@@ -246,9 +246,9 @@ namespace csRalrotro.Tests
             {
                 f.Mdata = "A1";
                 f.Show();
-                call(f, "buttonKey_Click", f.Controls.OfType<Button>().First(b => b.Text == "Z"), EventArgs.Empty);
+                call(f, "buttonNum_Click", f.Controls.OfType<Button>().First(b => b.Text == "Z"), EventArgs.Empty);
                 call(f, "buttonBS_Click", null, EventArgs.Empty);
-                call(f, "buttonKey_Click", f.Controls.OfType<Button>().First(b => b.Text == "B"), EventArgs.Empty);
+                call(f, "buttonNum_Click", f.Controls.OfType<Button>().First(b => b.Text == "B"), EventArgs.Empty);
                 Assert.Equal("A1B", f.Mdata);
                 call(f, "buttonCancel_Click", null, EventArgs.Empty);
                 Assert.Equal("A1", f.Mdata);
