@@ -32,14 +32,14 @@ namespace csLPG.Tests
             return c;
         }
 
-        // モーダルで開いた画面 T に act をしてから閉じる
+        // モーダルで開いた画面 T (いちばん新しいもの) に act をしてから閉じる
         static void whenShown<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (f == null || !f.Visible) return;
+                T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
+                if (f == null) return;
                 t.Stop();
                 act(f);
                 f.Close();
