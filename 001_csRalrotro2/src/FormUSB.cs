@@ -228,12 +228,12 @@ namespace csRalrotro
                 wfile4code = tgtdrv + ":/Android/data/com.example.ralrotro/0FromTo/tabletCode.sql";
                 wfile4option = tgtdrv + ":/Android/data/com.example.ralrotro/0FromTo/option.txt";
             } else {
-                if ( ! Directory.Exists( tgtdrv + @":\0FromTo" ) ){
-                        Directory.CreateDirectory( tgtdrv + @":\0FromTo" );
+                if ( ! Directory.Exists( tgtdrv + ":/0FromTo" ) ){
+                        Directory.CreateDirectory( tgtdrv + ":/0FromTo" );
                 }
-                wfile = tgtdrv + @":\0FromTo\tabletData.sql";
-                wfile4code = tgtdrv + @":\0FromTo\tabletCode.sql";
-                wfile4option = tgtdrv + @":\0FromTo\option.txt";
+                wfile = tgtdrv + ":/0FromTo/tabletData.sql";
+                wfile4code = tgtdrv + ":/0FromTo/tabletCode.sql";
+                wfile4option = tgtdrv + ":/0FromTo/option.txt";
             }
             return true;
         }

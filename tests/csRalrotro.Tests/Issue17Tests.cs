@@ -116,6 +116,32 @@ namespace csRalrotro.Tests
             }
         }
 
+        // csLPG の住所を取り込むと、住所のある顧客が埋設管台帳に載る
+        [Fact]
+        public void LpgAddressImportLetsMaisetuLedgerFindCustomerWithAddress()
+        {
+            using (MainForm m = start())
+            using (FormLPG f = new FormLPG())
+            using (FormPrtMaisetu p = new FormPrtMaisetu())
+            {
+                exec("cslpg", "insert into pre_jusyo1 (code,jusyo) values (1,'見本市')", "insert into pre_jusyo2 (city,code,jusyo) values (1,0,''),(1,2,'見本町')",
+                    "insert into cstminfo (cstmid,name,tel,jzip,addr1,addr2,addr3,addr12,mapnum,heisen) values (2,'鈴木一郎','','',1,2,'1-2','','',0)");
+                exec("cshoan2", "insert into maisetu (cstmid,区分,図面番号) values (2,5006,'Z-2')");
+                f.Show();
+                field<TextBox>(f, "textBox1").Text = "2";
+                field<TextBox>(f, "textBox2").Text = "2";
+                answering(() => call(f, "buttonImportCstm_Click", null, EventArgs.Empty));
+                Assert.Contains("csLPG の住所を取り込みました", answering(() => call(f, "buttonImportAddr_Click", null, EventArgs.Empty)));
+                p.Show();
+                typeof(FormPrtMaisetu).GetField("cstm2", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(p, 3);
+                call(p, "mkdata", 6);
+                Assert.Equal(new[] { "00002" }, field<List<string>>(p, "cstms").ToArray());
+                Assert.Equal("見本市見本町", field<List<string>>(p, "addr1")[0] + field<List<string>>(p, "addr2")[0]);
+                f.Close();
+                p.Close();
+            }
+        }
+
         [Fact]
         public void AddSyutiTodayOrByMeterReadingDateAndAllGood()
         {

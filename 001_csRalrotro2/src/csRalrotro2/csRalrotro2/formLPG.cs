@@ -13,6 +13,7 @@ namespace csRalrotro
 		private System.ComponentModel.IContainer components;
 
 		private System.Windows.Forms.Button buttonImportCstm;
+		private System.Windows.Forms.Button buttonImportAddr;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.TextBox textBox1;
 		private System.Windows.Forms.TextBox textBox2;
@@ -41,6 +42,11 @@ namespace csRalrotro
 
 		private void buttonImportAddr_Click(object sender, EventArgs e)
 		{
+			if (DbFunc.open4lpg() == false)
+			{
+				MessageBox.Show("検針配送管理のデータベースに接続できません");
+				return;
+			}
 			// 住所
 			DbFunc.cmd4lpg.CommandText = "select  count(*)  from  pre_jusyo1";
 			int sum = int.Parse(DbFunc.cmd4lpg.ExecuteScalar().ToString());
@@ -110,6 +116,7 @@ namespace csRalrotro
 				i++;
 			}
 			DbFunc.reader4lpg.Close();
+			DbFunc.close4lpg();
 
 			DbFunc.sTrans = DbFunc.cn.BeginTransaction();
 			DbFunc.cmd2.Transaction = DbFunc.sTrans;
@@ -527,6 +534,7 @@ namespace csRalrotro
 		private void InitializeComponent()
 		{
 			this.buttonImportCstm = new System.Windows.Forms.Button();
+			this.buttonImportAddr = new System.Windows.Forms.Button();
 			this.label2 = new System.Windows.Forms.Label();
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.textBox2 = new System.Windows.Forms.TextBox();
@@ -560,6 +568,19 @@ namespace csRalrotro
 			this.buttonImportCstm.Text = "csLPG1 から取込";
 			this.buttonImportCstm.UseVisualStyleBackColor = true;
 			this.buttonImportCstm.Click += new System.EventHandler(this.buttonImportCstm_Click);
+			// 
+			// buttonImportAddr
+			// 
+			this.buttonImportAddr.AutoSize = true;
+			this.buttonImportAddr.Location = new System.Drawing.Point(59, 154);
+			this.buttonImportAddr.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
+			this.buttonImportAddr.Name = "buttonImportAddr";
+			this.buttonImportAddr.Size = new System.Drawing.Size(229, 35);
+			this.buttonImportAddr.TabIndex = 22;
+			this.buttonImportAddr.TabStop = false;
+			this.buttonImportAddr.Text = "csLPG1 の住所を取込";
+			this.buttonImportAddr.UseVisualStyleBackColor = true;
+			this.buttonImportAddr.Click += new System.EventHandler(this.buttonImportAddr_Click);
 			// 
 			// label2
 			// 
@@ -775,6 +796,7 @@ namespace csRalrotro
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.buttonImportCstm);
+			this.Controls.Add(this.buttonImportAddr);
 			this.Font = new System.Drawing.Font("ＭＳ ゴシック", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.Margin = new System.Windows.Forms.Padding(8, 7, 8, 7);
 			this.Name = "FormLPG";
