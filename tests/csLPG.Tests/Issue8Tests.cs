@@ -75,19 +75,18 @@ namespace csLPG.Tests
             DbFunc.close();
         }
 
-        // 一覧の 3 列目を書き換えて保存する画面: 正しい値は保存され、誤った値があれば何も保存しない
+        // 一覧の 3 列目を書き換えて保存する画面: 正しい値は保存され (開いたときの今の行を画面の一覧で直しても)、誤った値があれば何も保存しない
         static void gridJob(Form f, string col, string good, string bad, string seed = null)
         {
             open();
             if (seed != null) TestDb.Exec(seed);
             TestDb.Exec("insert into cstminfo (cstmid,name) values(1,'A')");
             TestDb.Exec("insert into cstminfo (cstmid,name) values(2,'B')");
-            TestDb.Call(f, f.GetType().Name + "_Load", null, EventArgs.Empty);
-            System.Data.DataTable dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
-            dt.Rows[0][2] = int.Parse(good);
+            f.Show();
+            TestDb.Field<DataGridView>(f, "dataGridView1").Rows[0].Cells[2].Value = int.Parse(good);
             TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
             Assert.Equal(good, scalar("select " + col + " from cstminfo where cstmid=1").ToString());
-            dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
+            System.Data.DataTable dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
             dt.Rows[0][2] = int.Parse(bad);
             dt.Rows[1][2] = int.Parse(good);
             Assert.Equal(false, TestDb.Call(f, "saveList"));
@@ -127,22 +126,26 @@ namespace csLPG.Tests
             open();
             using (FormBankMenu f = new FormBankMenu())
             {
-                TestDb.Call(f, "FormBankMenu_Load", null, EventArgs.Empty);
+                f.Show();
                 System.Data.DataTable dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
                 System.Data.DataRow r = dt.NewRow();
                 r["銀行名"] = "Mizuho";
                 r["銀行番号"] = 1;
-                r["振替日"] = new DateTime(2026, 1, 27);
                 dt.Rows.Add(r);
+                dt.Rows.Add(dt.NewRow());
+                Assert.Equal(false, TestDb.Call(f, "saveList"));
+                r["振替日"] = new DateTime(2026, 1, 27);
                 Assert.Equal(true, TestDb.Call(f, "saveList"));
                 Assert.Equal("0001", ConfOpt.banks[1].bank_num);
                 Assert.Equal("Mizuho", ConfOpt.banks[1].bank_name);
                 TestDb.Call(f, "updateList");
+                TestDb.Field<DataGridView>(f, "dataGridView1").Rows[0].Cells["銀行番号"].Value = 2;
+                TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
                 dt.Rows[0]["銀行番号"] = 12345;
                 Assert.Equal(false, TestDb.Call(f, "saveList"));
             }
-            Assert.Equal(1L, Convert.ToInt64(scalar("select 銀行番号 from Mginko where id=1")));
+            Assert.Equal("1|2", scalar("select count(*)||'|'||銀行番号 from Mginko where id>0"));
             DbFunc.close();
         }
 

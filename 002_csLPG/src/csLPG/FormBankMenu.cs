@@ -61,15 +61,16 @@ namespace csLPG
         }
 
         /// <summary>
-        /// 一覧を保存する。銀行名が空か銀行番号が 4 桁に入らない行があれば何も保存せず false
+        /// 一覧を保存する。銀行名か振替日が空か銀行番号が 4 桁に入らない行があれば何も保存せず false (何も入れていない追加行は飛ばす)
         /// </summary>
         private bool saveList()
         {
             foreach (DataRow r in dtbl.Rows)
             {
                 if (r.RowState == DataRowState.Deleted) continue;
+                if (r.RowState == DataRowState.Added && r["銀行名"].ToString().Trim() == "" && r["銀行番号"].ToString() == "") continue;
                 int num;
-                if (r["銀行名"].ToString().Trim() == "") return false;
+                if (r["銀行名"].ToString().Trim() == "" || r["振替日"].ToString() == "") return false;
                 if (!int.TryParse(r["銀行番号"].ToString(), out num) || num < 0 || num > 9999) return false;
             }
 
@@ -77,7 +78,7 @@ namespace csLPG
             int id = int.Parse(DbFunc.cmd.ExecuteScalar().ToString());
             foreach (DataRow r in dtbl.Rows)
             {
-                if (r.RowState == DataRowState.Added)
+                if (r.RowState == DataRowState.Added && r["銀行名"].ToString().Trim() != "")
                 {
                     id++;
                     string cols = "id", vals = id.ToString();
@@ -109,9 +110,10 @@ namespace csLPG
         private void btnSave_Click(object sender, EventArgs e)
         {
             dataGridView1.EndEdit();
+            BindingContext[dtbl].EndCurrentEdit();
             if (!saveList())
             {
-                MessageBox.Show("銀行名が空か、銀行番号の入力ミスがあります");
+                MessageBox.Show("銀行名か振替日が空か、銀行番号の入力ミスがあります");
                 return;
             }
             updateList();

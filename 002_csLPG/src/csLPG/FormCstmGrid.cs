@@ -77,6 +77,7 @@ namespace csLPG
         protected void btnSave_Click(object sender, EventArgs e)
         {
             dataGridView1.EndEdit();
+            BindingContext[dtbl].EndCurrentEdit();
             if (!saveList())
             {
                 MessageBox.Show(caption + "の入力ミスがあります");
