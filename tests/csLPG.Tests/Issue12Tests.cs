@@ -78,16 +78,18 @@ namespace csLPG.Tests
         }
 
         [Fact]
-        public void RescueStoresLostReadingOnce()
+        public void RescueStoresLostReadingAndPaymentOnce()
         {
             Open();
-            HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "02/20", "500");
             Run("kensin").Dispose();
             TestDb.Exec("delete from data where 検針日=#2024/02/10#");
             TestDb.Exec("update data set lastflag=1 where cstmid=1");
             Run("rescue").Dispose();
+            Assert.Equal(500, Convert.ToInt32(Scalar("select 集金額 from data where 検針日=#2024/02/10#")));
             Run("rescue").Dispose();
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from data where 検針日=#2024/02/10#")));
+            Assert.Equal(3000, Convert.ToInt32(Scalar("select 差引残 from data where 検針日=#2024/02/10#")));
             DbFunc.close();
         }
 

@@ -64,6 +64,8 @@ namespace csLPG.Tests
                 TestDb.Exec("insert into cstminfo (cstmid,name) values(" + id + ",'客" + id + "')");
                 TestDb.Exec("insert into data (cstmid,検針日,指針,lastflag) values(" + id + "," + DbFunc.dbdate("2024/05/01") + ",12.5,1)");
             }
+            // 銀行 2 つ (乙銀行は振替日なし)
+            TestDb.Exec("insert into Mginko (id,銀行名,振替日) values(1,'甲銀行',#2026/12/26#),(2,'乙銀行',null)");
             FormToHandyData f = new FormToHandyData("kensin");
             TestDb.Call(f, "FormToHandyData_Load", null, EventArgs.Empty);
             TestDb.Field<ComboBox>(f, "comboBox1").SelectedItem = "LAN";
@@ -85,6 +87,21 @@ namespace csLPG.Tests
             Assert.Contains("00001:", File.ReadAllText(Path.Combine(nas, "num_name.utf")));
             Assert.True(File.Exists(Path.Combine(nas, "android")));
             Assert.Equal("1,2,0,0,0,0", File.ReadAllText(Path.Combine(nas, "get.txt")));
+        }
+
+        [Fact]
+        public void BankDateIsShownAndDataGoesToDriveX()
+        {
+            FormToHandyData f = openToHandy("1", "2");
+            Assert.Equal(new DateTime(2026, 12, 26), TestDb.Field<DateTimePicker[]>(f, "trnsDP")[1].Value.Date);
+            Directory.CreateDirectory("X:/zlpg/data");
+            Directory.CreateDirectory("X:/zlpg/script/cstmzed");
+            TestDb.Field<ComboBox>(f, "comboBox1").SelectedItem = "X";
+            whenShown<DialogYesNoCan>(d => { d.Controls.OfType<Button>().First(b => b.Text == "はい").PerformClick(); whenShown<Form>(m => { }); });
+            TestDb.Call(f, "btnToHandy_Click", null, EventArgs.Empty);
+            DbFunc.close();
+            f.Dispose();
+            Assert.StartsWith("2024.05.01,12.5,", File.ReadAllText("X:/zlpg/data/00002"));
         }
 
         [Fact]

@@ -182,7 +182,7 @@ namespace csLPG
 
                 trnsDP[i] = new DateTimePicker();
                 trnsDP[i].Name = "trnsDP" + i.ToString();
-                trnsDP[i].Text = DbFunc.reader["振替日"].ToString();
+                if (DbFunc.reader["振替日"] != DBNull.Value) trnsDP[i].Value = (DateTime)DbFunc.reader["振替日"];
                 trnsDP[i].Size = new Size(hoka, height);
 
 
@@ -314,7 +314,7 @@ namespace csLPG
                 } // id 0 は skip
                 if (DbFunc.reader["nokouiki"].ToString() == si)
                 {
-                    trnsDP[i].Text = DbFunc.reader["振替日"].ToString();
+                    if (DbFunc.reader["振替日"] != DBNull.Value) trnsDP[i].Value = (DateTime)DbFunc.reader["振替日"];
                 }
                 i++;
             }

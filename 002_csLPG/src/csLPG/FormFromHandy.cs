@@ -194,7 +194,7 @@ namespace csLPG
                 }
                 listBox1.Items.Add(string.Format("{0} : 検針 {1} 指針 {2:F1}", fname, kdate, meter));
                 cntOk++;
-                return true;
+                return mode != "rescue" || readData(f);   // レスキューは同じファイルの集金も続けて戻す
             }
 
             // 集金結果 (集金日は 月/日、年は検針日から)
