@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using csLPG;
@@ -110,6 +113,13 @@ namespace csLPG.Tests
                 Assert.Equal(2000, scalar("select 集金額 from data where cstmid=3"));
                 Assert.Equal(1000, scalar("select 差引残 from data where cstmid=3"));
                 Assert.Equal(new DateTime(2024, 6, 5), scalar("select 集金日 from data where cstmid=3"));
+                // 同じ期の 2 回目の入金は入金済の額に足す
+                TestDb.Call(f, "tBxCstm_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Contains("今期の入金済 2000円", TestDb.Field<Label>(f, "lblCstm").Text);
+                TestDb.Field<TextBox>(f, "tBxGaku").Text = "600";
+                TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(2600, scalar("select 集金額 from data where cstmid=3"));
+                Assert.Equal(400, scalar("select 差引残 from data where cstmid=3"));
             }
         }
 
@@ -214,6 +224,15 @@ namespace csLPG.Tests
                 Assert.Equal(2, g.Rows.Count);
                 Assert.Equal("3", g.Rows[1].Cells[0].Value);
                 Assert.Equal("残高のある顧客 2 件　残高合計 13000 円", TestDb.Field<Label>(f, "lblMsg").Text);
+                // 印刷の見出し (y=65) は値と同じ x=300/420/540 から書く
+                using (Bitmap b = new Bitmap(700, 120))
+                using (Graphics gr = Graphics.FromImage(b))
+                {
+                    gr.Clear(Color.White);
+                    TestDb.Call(f, "printDocument1_PrintPage", null, new PrintPageEventArgs(gr, new Rectangle(0, 0, 700, 120), new Rectangle(0, 0, 700, 120), null));
+                    Func<int, int, bool> ink = (x0, x1) => Enumerable.Range(x0, x1 - x0).Any(x => Enumerable.Range(62, 20).Any(y => b.GetPixel(x, y).R < 128));
+                    Assert.All(new[] { 300, 420, 540 }, x => Assert.True(ink(x, x + 24) && !ink(x - 8, x)));
+                }
             }
         }
     }

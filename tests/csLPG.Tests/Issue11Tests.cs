@@ -115,10 +115,12 @@ namespace csLPG.Tests
                     s.mAry = ary;
                     TestDb.Call(s, "FormBombRegSub_Load", null, EventArgs.Empty);
                     TestDb.Field<TextBox>(s, "textBoxNum").Text = "999";
+                    TestDb.Field<TextBox>(s, "textBoxKigen").Text = "06-03";
                     TestDb.Call(s, "buttonSave_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal("999", Scalar("select 番号 from bomb where 整理番号='A1'"));
                 Assert.Equal(12, Convert.ToInt32(Scalar("select location from bomb where 整理番号='A1'")));
+                Assert.Equal(new DateTime(ConfOpt.nengo_kanzan + 6, 3, 15), Scalar("select 期限s from bomb where 整理番号='A1'"));
                 TestDb.Call(f, "rmBomb", "A2");
                 TestDb.Call(f, "updateList");
                 Assert.Equal(2, g.Rows.Count);

@@ -112,6 +112,7 @@ namespace csLPG.Tests
             Assert.Equal(12.5, Convert.ToDouble(Scalar("select 消費量 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(31L, Convert.ToInt64(Scalar("select 期間 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(500 + CalcRate.calcRate(0, 12.5), Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(500 + CalcRate.calcRate(0, 12.5), Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=1")));
             DbFunc.close();
         }
 

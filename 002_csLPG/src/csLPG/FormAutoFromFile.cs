@@ -116,7 +116,7 @@ namespace csLPG
 				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,lastflag)
 				VALUES({0},{1},'{2}',{3},{4},{5},{6},{7},{8},{9},{10},{11},0,0,0,0,{12},0,{12},'',1)",
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
-				zan, days, pmeter, zan + ryokin, ryokin, point);
+				zan, days, pmeter, zan + ryokin, zan + ryokin, point);
 			DbFunc.cmd.ExecuteNonQuery();
 			return "";
 		}

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace csLPG
 {
-    // 入金処理（顧客別）: 一人の顧客の入金を最新の行 (lastflag=1) に記録する。差引残・入金予定額は入金額だけ減る
+    // 入金処理（顧客別）: 一人の顧客の入金を最新の行 (lastflag=1) に記録する (同じ期の入金済の額に足す)。差引残・入金予定額は入金額だけ減る
     // 口座振替の顧客 (koza>0) は振替日・振替額、集金の顧客は集金日・集金額 (MySubNyukin)
     public class FormNyukinEach : Form
     {
@@ -22,6 +22,7 @@ namespace csLPG
         private string cstm = "";
         private int zan;
         private int koza;
+        private int paid;
 
         public FormNyukinEach()
         {
@@ -45,14 +46,15 @@ namespace csLPG
             lblMsg.Text = "";
             int id;
             int.TryParse(tBxCstm.Text, out id);
-            DbFunc.cmd.CommandText = "select c.name ,c.koza ,d.検針日 ,d.差引残 ,d.nyukin_plan from cstminfo as c , data as d where c.cstmid=d.cstmid and d.lastflag=1 and c.cstmid=" + id.ToString();
+            DbFunc.cmd.CommandText = "select c.name ,c.koza ,d.検針日 ,d.差引残 ,d.nyukin_plan ,d.集金額 ,d.振替額 from cstminfo as c , data as d where c.cstmid=d.cstmid and d.lastflag=1 and c.cstmid=" + id.ToString();
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
             if (id > 0 && DbFunc.reader.Read())
             {
                 cstm = id.ToString();
                 koza = int.Parse(DbFunc.reader[1].ToString());
                 int.TryParse(DbFunc.reader[3].ToString(), out zan);
-                lblCstm.Text = DbFunc.reader[0].ToString() + "  (" + ConfOpt.banks[koza].bank_name + ")\r\n検針日 " + ((DateTime)DbFunc.reader[2]).ToShortDateString()
+                int.TryParse(DbFunc.reader[(koza > 0) ? 6 : 5].ToString(), out paid);
+                lblCstm.Text = DbFunc.reader[0].ToString() + "  (" + ConfOpt.banks[koza].bank_name + ")  今期の入金済 " + paid.ToString() + "円\r\n検針日 " + ((DateTime)DbFunc.reader[2]).ToShortDateString()
                     + "  差引残 " + zan.ToString() + "円  入金予定額 " + DbFunc.reader[4].ToString() + "円";
                 tBxGaku.Text = DbFunc.reader[4].ToString();
                 tBxDate.Focus();
@@ -75,7 +77,7 @@ namespace csLPG
             }
             MySubNyukin sNyukin = new MySubNyukin();
             sNyukin.InitializeList4exe();
-            sNyukin.MkList4exeAccess(0, cstm, gaku, zan, dt.ToShortDateString(), (koza > 0) ? "koza" : "syukin");
+            sNyukin.MkList4exeAccess(0, cstm, paid + gaku, zan + paid, dt.ToShortDateString(), (koza > 0) ? "koza" : "syukin");
             if (sNyukin.ExeSqls())
             {
                 lblMsg.Text = "入金しました。差引残 " + (zan - gaku).ToString() + "円";

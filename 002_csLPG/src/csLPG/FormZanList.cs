@@ -69,7 +69,9 @@ namespace csLPG
             float y = 40f;
             e.Graphics.DrawString("残高リスト一覧　　" + lblMsg.Text, font, Brushes.Black, 20f, y);
             y += 25f;
-            e.Graphics.DrawString("顧客番号　氏名　　　　　　　　　振替　　　　　　検針日　　　　　差引残", font, Brushes.Black, 20f, y);
+            string[] head = { "顧客番号", "氏名", "振替", "検針日", "   差引残" };
+            float[] hx = { 20f, 90f, 300f, 420f, 540f };
+            for (int i = 0; i < head.Length; i++) e.Graphics.DrawString(head[i], font, Brushes.Black, hx[i], y);
             int line = 0;
             while (pos < dataGridView1.Rows.Count && line < 50)
             {

@@ -106,6 +106,7 @@ namespace csLPG
 
 		private void btnClear_Click( object sender, EventArgs e )
 		{
+			allClear();
 		}
 
 		/// <summary>

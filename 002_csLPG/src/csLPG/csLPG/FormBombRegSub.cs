@@ -221,7 +221,7 @@ namespace csLPG
 
 			string	locationStr = "";
 
-			
+			this.toSeireki();
 			this.ary[1] = this.textBoxTenBan.Text;
 			this.ary[2] = this.textBoxKg.Text;
 			this.ary[3] = this.textBoxKigo.Text;

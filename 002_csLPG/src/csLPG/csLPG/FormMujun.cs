@@ -169,7 +169,7 @@ namespace csLPG
 							// 矛盾発見！
 							DbFunc.cmd.CommandText = string.Format("update data "
 							+ " set 前月残={0},差引残={1} where cstmid={2} and 検針日={3}",
-							prevDb, zan - prevZan, cstms[i],
+							prevDb, zan - prevZan + prevDb, cstms[i],
 							DbFunc.dbdate(dt.Rows[j]["検針日"].ToString()));
 							DbFunc.cmd.ExecuteNonQuery();
 							}
