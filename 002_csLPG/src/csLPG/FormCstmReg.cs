@@ -34,6 +34,9 @@ namespace csLPG
         private TextBox textBoxKjun;
         private TextBox textBoxGrp;
         private TextBox textBoxMemo;
+        private TextBox textBoxMeter;
+        private TextBox textBoxKnum;
+        private TextBox textBoxKname;
         private CheckBox checkBoxHeisen;
         private CheckBox checkBoxOfix1;
         private CheckBox checkBoxOfix2;
@@ -60,6 +63,7 @@ namespace csLPG
             {
                 this.Text = "顧客情報の変更";
                 textBoxCstm.ReadOnly = true;
+                textBoxMeter.Enabled = false;
                 comboBoxCstm.Items.AddRange(ConfOpt.numCstmsAll); //顧客番号の追加
             }
 
@@ -184,6 +188,14 @@ namespace csLPG
                 textBoxGrp.Focus();
                 return false;
             }
+            if (mode == "sinki" && textBoxMeter.Text.Trim() == "") textBoxMeter.Text = "0";
+            double m;
+            if (mode == "sinki" && !double.TryParse(textBoxMeter.Text, out m))
+            {
+                MessageBox.Show("開始指針の入力ミスです");
+                textBoxMeter.Focus();
+                return false;
+            }
             return true;
         }
 
@@ -209,6 +221,25 @@ namespace csLPG
             return s.Replace("'", "''");
         }
 
+        // 新規の顧客の行 (cstminfo, otheritem, yobi と最初の data 行 lastflag=1 に開始指針)。FormImport も使う
+        internal static void insertCstm(string cstm, string name, string meter)
+        {
+            DbFunc.cmd.CommandText = string.Format("insert into cstminfo (cstmid,name) values({0},'{1}')", cstm, q(name));
+            DbFunc.cmd.ExecuteNonQuery();
+
+            DbFunc.cmd.CommandText = "delete from otheritem where cstmid=" + cstm;
+            DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.CommandText = string.Format("insert into otheritem values({0},'','','','')", cstm);
+            DbFunc.cmd.ExecuteNonQuery();
+
+            DbFunc.cmd.CommandText = string.Format("insert into yobi (cstmid,siyo,yobi,yobizan) values({0},'','',0)", cstm);
+            DbFunc.cmd.ExecuteNonQuery();
+
+            string today = DbFunc.dbdate(DateTime.Today.ToShortDateString());
+            DbFunc.cmd.CommandText = string.Format("insert into data (cstmid,検針日,配送日,指針,lastflag) values({0},{1},{1},{2},1)", cstm, today, meter);
+            DbFunc.cmd.ExecuteNonQuery();
+        }
+
         private bool saveCstm()
         {
             try
@@ -227,13 +258,7 @@ namespace csLPG
                 DbFunc.cmd.Transaction = DbFunc.sTrans;
                 if (mode == "sinki")
                 {
-                    DbFunc.cmd.CommandText = string.Format("insert into cstminfo (cstmid,name) values({0},'{1}')", cstm, q(textBoxName.Text));
-                    DbFunc.cmd.ExecuteNonQuery();
-
-                    DbFunc.cmd.CommandText = "delete from otheritem where cstmid=" + cstm;
-                    DbFunc.cmd.ExecuteNonQuery();
-                    DbFunc.cmd.CommandText = string.Format("insert into otheritem values({0},'','','','')", cstm);
-                    DbFunc.cmd.ExecuteNonQuery();
+                    insertCstm(cstm, textBoxName.Text, textBoxMeter.Text);
                 }
 
                 DbFunc.cmd.CommandText = "update cstminfo " +
@@ -247,6 +272,8 @@ namespace csLPG
                     " ,addr3 ='" + q(textBoxAddr3.Text) +
                     "' ,addr12 ='" + q(textBoxAddr12.Text) +
                     "' ,koza =" + comboBoxKoza.SelectedIndex.ToString() +
+                    " ,k_num ='" + q(textBoxKnum.Text) +
+                    "' ,k_name ='" + q(textBoxKname.Text) + "'" +
                     " ,rank =" + comboBoxRank.Text.Split(':')[0] +
                     " ,bomb =" + textBoxBomb.Text +
                     " ,kensinjun =" + textBoxKjun.Text +
@@ -333,6 +360,8 @@ namespace csLPG
             int k;
             int.TryParse(r["koza"].ToString(), out k);
             comboBoxKoza.SelectedIndex = (k >= 0 && k < comboBoxKoza.Items.Count) ? k : 0;
+            textBoxKnum.Text = r["k_num"].ToString();
+            textBoxKname.Text = r["k_name"].ToString();
             for (int i = 0; i < comboBoxRank.Items.Count; i++)
             {
                 if (comboBoxRank.Items[i].ToString().Split(':')[0] == r["rank"].ToString()) comboBoxRank.SelectedIndex = i;
@@ -412,6 +441,9 @@ namespace csLPG
             this.textBoxKjun = new TextBox();
             this.textBoxGrp = new TextBox();
             this.textBoxMemo = new TextBox();
+            this.textBoxMeter = new TextBox();
+            this.textBoxKnum = new TextBox();
+            this.textBoxKname = new TextBox();
             this.checkBoxHeisen = new CheckBox();
             this.checkBoxOfix1 = new CheckBox();
             this.checkBoxOfix2 = new CheckBox();
@@ -461,13 +493,21 @@ namespace csLPG
             addItem("グループ", this.textBoxGrp, 420, 235, 60);
             addItem("メモ", this.textBoxMemo, 420, 265, 220);
             addItem("配送センタ", this.comboBoxHcenter, 420, 325, 220);
+            addItem("開始指針", this.textBoxMeter, 20, 355, 100);
+            addItem("口座番号", this.textBoxKnum, 20, 385, 150);
+            addItem("預金者名", this.textBoxKname, 420, 355, 220);
+            Label lKnum = new Label();
+            lKnum.Text = "(支店番号-預金種目-口座番号)";
+            lKnum.Location = new Point(290, 388);
+            lKnum.Size = new Size(260, 20);
+            this.Controls.Add(lKnum);
             this.checkBoxHeisen.Text = "閉栓";
             this.checkBoxHeisen.Location = new Point(535, 295);
             this.checkBoxHeisen.Size = new Size(100, 24);
-            this.checkBoxOfix1.Location = new Point(20, 365);
-            this.checkBoxOfix2.Location = new Point(170, 365);
-            this.checkBoxOfix3.Location = new Point(320, 365);
-            this.checkBoxOfix4.Location = new Point(470, 365);
+            this.checkBoxOfix1.Location = new Point(20, 425);
+            this.checkBoxOfix2.Location = new Point(170, 425);
+            this.checkBoxOfix3.Location = new Point(320, 425);
+            this.checkBoxOfix4.Location = new Point(470, 425);
             this.checkBoxOfix1.Size = new Size(140, 24);
             this.checkBoxOfix2.Size = new Size(140, 24);
             this.checkBoxOfix3.Size = new Size(140, 24);
@@ -480,11 +520,11 @@ namespace csLPG
             //
             // btnSave / btnClose
             //
-            this.btnSave.Location = new Point(520, 410);
+            this.btnSave.Location = new Point(520, 465);
             this.btnSave.Size = new Size(100, 32);
             this.btnSave.Text = "保存";
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.btnClose.Location = new Point(640, 410);
+            this.btnClose.Location = new Point(640, 465);
             this.btnClose.Size = new Size(100, 32);
             this.btnClose.Text = "閉じる";
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
@@ -493,7 +533,7 @@ namespace csLPG
             //
             // FormCstmReg
             //
-            this.ClientSize = new Size(780, 460);
+            this.ClientSize = new Size(780, 515);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Name = "FormCstmReg";
             this.Text = "顧客の登録";

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace csLPG
 {
     // CSV ファイルより顧客の取込
-    // 顧客リストの CSV (No.,備考,氏名,電話番号,本数,振替,郵便番号,住所,閉栓) を cstminfo に登録する
+    // 顧客リストの CSV (No.,備考,氏名,電話番号,本数,振替,郵便番号,住所,閉栓) を 顧客の新規登録 と同じ行 (cstminfo, otheritem, yobi, data) に登録する
     public class FormImport : Form
     {
         private System.ComponentModel.IContainer components;
@@ -60,6 +60,11 @@ namespace csLPG
                     listBox1.Items.Add(String.Format("{0}行目 : 顧客番号 {1} は登録済みです", i + 1, cstmid));
                     continue;
                 }
+                if (!LicenseCheck.ok && LicenseCheck.getCstms() > 50)
+                {
+                    MessageBox.Show("体験版では、50人以上の登録はできません。");
+                    break;
+                }
                 int bomb;
                 int.TryParse(s[4], out bomb);
                 int koza = 0;
@@ -69,10 +74,10 @@ namespace csLPG
                 int heisen = (s.Length > 8 && s[8].Trim() == "閉栓") ? 1 : 0;
                 string addrCol = ConfOpt.jzip ? "addr12" : "addr3";
 
+                FormCstmReg.insertCstm(cstmid.ToString(), s[2].Trim('"'), "0");
                 DbFunc.cmd.CommandText = String.Format(
-                    "insert into cstminfo (cstmid,posCode,name,tel,bomb,koza,jzip,{0},heisen) " +
-                    "values({1},'{2}','{3}','{4}',{5},{6},'{7}','{8}',{9})",
-                    addrCol, cstmid, s[1].Replace("'", "''"), s[2].Trim('"').Replace("'", "''"),
+                    "update cstminfo set posCode='{2}',tel='{3}',bomb={4},koza={5},jzip='{6}',{0}='{7}',heisen={8} where cstmid={1}",
+                    addrCol, cstmid, s[1].Replace("'", "''"),
                     s[3].Replace("'", "''"), bomb, koza, s[6].Replace("'", "''"), s[7].Replace("'", "''"), heisen);
                 DbFunc.cmd.ExecuteNonQuery();
                 cnt++;

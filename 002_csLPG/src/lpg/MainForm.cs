@@ -524,6 +524,8 @@ private void InitializeMarginsHard()
 		if(!DbFunc.open()){ return; }
 		if(!LicenseCheck.ok && LicenseCheck.getCstms()>50){
 			MessageBox.Show("体験版では、50人以上の登録はできません。");
+			DbFunc.close();
+			return;
 		}
 		FormCstmReg f=new FormCstmReg("sinki");
 		f.Font=this.Font;
