@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using csLPG;
@@ -60,6 +61,41 @@ namespace csLPG.Tests
             DbFunc.cmd.CommandText = "select name from cstminfo where cstmid=7";
             Assert.Equal("復元", DbFunc.cmd.ExecuteScalar());
             DbFunc.close();
+            ConfOpt.bu_drive = "G";
+        }
+
+        [Fact]
+        public void RestoreFromTheMenuReloadsTheCustomerListAtOnce()
+        {
+            TestDb.Fresh();
+            DbFunc.open();
+            TestDb.Exec("insert into cstminfo (cstmid,name) values(7,'復元')");
+            DbFunc.close();
+            string bu = buDir();
+            File.Copy(ConfOpt.workdir + "\\data\\cslpg.mdb", Path.Combine(bu, "cslpg20240101000000.mdb"));
+            DbFunc.open();
+            TestDb.Exec("update cstminfo set cstmid=6 where cstmid=7");
+            DbFunc.close();
+            using (MainForm m = TestDb.NewMainForm())
+            {
+                TestDb.Call(m, "MainForm_Load", null, EventArgs.Empty);
+                Assert.Equal(new[] { "00006:復元" }, ConfOpt.numCstms);
+                ConfOpt.bu_drive = bu;
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    FormBackup f = Application.OpenForms.OfType<FormBackup>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    t.Stop();
+                    TestDb.Field<ListBox>(f, "listBox1").SelectedIndex = 0;
+                    TestDb.Call(f, "btnExec_Click", null, EventArgs.Empty);
+                    f.Close();
+                };
+                t.Start();
+                TestDb.Call(m, "復元ToolStripMenuItem_Click", null, EventArgs.Empty);
+                t.Dispose();
+            }
+            Assert.Equal(new[] { "00007:復元" }, ConfOpt.numCstms);
             ConfOpt.bu_drive = "G";
         }
 

@@ -266,11 +266,10 @@ namespace csLPG
 
         private void prncommon()
         {
-            printPreviewDialog1.Document = printDocument1;
-            printPreviewDialog1.Width = 1000;
-            printPreviewDialog1.Height = 700;
-            printPreviewDialog1.PrintPreviewControl.Zoom = 1;
-            printPreviewDialog1.ShowDialog();
+            if (SelectPrintPreviewDialog.preview(printDocument1, 1000, 1.0, true))
+            {
+                printDocument1.Print();
+            }
         }
 
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)

@@ -306,6 +306,7 @@ private void InitializeMarginsHard()
 		FormBill f=new FormBill();
 		f.Font=this.Font;
 		f.ShowDialog();
+		f.Dispose();
 		DbFunc.close();
 	}
 	//-------------------------------------------------
@@ -671,6 +672,7 @@ private void InitializeMarginsHard()
 		FormPrintData4HCenter f=new FormPrintData4HCenter();
 		f.Font=this.Font;
 		f.ShowDialog();
+		f.Dispose();
 		DbFunc.close();
 	}
 
@@ -768,6 +770,7 @@ private void InitializeMarginsHard()
 		f.ShowDialog();
 		f.Dispose();
 		DbFunc.close();
+		local_remote_chng();
 	}
 	//-------------------------------------------------
 	private void buttonSearch_Click(object sender, System.EventArgs e)
