@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -73,7 +74,7 @@ namespace csLPG
             if (pd.ShowDialog() != DialogResult.OK) { return; }
             ok = true;
             // Mono のプレビューは文書にプレビュー用の PrintController を残すので、プリンタへ出すものに戻す
-            Document.PrintController = new StandardPrintController();
+            Document.PrintController = new BitmapPrintController();
             if (pd.PrinterSettings.PrintRange == PrintRange.SomePages)
             {
                 FromPage = pd.PrinterSettings.FromPage;
@@ -85,6 +86,32 @@ namespace csLPG
                 ToPage = 0;
             }
             if (AutoClose) { Close(); }
+        }
+
+        // Mono のプリンタの Graphics は DrawString の位置だけを 1/100 インチでなくポイントで置く (線や枠は正しい)。
+        // ページを 1/100 インチ = 3 ピクセルのビットマップに描いて、それを用紙の大きさでプリンタへ出す
+        class BitmapPrintController : StandardPrintController
+        {
+            Graphics prn;
+            Bitmap bmp;
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                prn = base.OnStartPage(document, e);
+                bmp = new Bitmap(e.PageBounds.Width * 3, e.PageBounds.Height * 3);
+                bmp.SetResolution(100, 100);
+                Graphics g = Graphics.FromImage(bmp);
+                g.ScaleTransform(3, 3);
+                return g;
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                e.Graphics.Dispose();
+                prn.DrawImage(bmp, e.PageBounds);
+                bmp.Dispose();
+                base.OnEndPage(document, e);
+            }
         }
     }
 }
