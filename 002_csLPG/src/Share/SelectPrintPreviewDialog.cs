@@ -94,11 +94,15 @@ namespace csLPG
         {
             Graphics prn;
             Bitmap bmp;
+            Rectangle page;
 
             public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
             {
                 prn = base.OnStartPage(document, e);
-                bmp = new Bitmap(e.PageBounds.Width * 3, e.PageBounds.Height * 3);
+                // Mono の PageBounds は横置き (Landscape) でも縦の大きさのまま
+                page = e.PageBounds;
+                if (e.PageSettings.Landscape && page.Width < page.Height) { page = new Rectangle(page.X, page.Y, page.Height, page.Width); }
+                bmp = new Bitmap(page.Width * 3, page.Height * 3);
                 bmp.SetResolution(100, 100);
                 Graphics g = Graphics.FromImage(bmp);
                 g.ScaleTransform(3, 3);
@@ -108,7 +112,7 @@ namespace csLPG
             public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
             {
                 e.Graphics.Dispose();
-                prn.DrawImage(bmp, e.PageBounds);
+                prn.DrawImage(bmp, page);
                 bmp.Dispose();
                 base.OnEndPage(document, e);
             }
