@@ -91,10 +91,15 @@ namespace csRalrotro
             addButton("ガスメータの検索", () => new FormSearchMeter());
             addButton("調整器の検索", () => new FormSearchReg());
             addButton("埋設管台帳の印刷", () => new FormPrtMaisetu());
+            Button btnEnd = new Button();
+            btnEnd.Text = "終了";
+            btnEnd.Size = new Size(420, 40);
+            btnEnd.Click += (s, e) => Close();
+            this.flowLayoutPanel1.Controls.Add(btnEnd);
             //
             // MainForm
             //
-            this.ClientSize = new System.Drawing.Size(450, 560);
+            this.ClientSize = new System.Drawing.Size(450, 610);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Font = new System.Drawing.Font("ＭＳ ゴシック", 14F);
             this.Name = "MainForm";
