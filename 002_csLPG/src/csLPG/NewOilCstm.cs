@@ -323,6 +323,7 @@ namespace csLPG
 					double.TryParse( textBoxGuess.Text, out count );
 					count = count / 30.0;
 					if ( count == 0 ) count = 0.5;
+					if ( textBoxRodate.Text.Trim() == "" ) calcRoDate();	//切日算出を押さずに保存したとき
 					DbFunc.cmd.CommandText = string.Format( "insert into data4oil values({0},{1},{2},{3},{4},{5},1);",
 						cstm,
 						DbFunc.dbdate( textBoxHDate.Text ),
