@@ -113,6 +113,8 @@ namespace csLPG.Tests
             Assert.Equal(31L, Convert.ToInt64(Scalar("select 期間 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(500 + CalcRate.calcRate(0, 12.5), Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(500 + CalcRate.calcRate(0, 12.5), Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=1")));
+            // 請求 (FormBill) は点検の最後の行と組むので、点検の行のない顧客にも 1 行おく
+            Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from tenken where lastflag=1 and cstmid=1")));
             DbFunc.close();
         }
 

@@ -39,7 +39,7 @@ namespace csRalrotro.Tests
                 Assert.Equal("{0:D5}", ConfOpt.cstmidFmt);
                 Assert.Equal("良", MyHash.myCode["76"]);
 
-                Button[] bs = f.Controls[0].Controls.OfType<Button>().ToArray();
+                Button[] bs = f.Controls[0].Controls.OfType<Button>().Where(b => b.Tag != null).ToArray();
                 Assert.Equal(11, bs.Length);
                 // 各ボタンの画面を作り、開いて (Load) 閉じる
                 Type[] made = bs.Select(b =>

@@ -118,6 +118,13 @@ namespace csLPG
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
 				zan, days, pmeter, zan + ryokin, zan + ryokin, point);
 			DbFunc.cmd.ExecuteNonQuery();
+			// 請求 (FormBill) は最後の点検の行 (tenken の lastflag=1) と組むので、点検の行がまだない顧客には検針日の行をおく
+			DbFunc.cmd.CommandText = "select count(*) from tenken where lastflag=1 and cstmid=" + cstm;
+			if (Convert.ToInt32(DbFunc.cmd.ExecuteScalar()) == 0)
+			{
+				DbFunc.cmd.CommandText = "insert into tenken (cstmid,tdate,lastflag) values(" + cstm + "," + DbFunc.dbdate(kdate.ToShortDateString()) + ",1)";
+				DbFunc.cmd.ExecuteNonQuery();
+			}
 			return "";
 		}
 
