@@ -1074,6 +1074,7 @@ private void InitializeMarginsHard()
 	FormBill4Auto f=new FormBill4Auto();
 	f.Font=this.Font;
 	f.ShowDialog();
+	f.Dispose();
 	DbFunc.close();
     }
     private void buttonAtena_Click(object sender, EventArgs e){
