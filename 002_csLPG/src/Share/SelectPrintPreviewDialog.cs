@@ -59,6 +59,8 @@ namespace csLPG
             prtDlg.AutoClose = autoClose;
             prtDlg.ShowDialog();
             bool ok = prtDlg.mOK;
+            // 呼び出し側は印刷範囲を見ないので、範囲外のページはプリンタへ出さない
+            if (ok) { doc.PrintController = new BitmapPrintController { from = prtDlg.FromPage, to = prtDlg.ToPage }; }
             prtDlg.Dispose();
             return ok;
         }
@@ -95,10 +97,13 @@ namespace csLPG
             Graphics prn;
             Bitmap bmp;
             Rectangle page;
+            int pageNo;
+            public int from, to;
 
             public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
             {
-                prn = base.OnStartPage(document, e);
+                pageNo++;
+                prn = (from > 0 && (pageNo < from || pageNo > to)) ? null : base.OnStartPage(document, e);
                 // Mono の PageBounds は横置き (Landscape) でも縦の大きさのまま
                 page = e.PageBounds;
                 if (e.PageSettings.Landscape && page.Width < page.Height) { page = new Rectangle(page.X, page.Y, page.Height, page.Width); }
@@ -112,9 +117,8 @@ namespace csLPG
             public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
             {
                 e.Graphics.Dispose();
-                prn.DrawImage(bmp, page);
+                if (prn != null) { prn.DrawImage(bmp, page); base.OnEndPage(document, e); }
                 bmp.Dispose();
-                base.OnEndPage(document, e);
             }
         }
     }
