@@ -1147,7 +1147,7 @@ namespace csLPG
                 {
                     g.DrawLine(pen, posTsary, hline4, posTnkn10, hline4);
                     hline1 = hline2;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
             }
@@ -2204,7 +2204,7 @@ namespace csLPG
                 if (cnt >= 2)
                 {
                     y = yTop;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
                 y = yTop + 400;
@@ -2874,7 +2874,7 @@ namespace csLPG
                 if (cnt >= 2)
                 {
                     y = yTop;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
                 y = yTop + 584;
@@ -3410,7 +3410,7 @@ namespace csLPG
                 if (cnt >= line4page)
                 {
                     y2 = 0;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
             }

@@ -543,7 +543,7 @@ namespace csLPG
                     g.DrawLine ( p3, x[1], y2, x[11], y2 );
 
                     yy = top0;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
             }
@@ -656,7 +656,7 @@ namespace csLPG
                     g.DrawLine ( p3, x[1], y2, x[5], y2 );
 
                     yy = top0;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
             }

@@ -944,7 +944,7 @@ namespace csRalrotro
 				if (nowPos >= line4page) {
 					gr.DrawLine(new Pen(Color.Black), x0, lbottom , x10, lbottom );
 					ttop = fx0;
-					e.HasMorePages = true;
+					e.HasMorePages = pos < endPos;
 					break;
 				}
 			}			

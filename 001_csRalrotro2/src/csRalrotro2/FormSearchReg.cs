@@ -419,7 +419,7 @@ and k.cstmid <> {3}
 				if (i >= line4page) {
 					g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), lpos, kpos, t10, kpos);
 					bypos = ypos;
-					e.HasMorePages = true;
+					e.HasMorePages = pos < endPos;
 					break;
 				}
 			}
@@ -551,7 +551,7 @@ and k.cstmid <> {3}
 				if (i >= line4page) {
 					g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), lpos, kpos, t10, kpos);
 					bypos = ypos;
-					e.HasMorePages = true;
+					e.HasMorePages = pos < endPos;
 					break;
 				}
 			}

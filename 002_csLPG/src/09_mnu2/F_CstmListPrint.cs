@@ -433,7 +433,7 @@ namespace csLPG
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y4, item_x9, item_y4);
 
 					item_y2 = item_y1;
-					e.HasMorePages = true;
+					e.HasMorePages = pos < endPos;
 					break;
 				}
 			}
@@ -558,7 +558,7 @@ namespace csLPG
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y4, item_x7, item_y4);
 
 					item_y2 = item_y1;
-					e.HasMorePages = true;
+					e.HasMorePages = pos < endPos;
 					break;
 				}
 			}

@@ -340,7 +340,7 @@ namespace csLPG
                                       k11Lft, hoseiBottom);
                     }
                     hoseiTop = top;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
             }

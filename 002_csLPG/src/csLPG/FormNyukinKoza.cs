@@ -727,7 +727,7 @@ namespace csLPG
                 if (lineCount >= this.line4page)
                 {
                     y2 = aftery;
-                    e.HasMorePages = true;
+                    e.HasMorePages = this.pos < this.endPos;
                     return;
                 }
 

@@ -429,7 +429,7 @@ namespace csRalrotro
                     g.DrawLine(new Pen(Color.Black, (float)bline), a1, x2, r, x2);  //横線
                     g.DrawString("1：幼稚園、保育所、小･中･高等学校　　　2：病院、診療所　　　3：公会堂、図書館、博物館、美術館　　　4：旅館、飲食店　　　5：共同住宅　　　6：一般住宅", myFont, Brushes.Black, a1 + 100, x2 + csty1 * 2);
                     y = pageNo;
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
             }

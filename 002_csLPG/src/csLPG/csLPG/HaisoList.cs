@@ -711,7 +711,7 @@ DataGridViewAutoSizeRowsMode.AllCells;
                     //枠線をひく後に空行をひく
                     g.DrawLine(pen10, xPos1, strLineEndHight, xPos7, strLineEndHight);
                     yPos = yTop; //Y軸ｵﾌｾｯﾄ初期化
-                    e.HasMorePages = true;
+                    e.HasMorePages = pos < endPos;
                     break;
                 }
             }
