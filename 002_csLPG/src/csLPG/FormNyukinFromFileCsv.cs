@@ -52,12 +52,13 @@ namespace csLPG
                     if (line.Trim() != "") ng += " " + r[0];
                     continue;
                 }
-                DbFunc.cmd.CommandText = "select c.koza ,d.差引残 from cstminfo as c , data as d where c.cstmid=d.cstmid and d.lastflag=1 and c.cstmid>0 and c.cstmid=" + id.ToString();
+                DbFunc.cmd.CommandText = "select c.koza ,d.差引残 ,d.集金額 ,d.振替額 from cstminfo as c , data as d where c.cstmid=d.cstmid and d.lastflag=1 and c.cstmid>0 and c.cstmid=" + id.ToString();
                 DbFunc.reader = DbFunc.cmd.ExecuteReader();
                 if (DbFunc.reader.Read())
                 {
                     string kind = (DbFunc.reader[0].ToString() == "0") ? "syukin" : "koza";
-                    sNyukin.MkList4exeAccess(cnt, id.ToString(), gaku, int.Parse(DbFunc.reader[1].ToString()), dt.ToShortDateString(), kind);
+                    int paid = int.Parse(DbFunc.reader[(kind == "koza") ? 3 : 2].ToString());   // 同じ期の入金済の額に足す
+                    sNyukin.MkList4exeAccess(cnt, id.ToString(), paid + gaku, int.Parse(DbFunc.reader[1].ToString()) + paid, dt.ToShortDateString(), kind);
                     cnt++;
                 }
                 else
