@@ -37,6 +37,9 @@ namespace csLPG.Tests
             Assert.Single(fs);
             Assert.Equal(File.ReadAllBytes(ConfOpt.workdir + "\\data\\cslpg.mdb"), File.ReadAllBytes(fs[0]));
             ConfOpt.bu_drive = "G";
+            Directory.CreateDirectory("G:");   // ドライブ G は今のフォルダの G: (DriveInfo と同じ)
+            using (FormBackup f = new FormBackup("backup")) { TestDb.Call(f, "btnExec_Click", null, EventArgs.Empty); }
+            Assert.Single(Directory.GetFiles("G:", "cslpg*.mdb"));
         }
 
         [Fact]

@@ -23,7 +23,7 @@ namespace csLPG
             InitializeComponent();
             this.mode = mode;
             // バックアップ先: ドライブ名 1 文字ならそのドライブ、ほかはフォルダ名
-            buDir = ConfOpt.bu_drive.Length == 1 ? ConfOpt.bu_drive + ":\\" : ConfOpt.bu_drive;
+            buDir = ConfOpt.bu_drive.Length == 1 ? ConfOpt.bu_drive + ":/" : ConfOpt.bu_drive;
         }
 
         private void FormBackup_Load(object sender, EventArgs e)
