@@ -49,6 +49,7 @@ namespace csLPG.Tests
         public void ReadingsAndChecksAreStoredUnknownCustomerReported()
         {
             Open();
+            TestDb.Exec("update data set chng='chng',交換日=#2024/01/20#,前検針日4chng=#2024/01/10#,旧前指針=100,旧指針=110,新指針=12.5,旧消費量=10 where cstmid=1");
             HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
             HandyFile("00009", "2024.02.10", "130.0", "3000", "", "0");
             File.WriteAllText(Path.Combine(ConfOpt.workdir + "\\dataFromHandy\\tenken", "1700000000000"), "1,2024/02/10,0,0,1,0,0,0,0,0,0,0\r\n");
@@ -60,6 +61,8 @@ namespace csLPG.Tests
             Assert.Equal(3500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(100.0, Convert.ToDouble(Scalar("select 前指針 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(1, Convert.ToInt32(Scalar("select t2 from tenken where lastflag=1 and cstmid=1")));
+            // メータ交換の後の検針は交換の値を持つ (請求に出る)
+            Assert.Equal(12.5, Convert.ToDouble(Scalar("select 新指針 from data where lastflag=1 and cstmid=1")));
             Assert.True(File.Exists(Path.Combine(dataDir, "00009")));
             Assert.True(File.Exists(Path.Combine(ConfOpt.workdir + "\\handyDataTmp", "00001")));
             DbFunc.close();

@@ -144,6 +144,11 @@ namespace csLPG
             int syukin = Convert.ToInt32(DbFunc.reader["集金額"]);
             string trnsSumiDate = DbFunc.reader["振替済日"].ToString();
             int trnsSumiGaku = Convert.ToInt32(DbFunc.reader["振替済額"]);
+            // メータ交換の後の最初の検針は、交換の値を新しい行にも (FormKensin の保存と同じ)
+            string mchngSql = DbFunc.reader["chng"].ToString() != "chng" ? "" : string.Format(
+                "update data set 交換日={0}, 前検針日4chng={1}, 旧前指針={2},旧指針={3},新指針={4},旧消費量={5} where lastflag=1 AND cstmid={6}",
+                DbFunc.dbdate(DbFunc.reader["交換日"].ToString().Substring(0, 10)), DbFunc.dbdate(DbFunc.reader["前検針日4chng"].ToString().Substring(0, 10)),
+                DbFunc.reader["旧前指針"], DbFunc.reader["旧指針"], DbFunc.reader["新指針"], DbFunc.reader["旧消費量"], cstm);
             DbFunc.reader.Close();
 
             if (kd.Date > pkd.Date && mode != "syukin")
@@ -183,6 +188,11 @@ namespace csLPG
                         cstm, DbFunc.dbdate(kdate), DbFunc.dbdate(plandate), pkd.ToShortDateString().Substring(5, 5), meter, syohi, MySub.ToHalfAdjust(avgNow, 3), ryokin,
                         rometer, zan, days, pmeter, zan2, zan2, oth1, oth2, oth3, oth4, prePt, addPt, totalPt, trnsSumiDate, trnsSumiGaku);
                     DbFunc.cmd.ExecuteNonQuery();
+                    if (mchngSql != "")
+                    {
+                        DbFunc.cmd.CommandText = mchngSql;
+                        DbFunc.cmd.ExecuteNonQuery();
+                    }
                     DbFunc.sTrans.Commit();
                 }
                 catch (Exception ex)
