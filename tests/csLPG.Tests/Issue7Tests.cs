@@ -96,12 +96,16 @@ namespace csLPG.Tests
             Assert.Equal(new DateTime(2026, 12, 26), TestDb.Field<DateTimePicker[]>(f, "trnsDP")[1].Value.Date);
             Directory.CreateDirectory("X:/zlpg/data");
             Directory.CreateDirectory("X:/zlpg/script/cstmzed");
+            File.WriteAllText("X:/zlpg/data/00101", "kept");
             TestDb.Field<ComboBox>(f, "comboBox1").SelectedItem = "X";
             whenShown<DialogYesNoCan>(d => { d.Controls.OfType<Button>().First(b => b.Text == "はい").PerformClick(); whenShown<Form>(m => { }); });
             TestDb.Call(f, "btnToHandy_Click", null, EventArgs.Empty);
             DbFunc.close();
             f.Dispose();
             Assert.StartsWith("2024.05.01,12.5,", File.ReadAllText("X:/zlpg/data/00002"));
+            // はい: ハンディのファイルは handyDataTmp フォルダに退避してから消す
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(ConfOpt.workdir + @"\handyDataTmp", "00101")));
+            Assert.False(File.Exists("X:/zlpg/data/00101"));
         }
 
         [Fact]

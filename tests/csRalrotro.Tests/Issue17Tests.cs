@@ -321,7 +321,7 @@ namespace csRalrotro.Tests
                         say(csLPG.ProtocolEncoder.ToBase64EncodedData("kensa.txt", Encoding.UTF8.GetBytes("1,2,3")));
                         say("done?");
                         Assert.True(wait(() => log.Text.Contains("受信完了しました")));
-                        Assert.Equal("1,2,3", File.ReadAllText(ConfOpt.workdir + "\\dataFromHandy\\kensa.txt"));
+                        Assert.Equal("1,2,3", File.ReadAllText(Path.Combine(ConfOpt.workdir + "\\dataFromHandy", "kensa.txt")));
                         call(f, "buttonCloseForm_Click", null, EventArgs.Empty);
                     }
                 }

@@ -1279,7 +1279,7 @@ namespace csLPG
                 foreach (string handyFile in Directory.GetFiles(zDrive + handyDataDir))
                 {
                     string handyFileName = Path.GetFileName(handyFile);
-                    File.Copy(handyFile, ConfOpt.workdir + @"\handyDataTmp\" + handyFileName, true);
+                    File.Copy(handyFile, ConfOpt.workdir + @"\handyDataTmp" + Path.DirectorySeparatorChar + handyFileName, true);
                     if (allclear == "yes")
                     {
                         File.Delete(handyFile);

@@ -96,7 +96,7 @@ namespace csRalrotro
             else
             {
                     byte[] data;
-                string recvDir = CnStr.workdir + "\\dataFromHandy\\";
+                string recvDir = CnStr.workdir + "\\dataFromHandy" + System.IO.Path.DirectorySeparatorChar;
                 string recvPath = recvDir + fileName;
                 if (!IsInFolder(recvDir, recvPath))
                 {
@@ -113,7 +113,7 @@ namespace csRalrotro
 
         private static bool IsInFolder(string baseDir, string path)
         {
-            string b = System.IO.Path.GetFullPath(baseDir).TrimEnd('\\', '/') + "\\";
+            string b = System.IO.Path.GetFullPath(baseDir).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
             string p = System.IO.Path.GetFullPath(path);
             return p.StartsWith(b, StringComparison.OrdinalIgnoreCase) && p.Length > b.Length;
         }
