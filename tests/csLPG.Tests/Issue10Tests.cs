@@ -158,10 +158,10 @@ namespace csLPG.Tests
                 Assert.Equal(4000, scalar("select 振替額 from data where cstmid=2"));
                 Assert.Equal(3000, scalar("select 集金額 from data where cstmid=3"));
                 Assert.Equal(0, scalar("select 差引残 from data where cstmid=3"));
-                File.WriteAllText(TestDb.Field<TextBox>(f, "tBxFile").Text, "3,2024/06/20,500\r\n");
+                File.WriteAllText(TestDb.Field<TextBox>(f, "tBxFile").Text, "3,2024/06/20,500\r\n3,2024/06/21,200\r\n");
                 TestDb.Call(f, "btnExe_Click", null, EventArgs.Empty);
-                Assert.Equal(3500, scalar("select 集金額 from data where cstmid=3"));   // 2 回目の入金は足す
-                Assert.Equal(-500, scalar("select 差引残 from data where cstmid=3"));
+                Assert.Equal(3700, scalar("select 集金額 from data where cstmid=3"));   // 2 回目の入金も、同じファイルの 2 行目も足す
+                Assert.Equal(-700, scalar("select 差引残 from data where cstmid=3"));
             }
         }
             [Fact]

@@ -145,6 +145,9 @@ namespace csLPG.Tests
                 dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
                 dt.Rows[0]["銀行番号"] = 12345;
                 Assert.Equal(false, TestDb.Call(f, "saveList"));
+                dt.Rows[0]["銀行番号"] = 2;
+                dt.Rows[0]["振替日"] = DateTime.MinValue;   // Mono が空にした日付のセルから返す値
+                Assert.Equal(false, TestDb.Call(f, "saveList"));
             }
             Assert.Equal("1|2", scalar("select count(*)||'|'||銀行番号 from Mginko where id>0"));
             DbFunc.close();

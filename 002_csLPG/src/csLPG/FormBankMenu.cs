@@ -44,6 +44,7 @@ namespace csLPG
             DbFunc.adpt.Fill(dtbl);
             dtbl.Columns["id"].ReadOnly = true;
             dataGridView1.DataSource = dtbl;
+            ((CurrencyManager)BindingContext[dtbl]).Refresh();   // Mono の表は前の現在行を持ったまま 1 行少なくなる
         }
 
         // SQL に書く値
@@ -70,7 +71,7 @@ namespace csLPG
                 if (r.RowState == DataRowState.Deleted) continue;
                 if (r.RowState == DataRowState.Added && r["銀行名"].ToString().Trim() == "" && r["銀行番号"].ToString() == "") continue;
                 int num;
-                if (r["銀行名"].ToString().Trim() == "" || r["振替日"].ToString() == "") return false;
+                if (r["銀行名"].ToString().Trim() == "" || r["振替日"].ToString() == "" || r["振替日"].Equals(DateTime.MinValue)) return false;   // Mono は空にした日付を MinValue で返す
                 if (!int.TryParse(r["銀行番号"].ToString(), out num) || num < 0 || num > 9999) return false;
             }
 

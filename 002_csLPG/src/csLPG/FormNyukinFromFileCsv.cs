@@ -39,7 +39,6 @@ namespace csLPG
                 return;
             }
             MySubNyukin sNyukin = new MySubNyukin();
-            sNyukin.InitializeList4exe();
             string ng = "";
             int cnt = 0;
             foreach (string line in File.ReadAllLines(tBxFile.Text, Encoding.GetEncoding("shift_jis")))
@@ -52,6 +51,7 @@ namespace csLPG
                     if (line.Trim() != "") ng += " " + r[0];
                     continue;
                 }
+                sNyukin.InitializeList4exe();
                 DbFunc.cmd.CommandText = "select c.koza ,d.差引残 ,d.集金額 ,d.振替額 from cstminfo as c , data as d where c.cstmid=d.cstmid and d.lastflag=1 and c.cstmid>0 and c.cstmid=" + id.ToString();
                 DbFunc.reader = DbFunc.cmd.ExecuteReader();
                 if (DbFunc.reader.Read())
@@ -66,8 +66,8 @@ namespace csLPG
                     ng += " " + r[0];
                 }
                 DbFunc.reader.Close();
+                sNyukin.ExeSqls();   // 同じ顧客の次の行がこの入金に足せるよう 1 行ずつ保存する
             }
-            sNyukin.ExeSqls();
             lblMsg.Text = cnt.ToString() + " 件入金しました。";
             if (ng != "") lblMsg.Text += " 入金できない顧客番号:" + ng;
         }
