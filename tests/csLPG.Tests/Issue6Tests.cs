@@ -230,6 +230,7 @@ namespace csLPG.Tests
             TestDb.Fresh();
             twoCstms();
             int[] p1 = null, p2 = null;
+            System.Drawing.SizeF addrPage = System.Drawing.SizeF.Empty;
             using (MainForm m = start())
             {
                 onDialogs(() => TestDb.Call(m, "btnPrintCstmList_Click", null, EventArgs.Empty), f =>
@@ -239,6 +240,7 @@ namespace csLPG.Tests
                     TestDb.Field<TextBox>(f, "textBox2").Text = "2";
                     TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
                     p1 = countPages(f, "printDocument1");
+                    TestDb.Field<PrintDocument>(f, "printDocument1").PrintPage += (s, e) => addrPage = e.Graphics.VisibleClipBounds.Size;
                     p2 = countPages(f, "printDocument2");
                     TestDb.Call(f, "buttonPrint_Click", null, EventArgs.Empty);
                     TestDb.Call(f, "buttonPrintAddr_Click", null, EventArgs.Empty);
@@ -246,6 +248,7 @@ namespace csLPG.Tests
                 });
             }
             Assert.True(p1[0] > 0 && p2[0] > 0);
+            Assert.True(addrPage.Width > addrPage.Height);   // 住所有は横置き: プレビューのページも横長に描く
             string[] csv = File.ReadAllLines(ConfOpt.workdir + "\\csv\\顧客リスト.csv", Encoding.GetEncoding("shift_jis"));
             Assert.Equal(3, csv.Length);
             Assert.StartsWith("00002,,\"鈴木 花子\",011-2,2,集金,0600002,", csv[2]);

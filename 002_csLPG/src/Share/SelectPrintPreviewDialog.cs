@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace csLPG
@@ -24,6 +25,9 @@ namespace csLPG
 
         public SelectPrintPreviewDialog()
         {
+            // Mono のプレビューは横置きのページも縦の用紙の大きさで描いて右を切るので、横長に描くものに替える
+            FieldInfo preview = typeof(PrintPreviewControl).GetField("controller", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (preview != null) { preview.SetValue(PrintPreviewControl, new LandscapePreviewController()); }
             // 元の印刷ボタンを隠して、範囲選択付きの印刷ボタンに置き換える
             foreach (Control c in Controls)
             {
@@ -100,6 +104,20 @@ namespace csLPG
             int pageNo;
             public int from, to;
 
+            // Mono は横置きの文書を CUPS に landscape を付けて渡し、2 ページ目からが回って縮む。横長の用紙の縦置きとして渡す
+            public override void OnStartPrint(PrintDocument document, PrintEventArgs e)
+            {
+                PageSettings keep = document.DefaultPageSettings;
+                if (keep.Landscape)
+                {
+                    document.DefaultPageSettings = (PageSettings)keep.Clone();
+                    document.DefaultPageSettings.Landscape = false;
+                    document.DefaultPageSettings.PaperSize = turned(keep.PaperSize);
+                }
+                base.OnStartPrint(document, e);
+                document.DefaultPageSettings = keep;
+            }
+
             public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
             {
                 pageNo++;
@@ -119,6 +137,24 @@ namespace csLPG
                 e.Graphics.Dispose();
                 if (prn != null) { prn.DrawImage(bmp, page); base.OnEndPage(document, e); }
                 bmp.Dispose();
+            }
+        }
+
+        static PaperSize turned(PaperSize p)
+        {
+            return new PaperSize(p.PaperName, p.Height, p.Width);
+        }
+
+        // 横置きのページは、用紙を横にした大きさの画像に描く
+        class LandscapePreviewController : PreviewPrintController
+        {
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                PaperSize p = e.PageSettings.PaperSize;
+                if (e.PageSettings.Landscape) { e.PageSettings.PaperSize = turned(p); }
+                Graphics g = base.OnStartPage(document, e);
+                e.PageSettings.PaperSize = p;
+                return g;
             }
         }
     }
