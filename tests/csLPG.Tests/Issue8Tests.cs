@@ -140,16 +140,25 @@ namespace csLPG.Tests
                 Assert.Equal("0001", ConfOpt.banks[1].bank_num);
                 Assert.Equal("Mizuho", ConfOpt.banks[1].bank_name);
                 TestDb.Call(f, "updateList");
-                TestDb.Field<DataGridView>(f, "dataGridView1").Rows[0].Cells["銀行番号"].Value = 2;
+                DataGridView g = TestDb.Field<DataGridView>(f, "dataGridView1");
+                g.Rows[0].Cells["銀行番号"].Value = 2;
+                dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
+                r = dt.NewRow();
+                r["銀行名"] = "Oita";
+                r["銀行番号"] = 3;
+                r["振替日"] = new DateTime(2026, 1, 27);
+                dt.Rows.Add(r);
+                g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[1];
                 TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
+                Assert.Equal(dt.Rows.Count + 1, g.Rows.Count);   // 保存の後も全部の銀行と追加行
                 dt.Rows[0]["銀行番号"] = 12345;
                 Assert.Equal(false, TestDb.Call(f, "saveList"));
                 dt.Rows[0]["銀行番号"] = 2;
                 dt.Rows[0]["振替日"] = DateTime.MinValue;   // Mono が空にした日付のセルから返す値
                 Assert.Equal(false, TestDb.Call(f, "saveList"));
             }
-            Assert.Equal("1|2", scalar("select count(*)||'|'||銀行番号 from Mginko where id>0"));
+            Assert.Equal("2|2", scalar("select count(*)||'|'||min(銀行番号) from Mginko where id>0"));
             DbFunc.close();
         }
 
