@@ -142,23 +142,20 @@ namespace csLPG.Tests
                 TestDb.Call(f, "updateList");
                 DataGridView g = TestDb.Field<DataGridView>(f, "dataGridView1");
                 g.Rows[0].Cells["銀行番号"].Value = 2;
-                dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
-                r = dt.NewRow();
-                r["銀行名"] = "Oita";
-                r["銀行番号"] = 3;
-                r["振替日"] = new DateTime(2026, 1, 27);
-                dt.Rows.Add(r);
-                g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[1];
+                TestDb.Call(f, "btnAdd_Click", null, EventArgs.Empty);
+                g.CurrentRow.Cells["銀行名"].Value = "Oita";
+                g.CurrentRow.Cells["銀行番号"].Value = 3;
+                g.CurrentRow.Cells["振替日"].Value = new DateTime(2026, 1, 27);
                 TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
-                Assert.Equal(dt.Rows.Count + 1, g.Rows.Count);   // 保存の後も全部の銀行と追加行
+                Assert.Equal(2, g.Rows.Count);   // 保存の後も全部の銀行
                 dt.Rows[0]["銀行番号"] = 12345;
                 Assert.Equal(false, TestDb.Call(f, "saveList"));
                 dt.Rows[0]["銀行番号"] = 2;
                 dt.Rows[0]["振替日"] = DateTime.MinValue;   // Mono が空にした日付のセルから返す値
                 Assert.Equal(false, TestDb.Call(f, "saveList"));
             }
-            Assert.Equal("2|2", scalar("select count(*)||'|'||min(銀行番号) from Mginko where id>0"));
+            Assert.Equal("1:Mizuho:2,2:Oita:3", scalar("select group_concat(id||':'||銀行名||':'||銀行番号) from Mginko where id>0"));
             DbFunc.close();
         }
 

@@ -14,6 +14,7 @@ namespace csLPG
         private System.ComponentModel.IContainer components = null;
         private DataGridView dataGridView1;
         private Label label1;
+        private Button btnAdd;
         private Button btnSave;
         private Button btnClose;
 
@@ -108,6 +109,15 @@ namespace csLPG
             return true;
         }
 
+        // Mono の表は DataTable につないだ新しい行の行で入力すると落ちるか前の行に書くので、行はこのボタンで足す
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            dataGridView1.EndEdit();
+            dtbl.Rows.Add(dtbl.NewRow());
+            dataGridView1.Focus();
+            dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells["銀行名"];
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             dataGridView1.EndEdit();
@@ -131,6 +141,7 @@ namespace csLPG
         {
             this.dataGridView1 = new DataGridView();
             this.label1 = new Label();
+            this.btnAdd = new Button();
             this.btnSave = new Button();
             this.btnClose = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
@@ -140,15 +151,22 @@ namespace csLPG
             //
             this.label1.Location = new Point(20, 10);
             this.label1.Size = new Size(900, 24);
-            this.label1.Text = "銀行を追加するときは一番下の行に入力してください（集金は id 0 で、ここには出ません）";
+            this.label1.Text = "銀行を追加するときは「行を追加」を押して一番下の行に入力してください（集金は id 0 で、ここには出ません）";
             //
             // dataGridView1
             //
-            this.dataGridView1.AllowUserToAddRows = true;
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.Location = new Point(20, 40);
             this.dataGridView1.Size = new Size(900, 380);
             this.dataGridView1.Name = "dataGridView1";
+            //
+            // btnAdd
+            //
+            this.btnAdd.Location = new Point(580, 435);
+            this.btnAdd.Size = new Size(100, 32);
+            this.btnAdd.Text = "行を追加";
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             //
             // btnSave
             //
@@ -169,6 +187,7 @@ namespace csLPG
             this.ClientSize = new Size(940, 485);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
             this.StartPosition = FormStartPosition.CenterScreen;
