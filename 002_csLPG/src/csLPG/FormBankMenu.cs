@@ -45,7 +45,6 @@ namespace csLPG
             DbFunc.adpt.Fill(dtbl);
             dtbl.Columns["id"].ReadOnly = true;
             dataGridView1.DataSource = dtbl;
-            ((CurrencyManager)BindingContext[dtbl]).Refresh();   // Mono の表は前の現在行を持ったまま 1 行少なくなる
         }
 
         // SQL に書く値
