@@ -47,6 +47,9 @@ namespace csLPG.Tests
                 Assert.Empty(lb.Items);
                 TestDb.Call(f, "buttonClear_Click", null, EventArgs.Empty);
                 Assert.Equal("", TestDb.Field<TextBox>(f, "textBox1").Text);
+                // 空のまま検索しても、データベースを開いたままにしない
+                TestDb.Call(f, "buttonSearch_Click", null, EventArgs.Empty);
+                Assert.Throws<InvalidOperationException>(() => DbFunc.cn.BeginTransaction());
             }
         }
 

@@ -777,9 +777,9 @@ private void InitializeMarginsHard()
 	//-------------------------------------------------
 	private void buttonSearch_Click(object sender, System.EventArgs e)
 	{
-		if(!DbFunc.open()){ return; }
 		string aaa=textBox1.Text.Trim();
 		if(aaa==""){ return; }
+		if(!DbFunc.open()){ return; }
 		listBox1.Items.Clear();
 		string esc=aaa.Replace("'","''");
 		if(ConfOpt.mysqlmode){ esc=esc.Replace("\\","\\\\"); }
