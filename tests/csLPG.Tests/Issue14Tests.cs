@@ -134,6 +134,8 @@ namespace csLPG.Tests
             TestDb.Exec("insert into cstminfo (cstmid,name) values(3,'佐藤')");
             TestDb.Exec("insert into data (cstmid,検針日,消費量,料金,oth1,lastflag) values(3,#2024/05/10#,12.5,5000,300,1)");
             TestDb.Exec("insert into data (cstmid,検針日,消費量,料金) values(3,#2024/04/10#,10,4000)");
+            TestDb.Exec("insert into cstminfo (cstmid,name) values(4,'大\"山')");
+            TestDb.Exec("insert into data (cstmid,検針日,消費量,料金,lastflag) values(4,#2024/05/20#,8,3000,1)");
             using (Form4yayoi f = new Form4yayoi())
             {
                 TestDb.Field<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2024, 6, 1);
@@ -145,7 +147,7 @@ namespace csLPG.Tests
             }
             DbFunc.close();
             string[] lines = File.ReadAllLines(ConfOpt.workdir + "\\csv\\弥生販売売上.csv", Encoding.GetEncoding("Shift_JIS"));
-            Assert.Equal(new[] { "2024/05/10,1,3,\"佐藤\",LPガス,12.5,m3,5300" }, lines);
+            Assert.Equal(new[] { "2024/05/10,1,3,\"佐藤\",LPガス,12.5,m3,5300", "2024/05/20,2,4,\"大\"\"山\",LPガス,8,m3,3000" }, lines);
         }
 
         [Fact]

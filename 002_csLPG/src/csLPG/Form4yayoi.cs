@@ -50,7 +50,7 @@ namespace csLPG
             {
                 no++;
                 sw.WriteLine(String.Format("{0:yyyy/MM/dd},{1},{2},\"{3}\",LPガス,{4},m3,{5}",
-                    DbFunc.reader[0], no, DbFunc.reader[1], DbFunc.reader[2], DbFunc.reader[3], DbFunc.reader[4]));
+                    DbFunc.reader[0], no, DbFunc.reader[1], DbFunc.reader[2].ToString().Replace("\"", "\"\""), DbFunc.reader[3], DbFunc.reader[4]));
             }
             DbFunc.reader.Close();
             sw.Close();
