@@ -664,10 +664,6 @@ private void InitializeMarginsHard()
 		fwd=fwdH[ii];
 	}
 	//-------------------------------------------------
-	private void btnGetTableInfo_Click(object sender, System.EventArgs e)
-	{
-	}
-	//-------------------------------------------------
 	private void btnPrint4Hcenter_Click(object sender, System.EventArgs e)
 	{
 		if(!DbFunc.open()){ return; }
@@ -746,10 +742,6 @@ private void InitializeMarginsHard()
 	{
 		AboutBox1 f=new AboutBox1();
 		f.ShowDialog();
-	}
-	//-------------------------------------------------
-	private void btnMySQL2csLPGRalrotro_Click(object sender, System.EventArgs e)
-	{
 	}
 	//----------------------------------------
 	private void バックアップToolStripMenuItem1_Click(object sender, System.EventArgs e)
@@ -986,10 +978,6 @@ private void InitializeMarginsHard()
 		f.Dispose();
 		DbFunc.close();
 	}
-
-    private void btnTrns2_Click(object sender, EventArgs e)
-    {
-    }
 
     private void btnModTrnsDate_Click(object sender, EventArgs e)
     {
@@ -2590,11 +2578,6 @@ private void InitializeComponent()
 
 }
 
-	//-------------------------------------------------
-	private string[] decideDB()
-	{
-		return(new string[5]);
-	}
 	//-------------------------------------------------
 
     private void backupVps()
