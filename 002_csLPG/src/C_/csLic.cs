@@ -1,11 +1,8 @@
-using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Security.Cryptography;
 using System.IO;
-using System.Management;
 using System.Data.OleDb;
 
 namespace csLPG

@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using System.Management;
-using System.Net.Sockets;
-using Microsoft.SqlServer.Server;
 
 
 namespace csLPG

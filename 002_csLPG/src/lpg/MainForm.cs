@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.IO;
 
