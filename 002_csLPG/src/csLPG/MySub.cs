@@ -178,17 +178,7 @@ namespace csLPG
                 k++;
             }
             DbFunc.reader.Close();
-            bool yy = true;
             if (k == 0)
-            {
-                cs.oitem1 = "";
-                cs.oitem2 = "";
-                cs.oitem3 = "";
-                cs.oitem4 = "";
-                yy = false;
-            }
-
-            if (yy == false)
             {
                 DbFunc.cmd.CommandText = string.Format("insert into otheritem values({0},'','','','')", cstm);
                 DbFunc.cmd.ExecuteNonQuery();
@@ -223,7 +213,6 @@ namespace csLPG
                 int rc = 0;
                 while (DbFunc.reader.Read())
                 {
-                    string ry = DbFunc.reader["料金種別"].ToString();
                     rc++;
                 }
                 DbFunc.reader.Close();
@@ -421,12 +410,7 @@ namespace csLPG
                         }
                         catch (Exception)
                         {
-                            try
-                            {
-                                kg = int.Parse(ConfOpt.hash_kg[bb.Substring(0, 1)].ToString()); 
-                            }
-                            catch(Exception)
-                            { kg = 20;}
+                            kg = 20;
                         }
                         s = string.Format("insert into bomb (整理番号,容量,location) values('{0}',{1},{2})",eb,kg,num);
                         
