@@ -768,11 +768,11 @@ private void InitializeMarginsHard()
 	//-------------------------------------------------
 	private void buttonSearch_Click(object sender, System.EventArgs e)
 	{
-		string aaa=textBox1.Text.Trim();
-		if(aaa==""){ return; }
+		string key=textBox1.Text.Trim();
+		if(key==""){ return; }
 		if(!DbFunc.open()){ return; }
 		listBox1.Items.Clear();
-		string esc=aaa.Replace("'","''");
+		string esc=key.Replace("'","''");
 		if(ConfOpt.mysqlmode){ esc=esc.Replace("\\","\\\\"); }
 		DbFunc.cmd.CommandText=
 "select cstmid,name from cstminfo where "+
