@@ -1191,7 +1191,7 @@ order by  substr(交換期限,0,8);
 				if (kikan.Length >= 7) {				
 					kikanYY = kikan.Substring(0,4);
 					if (int.Parse(kikanYY) < ThisYear) {
-						uzumi ++;
+						uzumi += int.Parse(kensu);
 						totFirstYear ++;
 						continue;
 					}
