@@ -237,6 +237,24 @@ namespace csRalrotro.Tests
         }
 
         [Fact]
+        public void SearchRegListsTwoLikeRegulatorsOfOneCustomerEachWithItsValidity()
+        {
+            using (MainForm m = start())
+            using (FormSearchReg f = new FormSearchReg())
+            {
+                exec("insert into reg (cstmid,id,種別,メーカー,型式,有効年月) values (1,2,0,100,'R1','2031-01-01 00:00:00')");
+                f.Show();
+                call(f, "buttonSearch_Click", null, EventArgs.Empty);
+                DataGridView g = field<DataGridView>(f, "dataGridView1");
+                Assert.Equal(4, g.Rows.Count);
+                Assert.Equal("2030/01", g.Rows[0].Cells[8].Value);
+                Assert.Equal("00001", g.Rows[1].Cells[1].Value);
+                Assert.Equal("2031/01", g.Rows[1].Cells[8].Value);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void PrtMaisetuPreviewsLedgerOfCategoryAndRange()
         {
             using (MainForm m = start())

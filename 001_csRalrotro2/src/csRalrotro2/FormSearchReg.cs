@@ -116,6 +116,8 @@ and k.cstmid <> {3}
 			string wk_mei="";
 			string wk_plus="";
 			string wk_plus2="";
+			string wk_id="";
+			string wk_previd="";
 
 			for (int r=0; r<n; r++) {
 				string wk;
@@ -127,6 +129,7 @@ and k.cstmid <> {3}
 				wk_shubetsu = dtbl.Rows[r]["種別"].ToString();
 				wk_meker = dtbl.Rows[r]["メーカー"].ToString();
 				wk_kataban = dtbl.Rows[r]["型式"].ToString();
+				wk_id = dtbl.Rows[r]["id"].ToString();
 
 				wkstr[7] = "";
 				if (opt == 1) {
@@ -141,7 +144,7 @@ and k.cstmid <> {3}
 					wkstr[10] = "";
 				}
 
-				if ((r > 0) && (wk_cstmid == wk_num) && (wk_shubetsu == wk_plus) && (wk_meker == wk_plus2) && (wk_kataban == wk_mei)) {
+				if ((r > 0) && (wk_cstmid == wk_num) && (wk_id == wk_previd) && (wk_shubetsu == wk_plus) && (wk_meker == wk_plus2) && (wk_kataban == wk_mei)) {
 					wkstr[2] = "";
 					wkstr[3] = "";
 					wkstr[4] = "";
@@ -167,6 +170,7 @@ and k.cstmid <> {3}
 				wk_plus = wk_shubetsu;
 				wk_plus2 = wk_meker;
 				wk_mei = wk_kataban;
+				wk_previd = wk_id;
 			}
 
 			buttonPrint.Enabled = true;
