@@ -221,6 +221,7 @@ namespace csRalrotro.Tests
                 call(f, "buttonSearch2_Click", null, EventArgs.Empty);
                 DataGridView g = field<DataGridView>(f, "dataGridView1");
                 Assert.Equal(2, g.Rows.Count);
+                Assert.True(g.Columns[10].ReadOnly);   // 接続管の有効年月も書き換えられない
                 Assert.Equal("山田", g.Rows[0].Cells[2].Value);
                 set(f, "line4page", 35); set(f, "endPos", 10000);
                 Assert.Equal(1, preview(f, "printDocument1_PrintPage"));

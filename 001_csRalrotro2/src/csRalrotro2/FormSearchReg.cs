@@ -582,7 +582,7 @@ and k.cstmid <> {3}
 				comboBoxYear2.Items.Add(DateTime.Today.Year + i);
 			}
 
-			for (int i = 0; i < 9; i++) {
+			for (int i = 0; i < 11; i++) {
 				dataGridView1.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				dataGridView1.Columns[i].HeaderCell.Style.WrapMode = DataGridViewTriState.False;
 				if (i == 6) {
