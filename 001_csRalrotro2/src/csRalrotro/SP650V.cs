@@ -599,14 +599,14 @@ namespace csRalrotro {
 
         public static bool PrintInitialize() {
             string filenm = null;
-            int _PrinterType = 5; //SP650V
+            int _PrinterType = PrintLib._SP650V_;
             int size = 2; //0=半角 1=倍角 欧文文字 Size4=全角/ Size2=半角
 
             string btp = ConfOpt.btptName[ConfOpt.btprinter];
             //設定シートの選択にもとづき正しいプリンタ名称を生成
             filenm = CnStr.workdir + "\\tmp\\sp650v";
             if (btp.StartsWith("SP650F")) {
-                _PrinterType = 4;
+                _PrinterType = PrintLib._SP650F_;
                 filenm = CnStr.workdir + "\\tmp\\sp650f";
             }
             if (btp == "SP650V 1マーク" || btp == "SP650F 1マーク") {
@@ -648,7 +648,6 @@ namespace csRalrotro {
             int ret = 0;
             //Print Terminate
             ret = PrintLib.PrnDeInit();
-            string.Format("[{0}]=PrnDeInit()", ret);
 
         }//PrintDeInitialize
 
@@ -668,7 +667,6 @@ namespace csRalrotro {
             string baud = "115200";
             string parity = "";
             int stopbit = 1;
-            byte[] buf = new byte[]{0x1b, (byte)'S', (byte)'P'};
             //ページ情報
             //現在のページ番号
             int i = 0;
@@ -760,24 +758,24 @@ namespace csRalrotro {
 
         private static void ShowErrorMessage(int iErrInfo) {
             switch (iErrInfo) {
-                case 101:
+                case PrintLib.ERR_SP_PAPER:
                     MessageBox.Show("ロール紙を入れてください。", "用紙無し", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
-                case 13:
+                case PrintLib.ERR_COMM_TIMEOUT:
                     MessageBox.Show("通信がタイムアウトしました。", "通信タイムアウト", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
-                case 104:
-                case 105:
-                case 134:
+                case PrintLib.ERR_SP_IM:
+                case PrintLib.ERR_SP_IM2:
+                case PrintLib.ERR_CC_IM:
                     MessageBox.Show("再度印刷を行ってください。", "アイマークエラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
-                case 103:
+                case PrintLib.ERR_SP_LOWPOWER:
                     MessageBox.Show("バッテリを交換してください。", "バッテリ残量警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
-                case 108:
+                case PrintLib.ERR_SP_FONT_AREA:
                     MessageBox.Show("プリンタを交換してください。", "ハードウェア故障", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
-                case 301:
+                case PrintLib.ERR_PR_FC00010:
                     MessageBox.Show("オーバーレイを再登録してください。", "フォーマット破損", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
                 default:
