@@ -63,7 +63,6 @@ namespace csRalrotro
 		int endPos;
 		private int fromPage;
 		private int toPage;
-		private System.Drawing.Printing.PrintDocument printDocument3;
 		private Button buttonCsv;
 
 		public FormSearchMeter()
@@ -126,7 +125,6 @@ namespace csRalrotro
 			this.buttonPrint = new System.Windows.Forms.Button();
 			this.printDocument1 = new System.Drawing.Printing.PrintDocument();
 			this.printDocument2 = new System.Drawing.Printing.PrintDocument();
-			this.printDocument3 = new System.Drawing.Printing.PrintDocument();
 			this.buttonCsv = new System.Windows.Forms.Button();
 			this.tabControl1.SuspendLayout();
 			this.tabPage1.SuspendLayout();
@@ -1181,7 +1179,7 @@ order by  substr(交換期限,0,8);
 			int ymtot = 0;
 			int total = 0;
 			int mototot = 0;
-			int ThisYear = int.Parse(DateTime.Today.ToShortDateString().ToString().Substring(0,4));
+			int ThisYear = int.Parse(DateTime.Today.ToShortDateString().Substring(0,4));
 			int uzumi = 0;			
 			while (totFirstYear < dtbl.Rows.Count) {
 				string kikan = dtbl.Rows[totFirstYear][0].ToString();

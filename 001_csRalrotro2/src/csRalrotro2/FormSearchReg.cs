@@ -11,7 +11,6 @@ namespace csRalrotro
 	/// </summary>
 	public partial class FormSearchReg : Form
 	{
-		DateTime date = DateTime.Now;
 		SelectPrintPreviewDialog prtDlg;
 		System.Data.DataTable dtbl;
 

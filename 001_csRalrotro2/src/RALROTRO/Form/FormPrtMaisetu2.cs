@@ -9,8 +9,6 @@ namespace csRalrotro
 {
     public partial class FormPrtMaisetu : Form
     {
-        public static Margins mrgns,hardMrgns, prtMrgns;
-
         float bline = 2f;
         private SelectPrintPreviewDialog prtDlg;
         private int cstm1, cstm2, pos, line4page, endPos, fromPage, toPage, kubunI;
@@ -225,11 +223,9 @@ namespace csRalrotro
             float cstlen = 6.5f * ConfOpt.cstm_keta;
 
             float a1, a2, a3, a4, a5, b1, b2, b3, b4, c1, c2, d1k, d2, d3, e1, e2, r;
-            float pageNo = 0;
             float x1 = 0;
             float x2 = 0;
             float y = 0;
-            y = 0F;
             a1 = 5f;
             a2 = a1 + cstlen;
             a3 = a2 + 85f + 90f;
@@ -265,7 +261,7 @@ namespace csRalrotro
                     x1 = y - chrupy;
                     x2 = x1 + chrHi;
 
-                    g.DrawLine(new Pen(Color.Black, (float)bline), a1, x1, r, x1);  //横線
+                    g.DrawLine(new Pen(Color.Black, bline), a1, x1, r, x1);  //横線
                     g.DrawLine(new Pen(Color.Black), a1, x1, a1, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), a2, x1, a2, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), a3, x1, a3, x2);  //縦線
@@ -420,15 +416,14 @@ namespace csRalrotro
                 j = j + 1;
                 if (pos == cstms.Count)
                 {
-                    g.DrawLine(new Pen(Color.Black, (float)bline), a1, x2, r, x2);  //横線
+                    g.DrawLine(new Pen(Color.Black, bline), a1, x2, r, x2);  //横線
                     g.DrawString("1：幼稚園、保育所、小･中･高等学校　　　2：病院、診療所　　　3：公会堂、図書館、博物館、美術館　　　4：旅館、飲食店　　　5：共同住宅　　　6：一般住宅", myFont, Brushes.Black, a1 + 100, x2 + csty1 * 2);
                     break;
                 }
                 if (j >= line4page)
                 {
-                    g.DrawLine(new Pen(Color.Black, (float)bline), a1, x2, r, x2);  //横線
+                    g.DrawLine(new Pen(Color.Black, bline), a1, x2, r, x2);  //横線
                     g.DrawString("1：幼稚園、保育所、小･中･高等学校　　　2：病院、診療所　　　3：公会堂、図書館、博物館、美術館　　　4：旅館、飲食店　　　5：共同住宅　　　6：一般住宅", myFont, Brushes.Black, a1 + 100, x2 + csty1 * 2);
-                    y = pageNo;
                     e.HasMorePages = pos < endPos;
                     break;
                 }

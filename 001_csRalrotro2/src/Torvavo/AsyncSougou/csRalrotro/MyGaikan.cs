@@ -71,9 +71,6 @@ namespace csRalrotro {
 	        	if( int.TryParse( DbFunc.reader2["判定"].ToString() , out ratecod ) ) {
 	        		MyHash.myCode.TryGetValue( ratecod.ToString() , out hanket );
 	        	}
-	        	if( int.TryParse( DbFunc.reader2["判定"].ToString() , out ratecod ) ) {
-	        		MyHash.myCode.TryGetValue( ratecod.ToString() , out hanket );
-	        	}
 	        	if( int.TryParse( DbFunc.reader2["ガス管"].ToString() , out ratecod ) ) {
 	        		MyHash.myCode.TryGetValue( ratecod.ToString() , out gaskan );
 	        	}
