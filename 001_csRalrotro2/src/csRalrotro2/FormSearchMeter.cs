@@ -1174,36 +1174,36 @@ order by  substr(交換期限,0,8);
 			gr.DrawLine(new Pen(Color.Black), x14, tbottom , x14, ttop );
 			gr.DrawLine(new Pen(Color.Black), x0, tbottom , x14, tbottom );
 			int firstyear = int.Parse(mToday.Substring(0,4));
-			int totFirstYear = 0;
-			int totals = 0;
+			int rowNo = 0;
+			int startYear = 0;
 			int ymtot = 0;
 			int total = 0;
 			int mototot = 0;
 			int ThisYear = int.Parse(DateTime.Today.ToShortDateString().Substring(0,4));
-			int uzumi = 0;			
-			while (totFirstYear < dtbl.Rows.Count) {
-				string kikan = dtbl.Rows[totFirstYear][0].ToString();
-				string kensu = dtbl.Rows[totFirstYear][1].ToString();
+			int kigengire = 0;			
+			while (rowNo < dtbl.Rows.Count) {
+				string kikan = dtbl.Rows[rowNo][0].ToString();
+				string kensu = dtbl.Rows[rowNo][1].ToString();
 				string kikanYY = "";
 				string kikanMM = "";
 				if (kikan.Length >= 7) {				
 					kikanYY = kikan.Substring(0,4);
 					if (int.Parse(kikanYY) < ThisYear) {
-						uzumi += int.Parse(kensu);
-						totFirstYear ++;
+						kigengire += int.Parse(kensu);
+						rowNo ++;
 						continue;
 					}
 					kikanMM = kikan.Substring(5,2);
-					if (totals == 0) {
-						totals = int.Parse(kikanYY);
-						if (totals > firstyear) {
-							totals = firstyear;
+					if (startYear == 0) {
+						startYear = int.Parse(kikanYY);
+						if (startYear > firstyear) {
+							startYear = firstyear;
 						}
-						gr.DrawString( (totals + ymtot).ToString(),
+						gr.DrawString( (startYear + ymtot).ToString(),
 							fnt2, Brushes.Black, x0 + dw, fx0);
 					}
 
-					while ((kikanYY) != (totals + ymtot).ToString())
+					while ((kikanYY) != (startYear + ymtot).ToString())
 					{
 						gr.DrawString(total.ToString().PadLeft(4),
 							fnt2, Brushes.Black, x1 + dw, fx0);
@@ -1212,7 +1212,7 @@ order by  substr(交換期限,0,8);
 						fx0 += ltop;
 						tbottom = fx0 - ltop2;
 						ttop = tbottom + ltop;
-						gr.DrawString((totals + ymtot).ToString(),
+						gr.DrawString((startYear + ymtot).ToString(),
 							fnt2, Brushes.Black, x0 + dw, fx0);		
 						// This line Box Write
 						gr.DrawLine(new Pen(Color.Black), x0, tbottom , x0, ttop );
@@ -1233,7 +1233,7 @@ order by  substr(交換期限,0,8);
 						gr.DrawLine(new Pen(Color.Black), x0, tbottom , x14, tbottom );
 					}
 					
-					if (kikanYY == (totals + ymtot).ToString() )	{
+					if (kikanYY == (startYear + ymtot).ToString() )	{
 						float wtop = 0f;
 						if (kikanMM == "01") {
 							wtop = x2 ;
@@ -1264,19 +1264,19 @@ order by  substr(交換期限,0,8);
 						mototot += int.Parse(kensu);
 						gr.DrawString(kensu.PadLeft(4),
 							fnt2, Brushes.Black, wtop + dw, fx0);
-						totFirstYear ++;
+						rowNo ++;
 					}
 				} else {
-					totFirstYear ++;
+					rowNo ++;
 				}
 			}
 			gr.DrawString(total.ToString().PadLeft(4), fnt2, Brushes.Black, x1 + dw, fx0);
 			gr.DrawLine(new Pen(Color.Black), x0, ttop , x14, ttop );
 			fx0 += ltop;
 			gr.DrawString(mototot.ToString().PadLeft(4), fnt2, Brushes.Black, x1 + dw, fx0);
-			if (uzumi > 0) {
+			if (kigengire > 0) {
 				fx0 += ltop;
-				gr.DrawString(ThisYear.ToString() + " まで" + uzumi.ToString().PadLeft(4), fnt2, Brushes.Black,
+				gr.DrawString(ThisYear.ToString() + " まで" + kigengire.ToString().PadLeft(4), fnt2, Brushes.Black,
 					x0 + dw, fx0);
 			}
 			// gr.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)

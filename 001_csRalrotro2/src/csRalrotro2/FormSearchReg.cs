@@ -107,16 +107,16 @@ and k.cstmid <> {3}
 			}
 
 			data = new string[n][];
-			string wk_num="";
+			string prev_cstmid="";
 			string wk_shubetsu="";
-			string wk_meker="";
+			string wk_maker="";
 			string wk_kataban="";
 			string wk_cstmid="";
-			string wk_mei="";
-			string wk_plus="";
-			string wk_plus2="";
+			string prev_kataban="";
+			string prev_shubetsu="";
+			string prev_maker="";
 			string wk_id="";
-			string wk_previd="";
+			string prev_id="";
 
 			for (int r=0; r<n; r++) {
 				string wk;
@@ -126,7 +126,7 @@ and k.cstmid <> {3}
 				wkstr[2] = dtbl.Rows[r]["氏名"].ToString();
 				wk_cstmid = dtbl.Rows[r]["顧客番号"].ToString();
 				wk_shubetsu = dtbl.Rows[r]["種別"].ToString();
-				wk_meker = dtbl.Rows[r]["メーカー"].ToString();
+				wk_maker = dtbl.Rows[r]["メーカー"].ToString();
 				wk_kataban = dtbl.Rows[r]["型式"].ToString();
 				wk_id = dtbl.Rows[r]["id"].ToString();
 
@@ -143,7 +143,7 @@ and k.cstmid <> {3}
 					wkstr[10] = "";
 				}
 
-				if ((r > 0) && (wk_cstmid == wk_num) && (wk_id == wk_previd) && (wk_shubetsu == wk_plus) && (wk_meker == wk_plus2) && (wk_kataban == wk_mei)) {
+				if ((r > 0) && (wk_cstmid == prev_cstmid) && (wk_id == prev_id) && (wk_shubetsu == prev_shubetsu) && (wk_maker == prev_maker) && (wk_kataban == prev_kataban)) {
 					wkstr[2] = "";
 					wkstr[3] = "";
 					wkstr[4] = "";
@@ -165,11 +165,11 @@ and k.cstmid <> {3}
 				}
 				data[r] = wkstr;
 
-				wk_num = wk_cstmid;
-				wk_plus = wk_shubetsu;
-				wk_plus2 = wk_meker;
-				wk_mei = wk_kataban;
-				wk_previd = wk_id;
+				prev_cstmid = wk_cstmid;
+				prev_shubetsu = wk_shubetsu;
+				prev_maker = wk_maker;
+				prev_kataban = wk_kataban;
+				prev_id = wk_id;
 			}
 
 			buttonPrint.Enabled = true;

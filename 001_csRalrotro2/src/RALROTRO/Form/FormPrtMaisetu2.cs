@@ -222,7 +222,7 @@ namespace csRalrotro
             float csty1 = 3;
             float cstlen = 6.5f * ConfOpt.cstm_keta;
 
-            float a1, a2, a3, a4, a5, b1, b2, b3, b4, c1, c2, d1k, d2, d3, e1, e2, r;
+            float a1, a2, a3, a4, a5, b1, b2, b3, b4, c1, c2, d1, d2, d3, e1, e2, r;
             float x1 = 0;
             float x2 = 0;
             float y = 0;
@@ -241,8 +241,8 @@ namespace csRalrotro
             c1 = b4 + 60F;
             c2 = c1 + 30f;
 
-            d1k = c2 + 60F;
-            d2 = d1k + 30f;
+            d1 = c2 + 60F;
+            d2 = d1 + 30f;
             d3 = d2 + 60F;
 
             e1 = d3 + 30f;
@@ -279,7 +279,7 @@ namespace csRalrotro
                     g.DrawLine(new Pen(Color.Black), b3, x1 + chrspc, b3, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), c1, x1 + chrspc, c1, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), c2, x1 + chrspc, c2, x2);  //縦線
-                    g.DrawLine(new Pen(Color.Black), d1k, x1 + chrspc, d1k, x2);  //縦線
+                    g.DrawLine(new Pen(Color.Black), d1, x1 + chrspc, d1, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), d2, x1 + chrspc, d2, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), d3, x1 + chrspc, d3, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), e2, x1 + chrspc, e2, x2);  //縦線
@@ -300,7 +300,7 @@ namespace csRalrotro
                     g.DrawString("実施日", myFont, Brushes.Black, b4 + 10, x1 + chrspc + csty1);
                     g.DrawString("結果", myFont, Brushes.Black, c1 + 2, x1 + chrspc + csty1);
                     g.DrawString("実施日", myFont, Brushes.Black, c2 + 12, x1 + chrspc + csty1);
-                    g.DrawString("結果", myFont, Brushes.Black, d1k + 2, x1 + chrspc + csty1);
+                    g.DrawString("結果", myFont, Brushes.Black, d1 + 2, x1 + chrspc + csty1);
                     g.DrawString("実施日", myFont, Brushes.Black, d2 + 12, x1 + chrspc + csty1);
                     g.DrawString("結果", myFont, Brushes.Black, d3 + 2, x1 + chrspc + csty1);
                     g.DrawString("改善結果", myFont, Brushes.Black, e1 + 18, x1 + csty1);
@@ -351,8 +351,8 @@ namespace csRalrotro
                 }
                 else
                 {
-                    List<string> sikemi1 = new List<string>();
-                    List<string> sikemi2 = new List<string>();
+                    List<string> kensabi = new List<string>();
+                    List<string> kekka = new List<string>();
                     string itm = "";
                     int ritm = 0;
                     DbFunc.cmd.CommandText = "select * from leaktest where cstmid=" + cstms[pos] + " order by 検査日";
@@ -361,51 +361,51 @@ namespace csRalrotro
                     {
                         if (DbFunc.reader["検査日"].ToString().Length >= 10)
                         {
-                            sikemi1.Add(DbFunc.reader["検査日"].ToString().Substring(0, 10));
-                            sikemi2.Add(DbFunc.reader["結果"].ToString());
+                            kensabi.Add(DbFunc.reader["検査日"].ToString().Substring(0, 10));
+                            kekka.Add(DbFunc.reader["結果"].ToString());
                         }
                     }
                     DbFunc.reader.Close();
-                    if (sikemi1.Count == 1)
+                    if (kensabi.Count == 1)
                     {
-                        g.DrawString(sikemi1[0], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
-                        if (int.TryParse(sikemi2[0].ToString(), out ritm))
+                        g.DrawString(kensabi[0], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
+                        if (int.TryParse(kekka[0].ToString(), out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, c1 + 7, x1 + chrspc - csty1);
                     }
-                    if (sikemi1.Count == 2)
+                    if (kensabi.Count == 2)
                     {
-                        g.DrawString(sikemi1[0], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
-                        if (int.TryParse(sikemi2[0].ToString(), out ritm))
+                        g.DrawString(kensabi[0], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
+                        if (int.TryParse(kekka[0].ToString(), out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, c1 + 7, x1 + chrspc - csty1);
 
-                        g.DrawString(sikemi1[1], myFont, Brushes.Black, c2, x1 + chrspc - csty1);
-                        if (int.TryParse(sikemi2[1].ToString(), out ritm))
+                        g.DrawString(kensabi[1], myFont, Brushes.Black, c2, x1 + chrspc - csty1);
+                        if (int.TryParse(kekka[1].ToString(), out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
-                        g.DrawString(itm, myFont, Brushes.Black, d1k + 7, x1 + chrspc - csty1);
+                        g.DrawString(itm, myFont, Brushes.Black, d1 + 7, x1 + chrspc - csty1);
                     }
-                    if (sikemi1.Count >= 3)
+                    if (kensabi.Count >= 3)
                     {
-                        g.DrawString(sikemi1[sikemi1.Count - 3], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
-                        if (int.TryParse(sikemi2[sikemi1.Count - 3].ToString(), out ritm))
+                        g.DrawString(kensabi[kensabi.Count - 3], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
+                        if (int.TryParse(kekka[kensabi.Count - 3].ToString(), out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, c1 + 7, x1 + chrspc - csty1);
 
-                        g.DrawString(sikemi1[sikemi1.Count - 2], myFont, Brushes.Black, c2, x1 + chrspc - csty1);
-                        if (int.TryParse(sikemi2[sikemi1.Count - 2].ToString(), out ritm))
+                        g.DrawString(kensabi[kensabi.Count - 2], myFont, Brushes.Black, c2, x1 + chrspc - csty1);
+                        if (int.TryParse(kekka[kensabi.Count - 2].ToString(), out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
-                        g.DrawString(itm, myFont, Brushes.Black, d1k + 7, x1 + chrspc - csty1);
+                        g.DrawString(itm, myFont, Brushes.Black, d1 + 7, x1 + chrspc - csty1);
 
-                        g.DrawString(sikemi1[sikemi1.Count - 1], myFont, Brushes.Black, d2, x1 + chrspc - csty1);
-                        if (int.TryParse(sikemi2[sikemi1.Count - 1].ToString(), out ritm))
+                        g.DrawString(kensabi[kensabi.Count - 1], myFont, Brushes.Black, d2, x1 + chrspc - csty1);
+                        if (int.TryParse(kekka[kensabi.Count - 1].ToString(), out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, d3 + 7, x1 + chrspc - csty1);
                     }
 
                     g.DrawLine(new Pen(Color.Black), c1, x1, c1, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), c2, x1, c2, x2);  //縦線
-                    g.DrawLine(new Pen(Color.Black), d1k, x1, d1k, x2);  //縦線
+                    g.DrawLine(new Pen(Color.Black), d1, x1, d1, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), d2, x1, d2, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), d3, x1, d3, x2);  //縦線
                     g.DrawLine(new Pen(Color.Black), e1, x1, e1, x2);  //縦線
