@@ -33,109 +33,109 @@ namespace csRalrotro
 			{
 				string[] ss = new string[26];
 
-				string day = "";
-				string ky = "";
-				string home = "";
-				string city = "";
-				string sp = "";
-				string kyu = "";
-				string cov = "";
-				string M = "";
-				string T = "";
-				string ki = "";
-				string oz = "";
-				string tp = "";
-				string dr = "";
-				string bar = "";
-				string sgs = "";
-				string firs = "";
-				string emp = "";
-				string str = "";
+				string senninbi = "";
+				string yokisyu = "";
+				string horen = "";
+				string syutyu = "";
+				string setti = "";
+				string kakuheki = "";
+				string syunou = "";
+				string jobu = "";
+				string mgasusen = "";
+				string tgasusen = "";
+				string kika = "";
+				string fusyoku = "";
+				string tentou = "";
+				string doren = "";
+				string tyudan = "";
+				string hyosiki = "";
+				string kaki = "";
+				string kyokyu = "";
 
 				int kn1 = 0;
 				int kn2 = 0;
 				int kns1 = 0;
 				int kns2 = 0;
-				int sx = 2;
-				int dh = 4;
-				int fi = 0;
+				int syuti = 2;
+				int tenken = 4;
+				int kakikyori = 0;
 
 
 
-				day = DbFunc.reader2["選任日"].ToString();
+				senninbi = DbFunc.reader2["選任日"].ToString();
 
 				int he;
 				if (int.TryParse(DbFunc.reader2["容器種別"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out ky);
-				home = DbFunc.reader2["保連担当"].ToString();
+					MyHash.myCode.TryGetValue(he.ToString(), out yokisyu);
+				horen = DbFunc.reader2["保連担当"].ToString();
 				if (int.TryParse(DbFunc.reader2["集中監視"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out city);
+					MyHash.myCode.TryGetValue(he.ToString(), out syutyu);
 				if (int.TryParse(DbFunc.reader2["設置場所"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out sp);
+					MyHash.myCode.TryGetValue(he.ToString(), out setti);
 				if (int.TryParse(DbFunc.reader2["隔壁"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out kyu);
+					MyHash.myCode.TryGetValue(he.ToString(), out kakuheki);
 				if (int.TryParse(DbFunc.reader2["収納覆"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out cov);
+					MyHash.myCode.TryGetValue(he.ToString(), out syunou);
 				if (int.TryParse(DbFunc.reader2["上部覆"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out M);
+					MyHash.myCode.TryGetValue(he.ToString(), out jobu);
 				if (int.TryParse(DbFunc.reader2["Mガス栓"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out T);
+					MyHash.myCode.TryGetValue(he.ToString(), out mgasusen);
 				if (int.TryParse(DbFunc.reader2["Tガス栓"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out ki);
+					MyHash.myCode.TryGetValue(he.ToString(), out tgasusen);
 				if (int.TryParse(DbFunc.reader2["気化"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out oz);
+					MyHash.myCode.TryGetValue(he.ToString(), out kika);
 				if (int.TryParse(DbFunc.reader2["腐食"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out tp);
+					MyHash.myCode.TryGetValue(he.ToString(), out fusyoku);
 				if (int.TryParse(DbFunc.reader2["転倒"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out dr);
+					MyHash.myCode.TryGetValue(he.ToString(), out tentou);
 				if (int.TryParse(DbFunc.reader2["ドレン"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out bar);
+					MyHash.myCode.TryGetValue(he.ToString(), out doren);
 				if (int.TryParse(DbFunc.reader2["中断設備"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out sgs);
+					MyHash.myCode.TryGetValue(he.ToString(), out tyudan);
 				if (int.TryParse(DbFunc.reader2["標識"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out firs);
+					MyHash.myCode.TryGetValue(he.ToString(), out hyosiki);
 				if (int.TryParse(DbFunc.reader2["火気"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out emp);
+					MyHash.myCode.TryGetValue(he.ToString(), out kaki);
 				if (int.TryParse(DbFunc.reader2["供給能力"].ToString(), out he))
-					MyHash.myCode.TryGetValue(he.ToString(), out str);
+					MyHash.myCode.TryGetValue(he.ToString(), out kyokyu);
 
 
 
-				int.TryParse(DbFunc.reader2["火気距離"].ToString(), out fi);
+				int.TryParse(DbFunc.reader2["火気距離"].ToString(), out kakikyori);
 				int.TryParse(DbFunc.reader2["容器1"].ToString(), out kn1);
 				int.TryParse(DbFunc.reader2["容器2"].ToString(), out kn2);
 				int.TryParse(DbFunc.reader2["容器1数"].ToString(), out kns1);
 				int.TryParse(DbFunc.reader2["容器2数"].ToString(), out kns2);
-				int.TryParse(DbFunc.reader2["周知年"].ToString(), out sx);
-				int.TryParse(DbFunc.reader2["点検年"].ToString(), out dh);
-				string emp2 = DbFunc.reader2["従業員"].ToString();
+				int.TryParse(DbFunc.reader2["周知年"].ToString(), out syuti);
+				int.TryParse(DbFunc.reader2["点検年"].ToString(), out tenken);
+				string jugyoin = DbFunc.reader2["従業員"].ToString();
 
-				ss[0] = ky;
+				ss[0] = yokisyu;
 				ss[1] = kn1.ToString();
 				ss[2] = kns1.ToString();
 				ss[3] = kn2.ToString();
 				ss[4] = kns2.ToString();
-				ss[5] = home;
-				ss[6] = day;
-				ss[7] = emp2 == "0" ? "" : emp2;
-				ss[8] = sx.ToString();
-				ss[9] = dh.ToString();
-				ss[10] = city;
-				ss[11] = sp;
-				ss[12] = kyu;
-				ss[13] = cov;
-				ss[14] = M;
-				ss[15] = T;
-				ss[16] = ki;
-				ss[17] = oz;
-				ss[18] = tp;
-				ss[19] = dr;
-				ss[20] = emp;
-				ss[21] = bar;
-				ss[22] = sgs;
-				ss[23] = firs;
-				ss[24] = fi == 0 ? "" : fi.ToString();
-				ss[25] = str;
+				ss[5] = horen;
+				ss[6] = senninbi;
+				ss[7] = jugyoin == "0" ? "" : jugyoin;
+				ss[8] = syuti.ToString();
+				ss[9] = tenken.ToString();
+				ss[10] = syutyu;
+				ss[11] = setti;
+				ss[12] = kakuheki;
+				ss[13] = syunou;
+				ss[14] = jobu;
+				ss[15] = mgasusen;
+				ss[16] = tgasusen;
+				ss[17] = kika;
+				ss[18] = fusyoku;
+				ss[19] = tentou;
+				ss[20] = kaki;
+				ss[21] = doren;
+				ss[22] = tyudan;
+				ss[23] = hyosiki;
+				ss[24] = kakikyori == 0 ? "" : kakikyori.ToString();
+				ss[25] = kyokyu;
 
 				ret[i] = ss;
 				i++;

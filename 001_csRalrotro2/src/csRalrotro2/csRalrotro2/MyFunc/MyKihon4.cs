@@ -33,34 +33,34 @@ namespace csRalrotro
 			{
 				string[] ss = new string[6];
 
-				string sf = "";
-				string ryeo = "";
-				string wng = "";
-				string sff = "";
-				string ei = "";
-				string done = "";
+				string hoan = "";
+				string kanki = "";
+				string sakuhei = "";
+				string keikai = "";
+				string syoka = "";
+				string yane = "";
 
 				int ss_n;
 				if (int.TryParse(DbFunc.reader2["保安距離"].ToString(), out ss_n))
-					MyHash.myCode.TryGetValue(ss_n.ToString(), out sf);
+					MyHash.myCode.TryGetValue(ss_n.ToString(), out hoan);
 				if (int.TryParse(DbFunc.reader2["換気口"].ToString(), out ss_n))
-					MyHash.myCode.TryGetValue(ss_n.ToString(), out ryeo);
+					MyHash.myCode.TryGetValue(ss_n.ToString(), out kanki);
 				if (int.TryParse(DbFunc.reader2["柵へい"].ToString(), out ss_n))
-					MyHash.myCode.TryGetValue(ss_n.ToString(), out wng);
+					MyHash.myCode.TryGetValue(ss_n.ToString(), out sakuhei);
 				if (int.TryParse(DbFunc.reader2["警戒標"].ToString(), out ss_n))
-					MyHash.myCode.TryGetValue(ss_n.ToString(), out sff);
+					MyHash.myCode.TryGetValue(ss_n.ToString(), out keikai);
 				if (int.TryParse(DbFunc.reader2["消火器"].ToString(), out ss_n))
-					MyHash.myCode.TryGetValue(ss_n.ToString(), out ei);
+					MyHash.myCode.TryGetValue(ss_n.ToString(), out syoka);
 				if (int.TryParse(DbFunc.reader2["屋根"].ToString(), out ss_n))
-					MyHash.myCode.TryGetValue(ss_n.ToString(), out done);
+					MyHash.myCode.TryGetValue(ss_n.ToString(), out yane);
 
 
-				ss[0] = sf;
-				ss[1] = ryeo;
-				ss[2] = wng;
-				ss[3] = sff;
-				ss[4] = ei;
-				ss[5] = done;
+				ss[0] = hoan;
+				ss[1] = kanki;
+				ss[2] = sakuhei;
+				ss[3] = keikai;
+				ss[4] = syoka;
+				ss[5] = yane;
 
 				ret[i] = ss;
 				i++;

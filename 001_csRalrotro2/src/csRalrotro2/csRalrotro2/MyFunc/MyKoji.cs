@@ -46,7 +46,7 @@ namespace csRalrotro
 			}
 
 			//配管材料 $配管種別(張り付けML 1101～ 
-			string[] mea = new string[] { "配管用炭素鋼鋼管", "圧力配管用炭素鋼鋼管", "プラスチック被覆鋼管", "ポリエチレン管", "配管用フレキ管", "その他" };
+			string[] zairyo = new string[] { "配管用炭素鋼鋼管", "圧力配管用炭素鋼鋼管", "プラスチック被覆鋼管", "ポリエチレン管", "配管用フレキ管", "その他" };
 
 			DbFunc.cmd2.CommandText = "select * from Mcodetbl where code between 1101 and 1106 order by code";
 			DbFunc.reader2 = DbFunc.cmd2.ExecuteReader();
@@ -57,7 +57,7 @@ namespace csRalrotro
 				{
 					break;
 				}
-				mea[qs] = DbFunc.reader2["name"].ToString();
+				zairyo[qs] = DbFunc.reader2["name"].ToString();
 				qs++;
 			}
 
@@ -95,37 +95,37 @@ namespace csRalrotro
 			while (DbFunc.reader2.Read())
 			{
 				string[] ss = new string[19];
-				string deli = "";
-				string pipemea = "";
-				string venned = "";
+				string more = "";
+				string kyokyukan = "";
+				string haikan = "";
 
-				string xmal = "";
-				string ccom = "";
-				string ccom1 = "";
+				string naiyo = "";
+				string hyoji = "";
+				string kigu = "";
 
-				string semi = "";
+				string hantei = "";
 
 				string company = "";
-				string star = "";
-				string end = "";
-				string crdi = "";
+				string sekoymd = "";
+				string kensaymd = "";
+				string taisyo = "";
 
-				string deldelser = "";
+				string setubisi = "";
 
-				double t1_F = 0;
-				double t2_F = 0;
+				double mkyokyu = 0;
+				double mhaikan = 0;
 
 
 
-				double tes = 0;
+				double sikenatu = 0;
 
 				double diffp = 0;
-				double tesdi = 0;
+				double syuryoatu = 0;
 
 
 				int time = 0;
-				int appl = 0;
-				int vala = 0;
+				int akyokyu = 0;
+				int ahaikan = 0;
 
 				//ID
 				irc = int.Parse(DbFunc.reader2["id"].ToString());
@@ -137,23 +137,23 @@ namespace csRalrotro
 
 				//施工後の表示
 				if (int.TryParse(DbFunc.reader2["施工後の表示"].ToString(), out int_cd))
-					MyHash.myCode.TryGetValue(int_cd.ToString(), out ccom);
+					MyHash.myCode.TryGetValue(int_cd.ToString(), out hyoji);
 
 				//漏れ
 				if (int.TryParse(DbFunc.reader2["漏れ"].ToString(), out int_cd))
-					MyHash.myCode.TryGetValue(int_cd.ToString(), out deli);
+					MyHash.myCode.TryGetValue(int_cd.ToString(), out more);
 
 				//判定
 				if (int.TryParse(DbFunc.reader2["判定"].ToString(), out int_cd))
-					MyHash.myCode.TryGetValue(int_cd.ToString(), out semi);
+					MyHash.myCode.TryGetValue(int_cd.ToString(), out hantei);
 
 				//試験内容
 				if (int.TryParse(DbFunc.reader2["試験内容"].ToString(), out int_cd))
-					MyHash.myCode.TryGetValue(int_cd.ToString(), out xmal);
+					MyHash.myCode.TryGetValue(int_cd.ToString(), out naiyo);
 
 				//試験器具
 				if (int.TryParse(DbFunc.reader2["試験器具"].ToString(), out int_cd))
-					MyHash.myCode.TryGetValue(int_cd.ToString(), out ccom1);
+					MyHash.myCode.TryGetValue(int_cd.ToString(), out kigu);
 
 				int cd;
 				//供給管使用材料
@@ -165,11 +165,11 @@ namespace csRalrotro
 				{
 					if (xs.Substring(cc, 1) == "1")
 					{
-						pipemea = pipemea + " " + mea[xv];
+						kyokyukan = kyokyukan + " " + zairyo[xv];
 					}
 					xv++;
 				}
-				pipemea = pipemea.Trim().Replace(" ", "/");
+				kyokyukan = kyokyukan.Trim().Replace(" ", "/");
 
 				//配管使用材料
 				cd = 0;
@@ -180,11 +180,11 @@ namespace csRalrotro
 				{
 					if (xs.Substring(dd, 1) == "1")
 					{
-						venned = venned + " " + mea[xv];
+						haikan = haikan + " " + zairyo[xv];
 					}
 					xv++;
 				}
-				venned = venned.Trim().Replace(" ", "/");
+				haikan = haikan.Trim().Replace(" ", "/");
 
 
 				//試験対象
@@ -197,74 +197,74 @@ namespace csRalrotro
 				{
 					if (xs.Substring(ed, 1) == "1")
 					{
-						crdi = crdi + " " + testtar[xv];
+						taisyo = taisyo + " " + testtar[xv];
 					}
 					xv++;
 				}
-				crdi = crdi.Trim().Replace(" ", "/");
+				taisyo = taisyo.Trim().Replace(" ", "/");
 
-				int.TryParse(DbFunc.reader2["A供給管"].ToString(), out appl);
-				double.TryParse(DbFunc.reader2["M供給管"].ToString(), out t1_F);
-				int.TryParse(DbFunc.reader2["A配管"].ToString(), out vala);
-				double.TryParse(DbFunc.reader2["M配管"].ToString(), out t2_F);
+				int.TryParse(DbFunc.reader2["A供給管"].ToString(), out akyokyu);
+				double.TryParse(DbFunc.reader2["M供給管"].ToString(), out mkyokyu);
+				int.TryParse(DbFunc.reader2["A配管"].ToString(), out ahaikan);
+				double.TryParse(DbFunc.reader2["M配管"].ToString(), out mhaikan);
 
 
 				int.TryParse(DbFunc.reader2["保持時間"].ToString(), out time);
-				double.TryParse(DbFunc.reader2["試験圧力"].ToString(), out tes);
-				double.TryParse(DbFunc.reader2["終了圧力"].ToString(), out tesdi);
+				double.TryParse(DbFunc.reader2["試験圧力"].ToString(), out sikenatu);
+				double.TryParse(DbFunc.reader2["終了圧力"].ToString(), out syuryoatu);
 				double.TryParse(DbFunc.reader2["差圧力"].ToString(), out diffp);
 
 
 				DateTime date;
 				//工事年月日
 				if (DateTime.TryParse(DbFunc.reader2["施工年月日"].ToString(), out date))
-					star = date.ToLongDateString();
+					sekoymd = date.ToLongDateString();
 
 				//検査年月日
 				if (DateTime.TryParse(DbFunc.reader2["検査年月日"].ToString(), out date))
-					end = date.ToLongDateString();
+					kensaymd = date.ToLongDateString();
 
 				if (int.TryParse(DbFunc.reader2["設備士"].ToString(), out cd))
-					MyHash.mySetubisi.TryGetValue(cd.ToString(), out deldelser);
+					MyHash.mySetubisi.TryGetValue(cd.ToString(), out setubisi);
 
 				ss[0] = irc.ToString();
-				ss[1] = ccom;
-				ss[2] = pipemea;
-				ss[3] = venned;
+				ss[1] = hyoji;
+				ss[2] = kyokyukan;
+				ss[3] = haikan;
 
 
-				if (appl != 0 && t1_F != 0)
+				if (akyokyu != 0 && mkyokyu != 0)
 				{
-					ss[4] = string.Format("{0} A{1,5:F1} ｍ", appl, t1_F);
+					ss[4] = string.Format("{0} A{1,5:F1} ｍ", akyokyu, mkyokyu);
 				}
 				else
 				{
 					ss[4] = "";
 				}
 
-				if (vala != 0 && t2_F != 0)
+				if (ahaikan != 0 && mhaikan != 0)
 				{
-					ss[5] = string.Format("{0} A{1,5:F1} ｍ", vala, t2_F);
+					ss[5] = string.Format("{0} A{1,5:F1} ｍ", ahaikan, mhaikan);
 				}
 				else
 				{
 					ss[5] = "";
 				}
 
-				ss[6] = xmal;
-				ss[7] = ccom1;
-				ss[8] = tes == 0 ? "" : tes.ToString("0.00") + " kPa";
+				ss[6] = naiyo;
+				ss[7] = kigu;
+				ss[8] = sikenatu == 0 ? "" : sikenatu.ToString("0.00") + " kPa";
 				ss[9] = time == 0 ? "" : time.ToString() + " 分"; //for OCR  分　は必須
 
 
-				ss[10] = deli;
-				ss[11] = semi;
+				ss[10] = more;
+				ss[11] = hantei;
 				ss[12] = company;
-				ss[13] = star;
-				ss[14] = end;
-				ss[15] = deldelser;
-				ss[16] = crdi;
-				ss[17] = tesdi == 0 ? "" : tesdi.ToString("0.00") + " kPa";//終了圧力
+				ss[13] = sekoymd;
+				ss[14] = kensaymd;
+				ss[15] = setubisi;
+				ss[16] = taisyo;
+				ss[17] = syuryoatu == 0 ? "" : syuryoatu.ToString("0.00") + " kPa";//終了圧力
 				ss[18] = diffp.ToString("0.00") + " kPa"; //差圧力必須OCR対応
 
 				ret[i] = ss;

@@ -9,7 +9,7 @@ namespace csRalrotro
 			long.TryParse(cstm, out cstmNo);
 			cstm = cstmNo.ToString();
 
-			string[] arrst = new string[]{ "土中", "基礎", "床下", "隠ぺい", "犬走り", "その他" };
+			string[] mstb = new string[]{ "土中", "基礎", "床下", "隠ぺい", "犬走り", "その他" };
 
 			//埋設管
 			DbFunc.cmd2.CommandText = "select count(*) from maisetu where cstmid=" + cstm;
@@ -37,18 +37,18 @@ namespace csRalrotro
 			{
 				string[] ss = new string[9];
 
-				string ted = "";
-				string miouzai = "";
-				string bounds = "";
-				string soutical = "";
-				string deta = "";
-				string edv = "";
-				string tot = "";
+				string kubun = "";
+				string zairyo = "";
+				string jotai = "";
+				string kojiymd = "";
+				string kozo = "";
+				string safe = "";
+				string settiymd = "";
 				DateTime date;
 
 				int n;
 				if (int.TryParse(DbFunc.reader2["区分"].ToString(), out n))
-					MyHash.myCode.TryGetValue(n.ToString(), out ted);
+					MyHash.myCode.TryGetValue(n.ToString(), out kubun);
 
 				n = 0;
 				int.TryParse(DbFunc.reader2["状態"].ToString(),out n);
@@ -58,39 +58,39 @@ namespace csRalrotro
 				{
 					if (yy.Substring(k, 1) == "1")
 					{
-						bounds = bounds + " " + arrst[mos];
+						jotai = jotai + " " + mstb[mos];
 					}
 
 					mos++;
 
 				}
-				bounds = bounds.Trim().Replace(" ", "/");
+				jotai = jotai.Trim().Replace(" ", "/");
 
 				if (int.TryParse(DbFunc.reader2["材料"].ToString(), out n))
-					MyHash.myCode.TryGetValue(n.ToString(), out miouzai);
+					MyHash.myCode.TryGetValue(n.ToString(), out zairyo);
 
 
 				if (int.TryParse(DbFunc.reader2["建築物構造"].ToString(), out n))
-					MyHash.myCode.TryGetValue(n.ToString(), out deta);
+					MyHash.myCode.TryGetValue(n.ToString(), out kozo);
 				if (int.TryParse(DbFunc.reader2["安全器具"].ToString(), out n))
-					MyHash.myCode.TryGetValue(n.ToString(), out edv);
+					MyHash.myCode.TryGetValue(n.ToString(), out safe);
 
 				if (DateTime.TryParse(DbFunc.reader2["設置日"].ToString(), out date))
-					tot = date.ToShortDateString();
+					settiymd = date.ToShortDateString();
 				if (DateTime.TryParse(DbFunc.reader2["工事年月日"].ToString(), out date))
-					soutical = date.ToShortDateString();
+					kojiymd = date.ToShortDateString();
 
 				int prt;
 				prt = 0;
 				int.TryParse(DbFunc.reader2["prt"].ToString(), out prt);
 
-				ss[0] = ted;
-				ss[1] = miouzai;
-				ss[2] = bounds;
-				ss[3] = deta;
-				ss[4] = edv;
-				ss[5] = tot;
-				ss[6] = soutical;
+				ss[0] = kubun;
+				ss[1] = zairyo;
+				ss[2] = jotai;
+				ss[3] = kozo;
+				ss[4] = safe;
+				ss[5] = settiymd;
+				ss[6] = kojiymd;
 				ss[7] = DbFunc.reader2["図面番号"].ToString();
 				ss[8] = prt.ToString();
 
@@ -137,27 +137,27 @@ namespace csRalrotro
 			{
 				string[] ss = new string[4];
 
-				string kid = "";
-				string ost  ="";
-				string nobuta = "";
+				string kensabi = "";
+				string kekka  ="";
+				string houhou = "";
 
 				DateTime date;
 
 				irc = int.Parse(DbFunc.reader2["id"].ToString());
 
 				if (DateTime.TryParse(DbFunc.reader2["検査日"].ToString(), out date))
-					kid = date.ToShortDateString();
+					kensabi = date.ToShortDateString();
 
 				int n;
 				if (int.TryParse(DbFunc.reader2["検査方法"].ToString(), out n))
-					MyHash.myCode.TryGetValue(n.ToString(), out nobuta);
+					MyHash.myCode.TryGetValue(n.ToString(), out houhou);
 				if (int.TryParse(DbFunc.reader2["結果"].ToString(), out n))
-					MyHash.myCode.TryGetValue(n.ToString(), out ost);
+					MyHash.myCode.TryGetValue(n.ToString(), out kekka);
 
 				ss[0] = irc.ToString();
-				ss[1] = kid;
-				ss[2] = nobuta;
-				ss[3] = ost;
+				ss[1] = kensabi;
+				ss[2] = houhou;
+				ss[3] = kekka;
 
 				ret[i] = ss;
 				i++;
