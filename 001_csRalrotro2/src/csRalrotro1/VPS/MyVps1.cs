@@ -22,9 +22,9 @@ namespace csRalrotro
             {
                 string[] row = new string[4];
                 int sts = 0;
-                string tryParseResult = "";
-                string tryParseResult2 = "";
-                string tryParseResult3 = "";
+                string hiduke = "";
+                string naiyo = "";
+                string jissisya = "";
                 int.TryParse(dtbl_S.Rows[i][0].ToString(), out sts);
                 if (sts != int.Parse(cstmid))
                 {
@@ -36,15 +36,15 @@ namespace csRalrotro
                 skipF1 = 1;
                 int id_ = int.Parse(dtbl_S.Rows[i]["id"].ToString());
                 if (DateTime.TryParse(dtbl_S.Rows[i]["日付"].ToString(), out dt))
-                    tryParseResult = dt.ToShortDateString();
-                tryParseResult2 = dtbl_S.Rows[i]["内容"].ToString();
+                    hiduke = dt.ToShortDateString();
+                naiyo = dtbl_S.Rows[i]["内容"].ToString();
                 int isyasya;
                 if (int.TryParse(dtbl_S.Rows[i]["実施者"].ToString(), out isyasya))
-                    MyHash.mySetubisi.TryGetValue(isyasya.ToString(), out tryParseResult3);
+                    MyHash.mySetubisi.TryGetValue(isyasya.ToString(), out jissisya);
                 row[0] = id_.ToString();
-                row[1] = tryParseResult;
-                row[2] = tryParseResult2;
-                row[3] = tryParseResult3;
+                row[1] = hiduke;
+                row[2] = naiyo;
+                row[3] = jissisya;
                 rows.Add(row);
                 rowCount++;
             }

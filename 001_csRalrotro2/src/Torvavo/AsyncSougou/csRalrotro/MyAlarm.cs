@@ -37,11 +37,11 @@ namespace csRalrotro {
 	        	string sindou = "";
 	        	string code4 = "";
 	        	string maker = "";
-	        	string hanada = "";
-	        	string kachi = "";
-	        	string jituryo = "";
-	        	string hituryo = "";
-	        	string futary = "";
+	        	string hantei = "";
+	        	string setti = "";
+	        	string keitai = "";
+	        	string seizo = "";
+	        	string yuko = "";
 	        	string kikaku = "";
 	        	string type = "";
 	        	
@@ -60,7 +60,7 @@ namespace csRalrotro {
 					MyHash.myMaker.TryGetValue( ratecod.ToString() , out maker ) ;
 				}
 	        	if( int.TryParse( DbFunc.reader2["判定"].ToString() , out ratecod ) ) {
-					MyHash.myCode.TryGetValue( ratecod.ToString() , out hanada );
+					MyHash.myCode.TryGetValue( ratecod.ToString() , out hantei );
 				}
 	        	
 	        	int.TryParse( DbFunc.reader2["数量"].ToString() , out suuryou );
@@ -68,16 +68,16 @@ namespace csRalrotro {
 	        	int.TryParse( DbFunc.reader2["不足数"].ToString() , out fusoku );
 	        	
 	        	if( int.TryParse( DbFunc.reader2["形態"].ToString() , out ratecod ) ) {
-	        		MyHash.myCode.TryGetValue( ratecod.ToString() , out jituryo );
+	        		MyHash.myCode.TryGetValue( ratecod.ToString() , out keitai );
 	        	}
 	        	if( DbFunc.reader2["製造年月"].ToString().Length > 7 )
-		        	hituryo = DbFunc.reader2["製造年月"].ToString().Substring(0,7);
+		        	seizo = DbFunc.reader2["製造年月"].ToString().Substring(0,7);
 		        	
 		        if( DbFunc.reader2["有効年月"].ToString().Length > 7 )
-		        	futary = DbFunc.reader2["有効年月"].ToString().Substring(0,7);
+		        	yuko = DbFunc.reader2["有効年月"].ToString().Substring(0,7);
 
 	        	if( int.TryParse( DbFunc.reader2["設置場所"].ToString() , out ratecod ) ) {
-	        		MyHash.myCode.TryGetValue( ratecod.ToString() , out kachi );
+	        		MyHash.myCode.TryGetValue( ratecod.ToString() , out setti );
 	        	}
 	
 				if( int.TryParse( DbFunc.reader2["規格"].ToString() , out ratecod ) ) {
@@ -92,15 +92,15 @@ namespace csRalrotro {
 				t[2] = code4 ; 
 				t[3] = maker ;
 				t[4] = type ;
-				t[5] = jituryo ;
-				t[6] = hituryo ; 
-				t[7] = futary ; 
+				t[5] = keitai ;
+				t[6] = seizo ; 
+				t[7] = yuko ; 
 				t[8] = hituyou.ToString() ; 
 				t[9] = suuryou == 0 ? "" : suuryou.ToString() ;
 				t[10] = fusoku.ToString() ;
-				t[11] = kachi ;
+				t[11] = setti ;
 				t[12] = kikaku ;
-				t[13] = hanada ;
+				t[13] = hantei ;
 				
 				ret[cnt] = t;
 	       		cnt++;

@@ -43,7 +43,7 @@ namespace csRalrotro {
 	        	string[] t = new string[20];
 	        	string syubetu = "";
 	        	string maker = "";	        	
-	        	string shisetuki = "";
+	        	string katasiki = "";
 
 	        	string setuti = "";
 	        	string seizo = "";
@@ -113,12 +113,12 @@ namespace csRalrotro {
 		        if( DbFunc.reader2["設置年月"].ToString().Length > 7 )
 		        	setuti = DbFunc.reader2["設置年月"].ToString().Substring(0,7);
 
-		        if( DbFunc.reader2["型式"].ToString() != "" ) shisetuki = DbFunc.reader2["型式"].ToString() ;
+		        if( DbFunc.reader2["型式"].ToString() != "" ) katasiki = DbFunc.reader2["型式"].ToString() ;
                 if( DbFunc.reader2["seizoNo"].ToString() != "" ) seizoNo = DbFunc.reader2["seizoNo"].ToString() ;
 		        
 				t[0] = no.ToString() ;
 				
-				t[1] = syubetu ; t[2] = maker ; t[3] = shisetuki;
+				t[1] = syubetu ; t[2] = maker ; t[3] = katasiki;
 				
 				t[4] = suu == 0 ? "" : suu.ToString() ;
 				
