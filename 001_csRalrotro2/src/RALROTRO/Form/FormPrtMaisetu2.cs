@@ -369,36 +369,36 @@ namespace csRalrotro
                     if (kensabi.Count == 1)
                     {
                         g.DrawString(kensabi[0], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
-                        if (int.TryParse(kekka[0].ToString(), out ritm))
+                        if (int.TryParse(kekka[0], out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, c1 + 7, x1 + chrspc - csty1);
                     }
                     if (kensabi.Count == 2)
                     {
                         g.DrawString(kensabi[0], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
-                        if (int.TryParse(kekka[0].ToString(), out ritm))
+                        if (int.TryParse(kekka[0], out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, c1 + 7, x1 + chrspc - csty1);
 
                         g.DrawString(kensabi[1], myFont, Brushes.Black, c2, x1 + chrspc - csty1);
-                        if (int.TryParse(kekka[1].ToString(), out ritm))
+                        if (int.TryParse(kekka[1], out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, d1 + 7, x1 + chrspc - csty1);
                     }
                     if (kensabi.Count >= 3)
                     {
                         g.DrawString(kensabi[kensabi.Count - 3], myFont, Brushes.Black, b4, x1 + chrspc - csty1);
-                        if (int.TryParse(kekka[kensabi.Count - 3].ToString(), out ritm))
+                        if (int.TryParse(kekka[kensabi.Count - 3], out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, c1 + 7, x1 + chrspc - csty1);
 
                         g.DrawString(kensabi[kensabi.Count - 2], myFont, Brushes.Black, c2, x1 + chrspc - csty1);
-                        if (int.TryParse(kekka[kensabi.Count - 2].ToString(), out ritm))
+                        if (int.TryParse(kekka[kensabi.Count - 2], out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, d1 + 7, x1 + chrspc - csty1);
 
                         g.DrawString(kensabi[kensabi.Count - 1], myFont, Brushes.Black, d2, x1 + chrspc - csty1);
-                        if (int.TryParse(kekka[kensabi.Count - 1].ToString(), out ritm))
+                        if (int.TryParse(kekka[kensabi.Count - 1], out ritm))
                             MyHash.myCode.TryGetValue(ritm.ToString(), out itm);
                         g.DrawString(itm, myFont, Brushes.Black, d3 + 7, x1 + chrspc - csty1);
                     }
