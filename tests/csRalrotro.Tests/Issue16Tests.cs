@@ -221,6 +221,7 @@ namespace csRalrotro.Tests
                 call(f, "buttonSearch2_Click", null, EventArgs.Empty);
                 DataGridView g = field<DataGridView>(f, "dataGridView1");
                 Assert.Equal(2, g.Rows.Count);
+                Assert.True(g.Columns[10].ReadOnly);   // 接続管の有効年月も書き換えられない
                 Assert.Equal("山田", g.Rows[0].Cells[2].Value);
                 set(f, "line4page", 35); set(f, "endPos", 10000);
                 Assert.Equal(1, preview(f, "printDocument1_PrintPage"));
@@ -232,6 +233,24 @@ namespace csRalrotro.Tests
                 field<ComboBox>(f, "comboBoxYear2").Text = "2040";
                 Assert.True((bool)call(f, "mkDataTbl", 0));
                 Assert.Equal("-1", field<string[][]>(f, "data")[0][0]);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void SearchRegListsTwoLikeRegulatorsOfOneCustomerEachWithItsValidity()
+        {
+            using (MainForm m = start())
+            using (FormSearchReg f = new FormSearchReg())
+            {
+                exec("insert into reg (cstmid,id,種別,メーカー,型式,有効年月) values (1,2,0,100,'R1','2031-01-01 00:00:00')");
+                f.Show();
+                call(f, "buttonSearch_Click", null, EventArgs.Empty);
+                DataGridView g = field<DataGridView>(f, "dataGridView1");
+                Assert.Equal(4, g.Rows.Count);
+                Assert.Equal("2030/01", g.Rows[0].Cells[8].Value);
+                Assert.Equal("00001", g.Rows[1].Cells[1].Value);
+                Assert.Equal("2031/01", g.Rows[1].Cells[8].Value);
                 f.Close();
             }
         }
