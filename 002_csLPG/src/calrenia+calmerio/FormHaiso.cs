@@ -1974,7 +1974,7 @@ namespace csLPG
           +"    ,t7=" + t7.ToString()
           +"    ,t8=" + t8.ToString()
           +"    ,t9=" + t9.ToString()
-          +" where lastflag= 1 and cstmid=" + cstm;
+          +" where tdate=" + csLPG.DbFunc.dbdate(hdate) + " and cstmid=" + cstm;
       else	// 違ったら新たなインサートを走らせる
         csLPG.DbFunc.cmd.CommandText = string.Format("insert into tenken values({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},0)",
           cstm,
