@@ -378,6 +378,8 @@ namespace csLPG {
                 if (tmp == "") {
                     return;
                 }
+                int n;
+                if (int.TryParse(tmp, out n)) tmp = string.Format(ConfOpt.cstmidFmt, n);
                 currenti = Array.IndexOf(ConfOpt.cstmNums4oil, tmp);
                 if (currenti == -1) {
                     MessageBox.Show("顧客番号 " + tmp + " は存在しません");
