@@ -368,6 +368,7 @@ namespace csLPG
 				comboBoxAddr2.Items.Add( DbFunc.reader[ "jusyo" ].ToString() );
 			}
 			DbFunc.reader.Close();
+			if ( comboBoxAddr2.Items.Count > 0 ) comboBoxAddr2.SelectedIndex = 0;
 		}
 
 		private void btnJzip_Click( object sender, EventArgs e )
