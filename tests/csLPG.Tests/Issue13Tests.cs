@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using csLPG;
@@ -77,6 +79,33 @@ namespace csLPG.Tests
                 DataTable t = TestDb.Field<DataTable>(f, "dtbl");
                 Assert.Equal(1, t.Rows.Count);
                 Assert.Equal("東京都5", TestDb.Call(f, "addr", t.Rows[0]));
+            }
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void OilCustomerListPrintsEveryRowOnTheLandscapePage()
+        {
+            Open();
+            for (int i = 1; i <= 45; i++)
+                TestDb.Exec(string.Format("insert into cstminfo4oil (cstmid,name,vol,yobi,addr12) values ({0},'灯油 {0}',200,20,'大分市')", i));
+            using (FormOilCstmListPrint f = new FormOilCstmListPrint())
+            {
+                TestDb.Field<TextBox>(f, "textBox1").Text = "1";
+                TestDb.Field<TextBox>(f, "textBox2").Text = "45";
+                TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                // A4 横 (1169 x 827) の 1 ページを縦長の画像に描き、ページの下端より下に何も描かないことを見る
+                using (Bitmap b = new Bitmap(1169, 1200))
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    g.Clear(Color.White);
+                    PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 1169, 827), new Rectangle(0, 0, 1169, 827), new PageSettings());
+                    TestDb.Call(f, "printDocument1_PrintPage", null, e);
+                    Assert.True(e.HasMorePages);
+                    for (int y = 827; y < 1200; y++)
+                        for (int x = 0; x < 400; x++)
+                            Assert.True(b.GetPixel(x, y).R > 128, "行 " + y + " に印字");
+                }
             }
             DbFunc.close();
         }

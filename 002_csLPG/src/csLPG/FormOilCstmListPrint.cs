@@ -25,7 +25,7 @@ namespace csLPG
 		private System.Drawing.Printing.PrintDocument printDocument1;
 		private DataTable dtbl;
 		private int pos;
-		private int line4page = 40;
+		private int line4page = 30;
 		private int num1, num2;
 
 		public FormOilCstmListPrint()
