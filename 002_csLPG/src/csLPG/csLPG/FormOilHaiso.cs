@@ -354,7 +354,7 @@ namespace csLPG {
                 DbFunc.cmd.ExecuteNonQuery();
 
                 DbFunc.cmd.CommandText = string.Format("insert into data4oil values({0},{1},{2},{3},{4},{5},1);",
-                    cstm, DbFunc.dbdate(hdate), syohi, days, avg, DbFunc.dbdate(plandate), cstm);
+                    cstm, DbFunc.dbdate(hdate), syohi, days, avg, DbFunc.dbdate(plandate));
                 DbFunc.cmd.ExecuteNonQuery();
                 DbFunc.sTrans.Commit();
                 return true;
