@@ -63,8 +63,8 @@ namespace csLPG
             this.tBxHdate2.Size = new System.Drawing.Size(109, 23);
             this.tBxHdate2.TabIndex = 1;
             this.tBxHdate2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.tBxHdate2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tBxCstm1_KeyDown);
-            this.tBxHdate2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tBxCstm1_KeyPress);
+            this.tBxHdate2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tBxHdate_KeyDown);
+            this.tBxHdate2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tBxHdate_KeyPress);
             // 
             // tBxHdate1
             // 
@@ -74,8 +74,8 @@ namespace csLPG
             this.tBxHdate1.Size = new System.Drawing.Size(109, 23);
             this.tBxHdate1.TabIndex = 0;
             this.tBxHdate1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.tBxHdate1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tBxCstm1_KeyDown);
-            this.tBxHdate1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tBxCstm1_KeyPress);
+            this.tBxHdate1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tBxHdate_KeyDown);
+            this.tBxHdate1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tBxHdate_KeyPress);
             // 
             // label3
             // 

@@ -190,7 +190,7 @@ DataGridViewAutoSizeRowsMode.AllCells;
         }
 
         //配送日入力中
-        private void tBxCstm1_KeyDown(
+        private void tBxHdate_KeyDown(
             object sender, System.Windows.Forms.KeyEventArgs e)
         {
             //キーが押されたときにEnterキーだったら
@@ -203,7 +203,7 @@ DataGridViewAutoSizeRowsMode.AllCells;
         }
 
         //ピッと鳴るのを防ぐ
-        private void tBxCstm1_KeyPress(
+        private void tBxHdate_KeyPress(
             object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             //改行文字のとき
