@@ -189,7 +189,7 @@ namespace csLPG
 			comboBoxAddr2.SelectedIndex = 0;
 		}
 
-		private void textBoxCstm_KeyDown( object sender, KeyEventArgs e )
+		private void textBox_KeyDown( object sender, KeyEventArgs e )
 		{
 			if ( e.KeyCode == Keys.Return )
 				this.SelectNextControl( this.ActiveControl, true, true, true, true );
@@ -417,7 +417,7 @@ namespace csLPG
 			allClear();
 		}
 
-		private void textBoxCstm_KeyDown_1( object sender, KeyEventArgs e )
+		private void textBoxCstm_KeyDown( object sender, KeyEventArgs e )
 		{
 
 
@@ -702,7 +702,7 @@ namespace csLPG
 			this.textBoxCstm.Name = "textBoxCstm";
 			this.textBoxCstm.Size = new System.Drawing.Size(136, 23);
 			this.textBoxCstm.TabIndex = 0;
-			this.textBoxCstm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown_1);
+			this.textBoxCstm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown);
 			this.textBoxCstm.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxCstm_KeyPress);
 			// 
 			// textBoxName
@@ -712,7 +712,7 @@ namespace csLPG
 			this.textBoxName.Name = "textBoxName";
 			this.textBoxName.Size = new System.Drawing.Size(555, 23);
 			this.textBoxName.TabIndex = 1;
-			this.textBoxName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown);
+			this.textBoxName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
 			this.textBoxName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxCstm_KeyPress);
 			// 
 			// label11
@@ -742,7 +742,7 @@ namespace csLPG
 			this.textBoxAddr3.Name = "textBoxAddr3";
 			this.textBoxAddr3.Size = new System.Drawing.Size(345, 23);
 			this.textBoxAddr3.TabIndex = 9;
-			this.textBoxAddr3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown);
+			this.textBoxAddr3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
 			this.textBoxAddr3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxCstm_KeyPress);
 			// 
 			// textBoxAddr12
@@ -782,7 +782,7 @@ namespace csLPG
 			this.textBoxGuess.Name = "textBoxGuess";
 			this.textBoxGuess.Size = new System.Drawing.Size(136, 23);
 			this.textBoxGuess.TabIndex = 3;
-			this.textBoxGuess.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown);
+			this.textBoxGuess.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
 			this.textBoxGuess.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxCstm_KeyPress);
 			// 
 			// textBoxVol
@@ -792,7 +792,7 @@ namespace csLPG
 			this.textBoxVol.Name = "textBoxVol";
 			this.textBoxVol.Size = new System.Drawing.Size(136, 23);
 			this.textBoxVol.TabIndex = 4;
-			this.textBoxVol.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown);
+			this.textBoxVol.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
 			this.textBoxVol.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxCstm_KeyPress);
 			// 
 			// textBoxYobi
@@ -812,7 +812,7 @@ namespace csLPG
 			this.textBoxTel.Name = "textBoxTel";
 			this.textBoxTel.Size = new System.Drawing.Size(136, 23);
 			this.textBoxTel.TabIndex = 6;
-			this.textBoxTel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown);
+			this.textBoxTel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
 			this.textBoxTel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxCstm_KeyPress);
 			// 
 			// textBoxPost
@@ -832,7 +832,7 @@ namespace csLPG
 			this.textBoxName2.Name = "textBoxName2";
 			this.textBoxName2.Size = new System.Drawing.Size(324, 23);
 			this.textBoxName2.TabIndex = 10;
-			this.textBoxName2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxCstm_KeyDown);
+			this.textBoxName2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyDown);
 			this.textBoxName2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxCstm_KeyPress);
 			// 
 			// textBoxRodate
