@@ -25,7 +25,7 @@ namespace csLPG {
         string fmt;
         /// <summary>表示形式</summary>
         string fmt2;
-        /// <summary>新規追加「sinki」、修正「syusei」</summary>
+        /// <summary>新規追加「sinki」、修正「henko」</summary>
         string modelocal;
         /// <summary>TextBoxのアレイ</summary>
         TextBox[] aryTexBox;
@@ -37,7 +37,7 @@ namespace csLPG {
         /// <summary>
         /// 引数の情報に初期化する
         /// </summary>
-        /// <param name="mode">新規追加「sinki」、修正「syusei」</param>
+        /// <param name="mode">新規追加「sinki」、修正「henko」</param>
         public FormSyugoReg(string mode) {
             InitializeComponent();
             this.modelocal = mode;
