@@ -354,7 +354,7 @@ namespace csLPG {
                 DbFunc.cmd.ExecuteNonQuery();
 
                 DbFunc.cmd.CommandText = string.Format("insert into data4oil values({0},{1},{2},{3},{4},{5},1);",
-                    cstm, DbFunc.dbdate(hdate), syohi, days, avg, DbFunc.dbdate(plandate), cstm);
+                    cstm, DbFunc.dbdate(hdate), syohi, days, avg, DbFunc.dbdate(plandate));
                 DbFunc.cmd.ExecuteNonQuery();
                 DbFunc.sTrans.Commit();
                 return true;
@@ -378,6 +378,8 @@ namespace csLPG {
                 if (tmp == "") {
                     return;
                 }
+                int n;
+                if (int.TryParse(tmp, out n)) tmp = string.Format(ConfOpt.cstmidFmt, n);
                 currenti = Array.IndexOf(ConfOpt.cstmNums4oil, tmp);
                 if (currenti == -1) {
                     MessageBox.Show("顧客番号 " + tmp + " は存在しません");
