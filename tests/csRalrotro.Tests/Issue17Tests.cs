@@ -161,9 +161,15 @@ namespace csRalrotro.Tests
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=2 and id=1"));
                 Assert.Equal("定期保安点検", scalar("cshoan2", "select 内容 from syuti where cstmid=1 and id=1"));
 
+                // ガス灯油検針 (csLPG2) で検針の年月を書き損じても、次に選ぶ検針配送管理は csLPG1 のまま
+                File.Copy(Path.Combine(repo, "002_csLPG", "bin", "Debug", "net48", "sample"), "C:\\0csLpg2\\data\\cslpg2.mdb");
+                field<CheckBox>(f, "checkBox1").Checked = true;
+                field<ComboBox>(f, "comboBoxCsLpg").SelectedIndex = 2;
+                field<TextBox>(f, "textBoxKdate").Text = "2026/xx";
+                Assert.Contains("検針年月の入力ミスです", answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty)));
+
                 // csLPG1 の検針日で: 顧客 2 は検針がないので追加できない
                 exec("cslpg", "insert into data (cstmid,検針日) values (1,'2026-11-05 00:00:00')");
-                field<CheckBox>(f, "checkBox1").Checked = true;
                 field<ComboBox>(f, "comboBoxCsLpg").SelectedIndex = 1;
                 field<TextBox>(f, "textBoxKdate").Text = "2026/11";
                 answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty));

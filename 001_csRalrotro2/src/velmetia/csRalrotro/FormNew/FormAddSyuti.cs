@@ -111,6 +111,7 @@ namespace csRalrotro {
 			DateTime	result;
 			if ( ! DateTime.TryParse(textBoxKdate.Text, out result ) ) {
 				System.Windows.Forms.MessageBox.Show ( "検針年月の入力ミスです" );
+				CnStr.cnStr4lpg1	= genCnStr;
 				return false;
 			}
 
