@@ -176,6 +176,10 @@ namespace csRalrotro.Tests
                 Assert.Equal("2026-11-05", scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=1 and id=2"));
                 Assert.Equal("0", scalar("cshoan2", "select count(*) from syuti where cstmid=2 and id=2"));
                 Assert.Contains("顧客番号 2 は追加できませんでした", field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()));
+                // 検針の年月は 2026年11月 とも書ける
+                field<TextBox>(f, "textBoxKdate").Text = "2026年11月";
+                answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty));
+                Assert.Equal("2026-11-05", scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=1 and id=3"));
 
                 exec("cshoan2", "insert into reg (cstmid,id,判定) values (1,1,77)");
                 answering(() => call(f, "buttonAllGood_Click", null, EventArgs.Empty));

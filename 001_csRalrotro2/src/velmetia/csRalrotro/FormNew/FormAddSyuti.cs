@@ -115,7 +115,7 @@ namespace csRalrotro {
 				return false;
 			}
 
-			ymd		= textBoxKdate.Text + "/01";
+			ymd		= result.ToShortDateString().Substring(0,7) + "/01";
 			DateTime dt = DateTime.Parse ( ymd );
 			ymd2	= dt.Add ( new TimeSpan(35,0,0,0) ).ToShortDateString().Substring(0,7) + "/01";
 			kDate = new Dictionary<string, string>();
