@@ -71,7 +71,7 @@ namespace csRalrotro
                     }
 
                     DateTime dateTime;
-                    if (!DateTime.TryParse(strArray[8], out dateTime))
+                    if (strArray.Length < 9 || !DateTime.TryParse(strArray[8], out dateTime))
                     {
                         this.listBox1.Items.Add(result.ToString() + " の交換期限のミス");
                         continue;

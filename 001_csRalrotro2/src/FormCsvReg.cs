@@ -64,24 +64,25 @@ namespace csRalrotro
                         continue;
                     }
 
+                    DateTime dateTime;
+                    if (strArray.Length < 7 || !DateTime.TryParse(strArray[6], out dateTime))
+                    {
+                        this.listBox1.Items.Add(result.ToString() + " の有効年月のミス");
+                        continue;
+                    }
+
                     // 読込
                     int id = 0;
                     int type = 0;
                     int maker = 0;
                     string model = "";
                     double flow = 0;
-                    DateTime dateTime;
 
                     int.TryParse(strArray[1], out id);
                     int.TryParse(strArray[2], out type);
                     int.TryParse(strArray[3], out maker);
                     model = strArray[4];
                     double.TryParse(strArray[5], out flow);
-                    if (!DateTime.TryParse(strArray[6], out dateTime))
-                    {
-                        this.listBox1.Items.Add(result.ToString() + " の有効年月のミス");
-                        continue;
-                    }
 
                     string sql = "update reg" +
                                     "  set " +

@@ -150,8 +150,8 @@ namespace csRalrotro.Tests
             using (MainForm m = start())
             {
                 Encoding sj = Encoding.GetEncoding("shift_jis");
-                File.WriteAllText(ConfOpt.workdir + "\\csv\\gasMeter.csv", "2,2,52,300,A123,マイコン形,61,2.5,2034/06/01\r\n9,1,50,300,X,Y,61,1.0,2034/06/01\r\n", sj);
-                File.WriteAllText(ConfOpt.workdir + "\\csv\\reg.csv", "3,2,0,100,単段式,5.0,2035/01/01\r\n9,1,0,100,X,1.0,2035/01/01\r\n", sj);
+                File.WriteAllText(ConfOpt.workdir + "\\csv\\gasMeter.csv", "2,2,52,300,A123,マイコン形,61,2.5,2034/06/01\r\n9,1,50,300,X,Y,61,1.0,2034/06/01\r\n1,2,50,300,X,Y,61,1.0\r\n", sj);
+                File.WriteAllText(ConfOpt.workdir + "\\csv\\reg.csv", "3,2,0,100,単段式,5.0,2035/01/01\r\n9,1,0,100,X,1.0,2035/01/01\r\n1,2,0,100,X,1.0\r\n", sj);
                 using (FormCsvMeter f = new FormCsvMeter())
                 {
                     f.Show();
@@ -159,6 +159,7 @@ namespace csRalrotro.Tests
                     var items = field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()).ToArray();
                     Assert.Contains("取込成功　2", items);
                     Assert.Contains("9 という顧客番号は存在しませんでした", items);
+                    Assert.Contains("1 の交換期限のミス", items);   // 期限の欄がない
                     Assert.Equal("マイコン形", scalar("select 型式 from meter where cstmid=2 and id=2"));
                     Assert.Null(scalar("select 型式 from meter where cstmid=9"));
                     f.Close();
@@ -168,6 +169,7 @@ namespace csRalrotro.Tests
                     f.Show();
                     call(f, "buttonImport_Click", null, EventArgs.Empty);
                     Assert.Contains("9 という顧客番号は存在しませんでした", field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()));
+                    Assert.Contains("1 の有効年月のミス", field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()));
                     Assert.Equal("単段式", scalar("select 型式 from reg where cstmid=3 and id=2"));
                     f.Close();
                 }
