@@ -332,10 +332,18 @@ namespace csRalrotro.Tests
                         say("done?");
                         Assert.True(wait(() => log.Text.Contains("受信完了しました")));
                         Assert.Equal("1,2,3", File.ReadAllText(Path.Combine(ConfOpt.workdir + "\\dataFromHandy", "kensa.txt")));
+
+                        // 送っている間に接続が切れたら「送信完了」とは出さない
+                        call(f, "buttonClear_Click", null, EventArgs.Empty);
+                        File.Delete(ConfOpt.workdir + "\\dataToHandy" + Path.DirectorySeparatorChar + "tabletCode.sql");
+                        socat.Kill(); socat.WaitForExit();
+                        call(f, "buttonTenso_Click", null, EventArgs.Empty);
+                        Assert.Contains("tabletData.sql", log.Text);
+                        Assert.DoesNotContain("送信完了しました", log.Text);
                         call(f, "buttonCloseForm_Click", null, EventArgs.Empty);
                     }
                 }
-                finally { socat.Kill(); socat.WaitForExit(); }
+                finally { if (!socat.HasExited) { socat.Kill(); } socat.WaitForExit(); }
             }
         }
     }

@@ -257,6 +257,7 @@ namespace csRalrotro
                     if (!sendFiles(f))
                     {
                         mSendReady = false;
+                        return;
                     }
                 }
             }//foreach
