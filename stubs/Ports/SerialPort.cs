@@ -51,7 +51,8 @@ namespace System.IO.Ports
                 if (!open) throw new InvalidOperationException("ポートが閉じています");
                 Pollfd[] p = new Pollfd[] { new Pollfd { fd = fd, events = PollEvents.POLLIN } };
                 if (Syscall.poll(p, 200) <= 0 || (p[0].revents & PollEvents.POLLIN) == 0) { continue; }
-                if (new UnixStream(fd, false).Read(one, 0, 1) <= 0) { continue; }
+                // 向こうが切れると poll はすぐ返り、読めるのは 0 バイト: 待ってから見直す
+                if (new UnixStream(fd, false).Read(one, 0, 1) <= 0) { Threading.Thread.Sleep(200); continue; }
                 if (one[0] == '\n') { return Encoding.ASCII.GetString(line.ToArray()).TrimEnd('\r'); }
                 line.WriteByte(one[0]);
             }
