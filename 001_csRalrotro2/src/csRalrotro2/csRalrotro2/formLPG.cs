@@ -447,17 +447,11 @@ namespace csRalrotro
 		}
 		private void buttonCopy2_Click(object sender, EventArgs e)
 		{
-			string tmpCstr1 = CnStr.cnStr4lpg1;
-			CnStr.cnStr4lpg1 = CnStr.cnStr4lpg4;
 			this.makeSQLs(2);
-			CnStr.cnStr4lpg1 = tmpCstr1;
 		}
 		private void buttonCopy4_Click(object sender, EventArgs e)
 		{
-			string tmpCstr1 = CnStr.cnStr4lpg1;
-			CnStr.cnStr4lpg1 = CnStr.cnStr4lpg2;
 			this.makeSQLs(4);
-			CnStr.cnStr4lpg1 = tmpCstr1;
 		}
 		private void makeSQLs(int num)
 		{
