@@ -18,7 +18,6 @@ namespace csRalrotro {
 			DbFunc.cmd.CommandText = "select * from Msyuti_bunsyo order by code";
 			DbFunc.reader = DbFunc.cmd.ExecuteReader();
 			while ( DbFunc.reader.Read() ) {
-				int	code		= int.Parse(DbFunc.reader["code"].ToString());
 				comboBoxContent.Items.Add	( DbFunc.reader["name"].ToString() );
 			}
 			DbFunc.reader.Close();
@@ -26,7 +25,6 @@ namespace csRalrotro {
 			DbFunc.cmd.CommandText = "select code,name from Msetubisi order by code";
 			DbFunc.reader = DbFunc.cmd.ExecuteReader();
 			while ( DbFunc.reader.Read() ) {
-				int	code		= int.Parse(DbFunc.reader["code"].ToString());
 				comboBoxPerson.Items.Add	( DbFunc.reader["name"].ToString() );
 			}
 			DbFunc.reader.Close();
