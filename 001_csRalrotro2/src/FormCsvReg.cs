@@ -97,15 +97,13 @@ namespace csRalrotro
                     DbFunc.cmd.CommandText = sql;
                     if (DbFunc.cmd.ExecuteNonQuery() == 0)
                     {
-                        DbFunc.cmd.CommandText = string.Format("insert into reg  (cstmid,id)\r\n\t\t\t\t\t\t\tValues( {0},{1})", result, id);
+                        DbFunc.cmd.CommandText = string.Format("insert into reg (cstmid,id) values({0},{1})", result, id);
                         DbFunc.cmd.ExecuteNonQuery();
                         DbFunc.cmd.CommandText = sql;
                         DbFunc.cmd.ExecuteNonQuery();
                     }
                     this.listBox1.Items.Add("取込成功　" + strArray[0]);
                     num++;
-
-                    continue;
                 }
             }
 
