@@ -64,24 +64,25 @@ namespace csRalrotro
                         continue;
                     }
 
+                    DateTime dateTime;
+                    if (strArray.Length < 7 || !DateTime.TryParse(strArray[6], out dateTime))
+                    {
+                        this.listBox1.Items.Add(result.ToString() + " の有効年月のミス");
+                        continue;
+                    }
+
                     // 読込
                     int id = 0;
                     int type = 0;
                     int maker = 0;
                     string model = "";
                     double flow = 0;
-                    DateTime dateTime;
 
                     int.TryParse(strArray[1], out id);
                     int.TryParse(strArray[2], out type);
                     int.TryParse(strArray[3], out maker);
                     model = strArray[4];
                     double.TryParse(strArray[5], out flow);
-                    if (!DateTime.TryParse(strArray[6], out dateTime))
-                    {
-                        this.listBox1.Items.Add(result.ToString() + " の有効年月のミス");
-                        continue;
-                    }
 
                     string sql = "update reg" +
                                     "  set " +
@@ -96,15 +97,13 @@ namespace csRalrotro
                     DbFunc.cmd.CommandText = sql;
                     if (DbFunc.cmd.ExecuteNonQuery() == 0)
                     {
-                        DbFunc.cmd.CommandText = string.Format("insert into reg  (cstmid,id)\r\n\t\t\t\t\t\t\tValues( {0},{1})", result, id);
+                        DbFunc.cmd.CommandText = string.Format("insert into reg (cstmid,id) values({0},{1})", result, id);
                         DbFunc.cmd.ExecuteNonQuery();
                         DbFunc.cmd.CommandText = sql;
                         DbFunc.cmd.ExecuteNonQuery();
                     }
                     this.listBox1.Items.Add("取込成功　" + strArray[0]);
                     num++;
-
-                    continue;
                 }
             }
 

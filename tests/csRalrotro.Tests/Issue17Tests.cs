@@ -161,15 +161,25 @@ namespace csRalrotro.Tests
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=2 and id=1"));
                 Assert.Equal("定期保安点検", scalar("cshoan2", "select 内容 from syuti where cstmid=1 and id=1"));
 
+                // ガス灯油検針 (csLPG2) で検針の年月を書き損じても、次に選ぶ検針配送管理は csLPG1 のまま
+                File.Copy(Path.Combine(repo, "002_csLPG", "bin", "Debug", "net48", "sample"), "C:\\0csLpg2\\data\\cslpg2.mdb");
+                field<CheckBox>(f, "checkBox1").Checked = true;
+                field<ComboBox>(f, "comboBoxCsLpg").SelectedIndex = 2;
+                field<TextBox>(f, "textBoxKdate").Text = "2026/xx";
+                Assert.Contains("検針年月の入力ミスです", answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty)));
+
                 // csLPG1 の検針日で: 顧客 2 は検針がないので追加できない
                 exec("cslpg", "insert into data (cstmid,検針日) values (1,'2026-11-05 00:00:00')");
-                field<CheckBox>(f, "checkBox1").Checked = true;
                 field<ComboBox>(f, "comboBoxCsLpg").SelectedIndex = 1;
                 field<TextBox>(f, "textBoxKdate").Text = "2026/11";
                 answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty));
                 Assert.Equal("2026-11-05", scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=1 and id=2"));
                 Assert.Equal("0", scalar("cshoan2", "select count(*) from syuti where cstmid=2 and id=2"));
                 Assert.Contains("顧客番号 2 は追加できませんでした", field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()));
+                // 検針の年月は 2026年11月 とも書ける
+                field<TextBox>(f, "textBoxKdate").Text = "2026年11月";
+                answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty));
+                Assert.Equal("2026-11-05", scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=1 and id=3"));
 
                 exec("cshoan2", "insert into reg (cstmid,id,判定) values (1,1,77)");
                 answering(() => call(f, "buttonAllGood_Click", null, EventArgs.Empty));
@@ -322,10 +332,18 @@ namespace csRalrotro.Tests
                         say("done?");
                         Assert.True(wait(() => log.Text.Contains("受信完了しました")));
                         Assert.Equal("1,2,3", File.ReadAllText(Path.Combine(ConfOpt.workdir + "\\dataFromHandy", "kensa.txt")));
+
+                        // 送っている間に接続が切れたら「送信完了」とは出さない
+                        call(f, "buttonClear_Click", null, EventArgs.Empty);
+                        File.Delete(ConfOpt.workdir + "\\dataToHandy" + Path.DirectorySeparatorChar + "tabletCode.sql");
+                        socat.Kill(); socat.WaitForExit();
+                        call(f, "buttonTenso_Click", null, EventArgs.Empty);
+                        Assert.Contains("tabletData.sql", log.Text);
+                        Assert.DoesNotContain("送信完了しました", log.Text);
                         call(f, "buttonCloseForm_Click", null, EventArgs.Empty);
                     }
                 }
-                finally { socat.Kill(); socat.WaitForExit(); }
+                finally { if (!socat.HasExited) { socat.Kill(); } socat.WaitForExit(); }
             }
         }
     }

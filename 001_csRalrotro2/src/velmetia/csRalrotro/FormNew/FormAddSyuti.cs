@@ -18,7 +18,6 @@ namespace csRalrotro {
 			DbFunc.cmd.CommandText = "select * from Msyuti_bunsyo order by code";
 			DbFunc.reader = DbFunc.cmd.ExecuteReader();
 			while ( DbFunc.reader.Read() ) {
-				int	code		= int.Parse(DbFunc.reader["code"].ToString());
 				comboBoxContent.Items.Add	( DbFunc.reader["name"].ToString() );
 			}
 			DbFunc.reader.Close();
@@ -26,7 +25,6 @@ namespace csRalrotro {
 			DbFunc.cmd.CommandText = "select code,name from Msetubisi order by code";
 			DbFunc.reader = DbFunc.cmd.ExecuteReader();
 			while ( DbFunc.reader.Read() ) {
-				int	code		= int.Parse(DbFunc.reader["code"].ToString());
 				comboBoxPerson.Items.Add	( DbFunc.reader["name"].ToString() );
 			}
 			DbFunc.reader.Close();
@@ -111,10 +109,11 @@ namespace csRalrotro {
 			DateTime	result;
 			if ( ! DateTime.TryParse(textBoxKdate.Text, out result ) ) {
 				System.Windows.Forms.MessageBox.Show ( "検針年月の入力ミスです" );
+				CnStr.cnStr4lpg1	= genCnStr;
 				return false;
 			}
 
-			ymd		= textBoxKdate.Text + "/01";
+			ymd		= result.ToShortDateString().Substring(0,7) + "/01";
 			DateTime dt = DateTime.Parse ( ymd );
 			ymd2	= dt.Add ( new TimeSpan(35,0,0,0) ).ToShortDateString().Substring(0,7) + "/01";
 			kDate = new Dictionary<string, string>();
