@@ -69,6 +69,19 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void ReadingCarriesTheLastTransferAsDone()
+        {
+            Open();
+            TestDb.Exec("update data set 振替日=#2024/01/26#,振替額=500,振替済日='12/26',振替済額=700 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
+            Run("kensin").Dispose();
+            // 検針後の整理と同じく、前回の振替が新しい行の振替済 (請求の領収証) になる
+            Assert.Equal("01/26", Scalar("select 振替済日 from data where lastflag=1 and cstmid=1"));
+            Assert.Equal(500, Convert.ToInt32(Scalar("select 振替済額 from data where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
         public void PaymentIsStored()
         {
             Open();

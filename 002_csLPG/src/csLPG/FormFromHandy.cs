@@ -142,8 +142,9 @@ namespace csLPG
             int zan = Convert.ToInt32(DbFunc.reader["差引残"]);
             int prePt = Convert.ToInt32(DbFunc.reader["point"]);
             int syukin = Convert.ToInt32(DbFunc.reader["集金額"]);
-            string trnsSumiDate = DbFunc.reader["振替済日"].ToString();
-            int trnsSumiGaku = Convert.ToInt32(DbFunc.reader["振替済額"]);
+            // 前回の振替が新しい行の振替済になる (FormKensin の保存と同じ)
+            int trnsSumiGaku = Convert.ToInt32(DbFunc.reader["振替額"]);
+            string trnsSumiDate = trnsSumiGaku > 0 && DbFunc.reader["振替日"].ToString().Length > 10 ? DbFunc.reader["振替日"].ToString().Substring(5, 5) : "";
             // メータ交換の後の最初の検針は、交換の値を新しい行にも (FormKensin の保存と同じ)
             string mchngSql = DbFunc.reader["chng"].ToString() != "chng" ? "" : string.Format(
                 "update data set 交換日={0}, 前検針日4chng={1}, 旧前指針={2},旧指針={3},新指針={4},旧消費量={5} where lastflag=1 AND cstmid={6}",
