@@ -82,6 +82,19 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void ReadingOfACustomerPayingNextMonthPlansTheBalanceOnly()
+        {
+            Open();
+            TestDb.Exec("update cstminfo set nyukin_plan_month=1 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
+            Run("kensin").Dispose();
+            // 入金予定 1 (前月残のみ): 検針後の整理と同じく今月分は翌月に回す
+            Assert.Equal(500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(3500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
         public void PaymentIsStored()
         {
             Open();

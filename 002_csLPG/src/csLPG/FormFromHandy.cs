@@ -174,6 +174,8 @@ namespace csLPG
                     avg = 0.01;
                 string plandate = MySub.date_calc(kdate, (int)((rometer - meter) / avg));
                 int zan2 = zan + ryokin + oth1 + oth2 + oth3 + oth4;
+                MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
+                int nyukinPlan = ci.nyukinNextMonth == 1 ? zan : zan2;   // 入金予定 1 は前月残のみ
                 try
                 {
                     DbFunc.sTrans = DbFunc.cn.BeginTransaction();
@@ -187,7 +189,7 @@ namespace csLPG
 					VALUES({0},{1},{2},'{3}',{4},{5},{6},{7},{8},{9},{10},
 					{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},'','{21}',{22},1)",
                         cstm, DbFunc.dbdate(kdate), DbFunc.dbdate(plandate), pkd.ToShortDateString().Substring(5, 5), meter, syohi, MySub.ToHalfAdjust(avgNow, 3), ryokin,
-                        rometer, zan, days, pmeter, zan2, zan2, oth1, oth2, oth3, oth4, prePt, addPt, totalPt, trnsSumiDate, trnsSumiGaku);
+                        rometer, zan, days, pmeter, zan2, nyukinPlan, oth1, oth2, oth3, oth4, prePt, addPt, totalPt, trnsSumiDate, trnsSumiGaku);
                     DbFunc.cmd.ExecuteNonQuery();
                     if (mchngSql != "")
                     {
