@@ -95,6 +95,19 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void Bomb1CustomerIsPlannedWithAtLeastTheAverage()
+        {
+            Open();
+            TestDb.Exec("update cstminfo set bomb=1 where cstmid=1");
+            TestDb.Exec("update data set 平均=2 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
+            Run("kensin").Dispose();
+            // bomb 1: 検針後の整理と同じく一日平均 2 m3 で (500 - 130) / 2 = 185 日後
+            Assert.Equal(new DateTime(2024, 8, 13), Scalar("select 予想日 from data where lastflag=1 and cstmid=1"));
+            DbFunc.close();
+        }
+
+        [Fact]
         public void PaymentIsStored()
         {
             Open();

@@ -169,12 +169,14 @@ namespace csLPG
                 int.TryParse(d[41], out addPt);
                 int days = MySub.date_diff(kdate, pkd.ToShortDateString());
                 double avgNow = syohi / days;
+                MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
                 double avg = avgNow;
+                if (ci.bomb == 1 && avg < ci.avg_avg)
+                    avg = ci.avg_avg;   // bomb 1 の顧客は一日平均の平均より少なく見込まない
                 if (avg == 0)
                     avg = 0.01;
                 string plandate = MySub.date_calc(kdate, (int)((rometer - meter) / avg));
                 int zan2 = zan + ryokin + oth1 + oth2 + oth3 + oth4;
-                MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
                 int nyukinPlan = ci.nyukinNextMonth == 1 ? zan : zan2;   // 入金予定 1 は前月残のみ
                 try
                 {
