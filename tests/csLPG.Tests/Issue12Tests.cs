@@ -69,6 +69,18 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void CheckLineWithAnEmptyCheckIsNotPutIntoSql()
+        {
+            Open();
+            File.WriteAllText(Path.Combine(ConfOpt.workdir + "\\dataFromHandy\\tenken", "1700000000000"),
+                "1,2024/02/10,0,0,,0,0,0,0,0,0,0\r\n1,2024/02/11,0,0,0,0,0,0,0,0,0,1\r\n");
+            Run("kensin").Dispose();
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from tenken")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select t9 from tenken where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
         public void ReadingCarriesTheLastTransferAsDone()
         {
             Open();

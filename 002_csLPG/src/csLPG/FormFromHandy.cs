@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -246,7 +247,7 @@ namespace csLPG
                 string[] t = line.Trim().Split(',');
                 int cstm;
                 DateTime td;
-                if (t.Length < 12 || !int.TryParse(t[0], out cstm) || !DateTime.TryParse(t[1].Replace('.', '/'), out td))
+                if (t.Length < 12 || !int.TryParse(t[0], out cstm) || !DateTime.TryParse(t[1].Replace('.', '/'), out td) || !t.Skip(2).Take(10).All(v => int.TryParse(v, out _)))
                 {
                     continue;
                 }
