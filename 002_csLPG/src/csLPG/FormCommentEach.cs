@@ -162,7 +162,6 @@ namespace csLPG
             // textBox1
             // 
             this.textBox1.Location = new System.Drawing.Point(20, 105);
-            this.textBox1.Multiline = true;
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(560, 100);
             this.textBox1.TabIndex = 2;
