@@ -148,6 +148,20 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void RescueDoesNotTakeTheCollectionSentToTheHandyAsNew()
+        {
+            Open();
+            // 前回の集金 (01/20 に 300 円) はハンディに送った行のまま返ってくる
+            TestDb.Exec("update data set 集金日=#2024/01/20#,集金額=300 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "01/20", "300");
+            Run("kensin").Dispose();
+            Run("rescue").Dispose();
+            Assert.Equal(0, Convert.ToInt32(Scalar("select 集金額 from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(3500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
         public void CommonCommentIsSaved()
         {
             TestDb.Fresh();

@@ -220,6 +220,15 @@ namespace csLPG
             {
                 return true;   // 新しい結果はない (取込済み)
             }
+            // ハンディに送った前の行の集金がそのまま返ってきたもの (検針のファイル) も新しい結果ではない
+            DbFunc.cmd.CommandText = "select 集金日,集金額 from data where cstmid=" + cstm + " and 検針日<" + DbFunc.dbdate(kd.ToShortDateString()) + " order by 検針日 desc";
+            DbFunc.reader = DbFunc.cmd.ExecuteReader();
+            bool sent = DbFunc.reader.Read() && Convert.ToInt32(DbFunc.reader["集金額"]) == nyukin && DbFunc.reader["集金日"].ToString().Length > 10 && DbFunc.reader["集金日"].ToString().Substring(5, 5) == d[17];
+            DbFunc.reader.Close();
+            if (sent)
+            {
+                return true;
+            }
             DateTime sd;
             if (!DateTime.TryParse(kd.Year + "/" + d[17], out sd))
             {
