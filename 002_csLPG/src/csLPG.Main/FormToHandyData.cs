@@ -21,7 +21,7 @@ namespace csLPG
         private string handySetDirGen = @":/zlpg/script/cstmzed/";
         private string handySetDir44 = @":/Android/data/ken.quanetra/zlpg/script/cstmzed/";
         private string handyDataDir = @":/zlpg/data/";
-        private string hadyDatadirGen = @":/zlpg/data/";
+        private string handyDataDirGen = @":/zlpg/data/";
         private string handyDataDir44 = @":/Android/data/ken.quanetra/zlpg/data/";
         private string zDrive;
         private string cstm1, cstm2, cstm3, cstm4, cstm5, cstm6, cstmrange, cstmrange4d;
@@ -408,7 +408,7 @@ namespace csLPG
             byLAN = false;
             byBT = false;
             handySetDir = handySetDirGen;
-            handyDataDir = hadyDatadirGen;
+            handyDataDir = handyDataDirGen;
 
             zDrive = comboBox1.Text;
             if (zDrive == "LAN")
