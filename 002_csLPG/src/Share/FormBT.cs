@@ -273,7 +273,6 @@ namespace csLPG
                 // Create a listener for this service and start listening
                 socketListener = new StreamSocketListener();
                 socketListener.ConnectionReceived += OnConnectionReceived;
-                string serviceId = rfcommProvider.ServiceId.AsString();
                 await socketListener.BindServiceNameAsync(rfcommProvider.ServiceId.AsString(),
                     SocketProtectionLevel.BluetoothEncryptionAllowNullAuthentication);
 
