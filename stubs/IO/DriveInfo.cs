@@ -13,8 +13,6 @@ namespace System.IO
             name = driveName == "/" ? driveName : driveName.Substring(0, 1).ToUpper() + ":";
         }
 
-        public string Name { get { return name + "\\"; } }
-
         public bool IsReady { get { return Directory.Exists(name); } }
     }
 }
