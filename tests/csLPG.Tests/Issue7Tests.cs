@@ -84,6 +84,8 @@ namespace csLPG.Tests
             DbFunc.close();
             f.Dispose();
             Assert.StartsWith("2024.05.01,12.5,", File.ReadAllText(Path.Combine(nas, "00002")));
+            // ハンディは先頭の前回検針日から読む (BOM なし)
+            Assert.Equal((byte)'2', File.ReadAllBytes(Path.Combine(nas, "00002"))[0]);
             Assert.Contains("00001:", File.ReadAllText(Path.Combine(nas, "num_name.utf")));
             Assert.True(File.Exists(Path.Combine(nas, "android")));
             Assert.Equal("1,2,0,0,0,0", File.ReadAllText(Path.Combine(nas, "get.txt")));

@@ -1862,7 +1862,7 @@ and " + cstmrange4d + " order by d.cstmid;";
                 {
                     //ファイルの絶対パスを指定して、StreamWriterを作成
                     string fn = zDrive + handyDataDir + fileName;
-                    sw = new StreamWriter(fn, false, Encoding.Default);
+                    sw = new StreamWriter(fn, false, Encoding.GetEncoding("Shift_JIS"));
 
                     sw.WriteLine(string.Join(",", d));
                 }
