@@ -69,6 +69,57 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void CheckLineWithAnEmptyCheckIsNotPutIntoSql()
+        {
+            Open();
+            File.WriteAllText(Path.Combine(ConfOpt.workdir + "\\dataFromHandy\\tenken", "1700000000000"),
+                "1,2024/02/10,0,0,,0,0,0,0,0,0,0\r\n1,2024/02/11,0,0,0,0,0,0,0,0,0,1\r\n");
+            Run("kensin").Dispose();
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from tenken")));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select t9 from tenken where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void ReadingCarriesTheLastTransferAsDone()
+        {
+            Open();
+            TestDb.Exec("update data set 振替日=#2024/01/26#,振替額=500,振替済日='12/26',振替済額=700 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
+            Run("kensin").Dispose();
+            // 検針後の整理と同じく、前回の振替が新しい行の振替済 (請求の領収証) になる
+            Assert.Equal("01/26", Scalar("select 振替済日 from data where lastflag=1 and cstmid=1"));
+            Assert.Equal(500, Convert.ToInt32(Scalar("select 振替済額 from data where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void ReadingOfACustomerPayingNextMonthPlansTheBalanceOnly()
+        {
+            Open();
+            TestDb.Exec("update cstminfo set nyukin_plan_month=1 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
+            Run("kensin").Dispose();
+            // 入金予定 1 (前月残のみ): 検針後の整理と同じく今月分は翌月に回す
+            Assert.Equal(500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(3500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void Bomb1CustomerIsPlannedWithAtLeastTheAverage()
+        {
+            Open();
+            TestDb.Exec("update cstminfo set bomb=1 where cstmid=1");
+            TestDb.Exec("update data set 平均=2 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "", "0");
+            Run("kensin").Dispose();
+            // bomb 1: 検針後の整理と同じく一日平均 2 m3 で (500 - 130) / 2 = 185 日後
+            Assert.Equal(new DateTime(2024, 8, 13), Scalar("select 予想日 from data where lastflag=1 and cstmid=1"));
+            DbFunc.close();
+        }
+
+        [Fact]
         public void PaymentIsStored()
         {
             Open();
@@ -93,6 +144,20 @@ namespace csLPG.Tests
             Run("rescue").Dispose();
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from data where 検針日=#2024/02/10#")));
             Assert.Equal(3000, Convert.ToInt32(Scalar("select 差引残 from data where 検針日=#2024/02/10#")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void RescueDoesNotTakeTheCollectionSentToTheHandyAsNew()
+        {
+            Open();
+            // 前回の集金 (01/20 に 300 円) はハンディに送った行のまま返ってくる
+            TestDb.Exec("update data set 集金日=#2024/01/20#,集金額=300 where cstmid=1");
+            HandyFile("00001", "2024.02.10", "130.0", "3000", "01/20", "300");
+            Run("kensin").Dispose();
+            Run("rescue").Dispose();
+            Assert.Equal(0, Convert.ToInt32(Scalar("select 集金額 from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(3500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
             DbFunc.close();
         }
 

@@ -21,7 +21,7 @@ namespace csLPG
         private string handySetDirGen = @":/zlpg/script/cstmzed/";
         private string handySetDir44 = @":/Android/data/ken.quanetra/zlpg/script/cstmzed/";
         private string handyDataDir = @":/zlpg/data/";
-        private string hadyDatadirGen = @":/zlpg/data/";
+        private string handyDataDirGen = @":/zlpg/data/";
         private string handyDataDir44 = @":/Android/data/ken.quanetra/zlpg/data/";
         private string zDrive;
         private string cstm1, cstm2, cstm3, cstm4, cstm5, cstm6, cstmrange, cstmrange4d;
@@ -408,7 +408,7 @@ namespace csLPG
             byLAN = false;
             byBT = false;
             handySetDir = handySetDirGen;
-            handyDataDir = hadyDatadirGen;
+            handyDataDir = handyDataDirGen;
 
             zDrive = comboBox1.Text;
             if (zDrive == "LAN")
@@ -1862,7 +1862,7 @@ and " + cstmrange4d + " order by d.cstmid;";
                 {
                     //ファイルの絶対パスを指定して、StreamWriterを作成
                     string fn = zDrive + handyDataDir + fileName;
-                    sw = new StreamWriter(fn, false, Encoding.Default);
+                    sw = new StreamWriter(fn, false, Encoding.GetEncoding("Shift_JIS"));
 
                     sw.WriteLine(string.Join(",", d));
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -142,8 +143,9 @@ namespace csLPG
             int zan = Convert.ToInt32(DbFunc.reader["差引残"]);
             int prePt = Convert.ToInt32(DbFunc.reader["point"]);
             int syukin = Convert.ToInt32(DbFunc.reader["集金額"]);
-            string trnsSumiDate = DbFunc.reader["振替済日"].ToString();
-            int trnsSumiGaku = Convert.ToInt32(DbFunc.reader["振替済額"]);
+            // 前回の振替が新しい行の振替済になる (FormKensin の保存と同じ)
+            int trnsSumiGaku = Convert.ToInt32(DbFunc.reader["振替額"]);
+            string trnsSumiDate = trnsSumiGaku > 0 && DbFunc.reader["振替日"].ToString().Length > 10 ? DbFunc.reader["振替日"].ToString().Substring(5, 5) : "";
             // メータ交換の後の最初の検針は、交換の値を新しい行にも (FormKensin の保存と同じ)
             string mchngSql = DbFunc.reader["chng"].ToString() != "chng" ? "" : string.Format(
                 "update data set 交換日={0}, 前検針日4chng={1}, 旧前指針={2},旧指針={3},新指針={4},旧消費量={5} where lastflag=1 AND cstmid={6}",
@@ -168,11 +170,15 @@ namespace csLPG
                 int.TryParse(d[41], out addPt);
                 int days = MySub.date_diff(kdate, pkd.ToShortDateString());
                 double avgNow = syohi / days;
+                MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
                 double avg = avgNow;
+                if (ci.bomb == 1 && avg < ci.avg_avg)
+                    avg = ci.avg_avg;   // bomb 1 の顧客は一日平均の平均より少なく見込まない
                 if (avg == 0)
                     avg = 0.01;
                 string plandate = MySub.date_calc(kdate, (int)((rometer - meter) / avg));
                 int zan2 = zan + ryokin + oth1 + oth2 + oth3 + oth4;
+                int nyukinPlan = ci.nyukinNextMonth == 1 ? zan : zan2;   // 入金予定 1 は前月残のみ
                 try
                 {
                     DbFunc.sTrans = DbFunc.cn.BeginTransaction();
@@ -186,7 +192,7 @@ namespace csLPG
 					VALUES({0},{1},{2},'{3}',{4},{5},{6},{7},{8},{9},{10},
 					{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},'','{21}',{22},1)",
                         cstm, DbFunc.dbdate(kdate), DbFunc.dbdate(plandate), pkd.ToShortDateString().Substring(5, 5), meter, syohi, MySub.ToHalfAdjust(avgNow, 3), ryokin,
-                        rometer, zan, days, pmeter, zan2, zan2, oth1, oth2, oth3, oth4, prePt, addPt, totalPt, trnsSumiDate, trnsSumiGaku);
+                        rometer, zan, days, pmeter, zan2, nyukinPlan, oth1, oth2, oth3, oth4, prePt, addPt, totalPt, trnsSumiDate, trnsSumiGaku);
                     DbFunc.cmd.ExecuteNonQuery();
                     if (mchngSql != "")
                     {
@@ -213,6 +219,15 @@ namespace csLPG
             if (mode == "kensin" || nyukin <= 0 || nyukin == syukin || d[17].Length != 5)
             {
                 return true;   // 新しい結果はない (取込済み)
+            }
+            // ハンディに送った前の行の集金がそのまま返ってきたもの (検針のファイル) も新しい結果ではない
+            DbFunc.cmd.CommandText = "select 集金日,集金額 from data where cstmid=" + cstm + " and 検針日<" + DbFunc.dbdate(kd.ToShortDateString()) + " order by 検針日 desc";
+            DbFunc.reader = DbFunc.cmd.ExecuteReader();
+            bool sent = DbFunc.reader.Read() && Convert.ToInt32(DbFunc.reader["集金額"]) == nyukin && DbFunc.reader["集金日"].ToString().Length > 10 && DbFunc.reader["集金日"].ToString().Substring(5, 5) == d[17];
+            DbFunc.reader.Close();
+            if (sent)
+            {
+                return true;
             }
             DateTime sd;
             if (!DateTime.TryParse(kd.Year + "/" + d[17], out sd))
@@ -241,7 +256,7 @@ namespace csLPG
                 string[] t = line.Trim().Split(',');
                 int cstm;
                 DateTime td;
-                if (t.Length < 12 || !int.TryParse(t[0], out cstm) || !DateTime.TryParse(t[1].Replace('.', '/'), out td))
+                if (t.Length < 12 || !int.TryParse(t[0], out cstm) || !DateTime.TryParse(t[1].Replace('.', '/'), out td) || !t.Skip(2).Take(10).All(v => int.TryParse(v, out _)))
                 {
                     continue;
                 }
