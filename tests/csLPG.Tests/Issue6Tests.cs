@@ -110,6 +110,14 @@ namespace csLPG.Tests
             return n;
         }
 
+        // プレビュー画面に出ているページの数
+        static int shownPages(PrintPreviewDialog d)
+        {
+            System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(PrintPreviewControl).GetMethod("GeneratePreview", bf).Invoke(d.PrintPreviewControl, null);
+            return ((Array)typeof(PrintPreviewControl).GetField("page_infos", bf).GetValue(d.PrintPreviewControl)).Length;
+        }
+
         [Fact]
         public void OptionsRefuseEmptyInput()
         {
@@ -206,17 +214,22 @@ namespace csLPG.Tests
             twoCstms();
             int[] pages = null;
             DataTable t = null;
+            List<int> shown = new List<int>();
             using (MainForm m = start())
             {
                 onDialogs(() => TestDb.Call(m, "btnBombPrint_Click", null, EventArgs.Empty), f =>
                 {
+                    if (f is SelectPrintPreviewDialog) { shown.Add(shownPages((SelectPrintPreviewDialog)f)); }
                     if (!(f is FormPrintBomb)) { return; }
                     TestDb.Call(f, "buttonDisp1_Click", null, EventArgs.Empty);
                     t = (DataTable)TestDb.Field<DataGridView>(f, "dataGridView1").DataSource;
                     pages = countPages(f, "printDocument1");
+                    // 印刷せずに閉じたプレビューの後、同じ文書の次のプレビューにもページが出る
+                    TestDb.Call(f, "buttonPrint1_Click", null, EventArgs.Empty);
                     TestDb.Call(f, "buttonPrintWithCstm_Click", null, EventArgs.Empty);
                 });
             }
+            Assert.Equal(new[] { 1, 1 }, shown);
             Assert.Equal(2, t.Rows.Count);
             Assert.Equal("R7.4", t.Rows[0]["期限"]);
             Assert.Equal(new DateTime(2025, 4, 1), t.Rows[0]["（西暦）"]);

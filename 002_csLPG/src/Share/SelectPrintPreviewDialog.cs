@@ -79,8 +79,6 @@ namespace csLPG
             pd.PrinterSettings.ToPage = 1;
             if (pd.ShowDialog() != DialogResult.OK) { return; }
             ok = true;
-            // Mono のプレビューは文書にプレビュー用の PrintController を残すので、プリンタへ出すものに戻す
-            Document.PrintController = new BitmapPrintController();
             if (pd.PrinterSettings.PrintRange == PrintRange.SomePages)
             {
                 FromPage = pd.PrinterSettings.FromPage;
@@ -92,6 +90,14 @@ namespace csLPG
                 ToPage = 0;
             }
             if (AutoClose) { Close(); }
+        }
+
+        // Mono のプレビューは文書にプレビュー用の PrintController を残すので、閉じたらプリンタへ出すものに戻す
+        // (印刷せずに閉じたときも: 残ると同じ文書の次のプレビューにページが出ない)
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (Document != null) { Document.PrintController = new BitmapPrintController(); }
+            base.OnFormClosed(e);
         }
 
         // Mono のプリンタの Graphics は DrawString の位置だけを 1/100 インチでなくポイントで置く (線や枠は正しい)。
