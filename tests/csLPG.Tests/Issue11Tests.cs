@@ -124,6 +124,10 @@ namespace csLPG.Tests
                 TestDb.Call(f, "rmBomb", "A2");
                 TestDb.Call(f, "updateList");
                 Assert.Equal(2, g.Rows.Count);
+                // 見出しで並べ替えた一覧でも、選んだ行の容器を変更・削除する
+                g.Sort(g.Columns["整理番号"], System.ComponentModel.ListSortDirection.Descending);
+                g.CurrentCell = g.Rows[0].Cells[0];
+                Assert.Equal("A3", ((string[])TestDb.Call(f, "mkAry"))[1]);
             }
             DbFunc.close();
         }
@@ -145,6 +149,11 @@ namespace csLPG.Tests
                 t.Text = "A1";
                 TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
                 Assert.Equal(2, g.Rows.Count);
+                TestDb.Call(f, "rmHis", 0);
+                // 見出しで並べ替えた一覧でも、選んだ行 (いちばん新しい 佐藤) を消す
+                MySub.passbomb("12", "佐藤", "2024/03/01", new[] { "A1" });
+                TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                g.Sort(g.Columns["日付"], System.ComponentModel.ListSortDirection.Descending);
                 TestDb.Call(f, "rmHis", 0);
             }
             Assert.Equal("店", Scalar("select name from bomb_his where bomb='A1'"));

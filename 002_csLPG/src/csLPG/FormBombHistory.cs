@@ -64,7 +64,7 @@ namespace csLPG
 
         private void rmHis(int row)
         {
-            DataRow r = dtbl.Rows[row];
+            DataRow r = ((DataRowView)dataGridView1.Rows[row].DataBoundItem).Row;
             DbFunc.cmd.CommandText = "delete from bomb_his where bomb='" + r["整理番号"].ToString().Replace("'", "''")
                 + "' and hdate=" + DbFunc.dbdate(((DateTime)r["日付"]).ToShortDateString())
                 + " and name='" + r["氏名"].ToString().Replace("'", "''") + "'";

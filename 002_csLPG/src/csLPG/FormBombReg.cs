@@ -47,7 +47,7 @@ namespace csLPG
         // 選択行を FormBombRegSub の mAry の形にする
         private string[] mkAry()
         {
-            DataRow r = dtbl.Rows[dataGridView1.CurrentCell.RowIndex];
+            DataRow r = ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row;
             string[] ary = { "", "", "", "", "", "", "", "", "", "" };
             ary[1] = r["整理番号"].ToString();
             ary[2] = r["容量"].ToString();
