@@ -114,6 +114,10 @@ namespace csLPG.Tests
                 {
                     s.mAry = ary;
                     TestDb.Call(s, "FormBombRegSub_Load", null, EventArgs.Empty);
+                    // 日付でない耐圧検査は Enter で空になる (落ちない)
+                    TestDb.Field<TextBox>(s, "textBoxKensa").Text = "2020/13/01";
+                    TestDb.Call(s, "textBoxKensa_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("", TestDb.Field<TextBox>(s, "textBoxKensa").Text);
                     TestDb.Field<TextBox>(s, "textBoxNum").Text = "999";
                     TestDb.Field<TextBox>(s, "textBoxKigen").Text = "06-03";
                     TestDb.Call(s, "buttonSave_Click", null, EventArgs.Empty);

@@ -189,7 +189,8 @@ namespace csLPG
 			if( Convert.ToInt32(e.KeyCode) == 13 ){
 				if( this.textBoxKensa.Text.Trim() != "" ){
 					this.textBoxKensa.Text = MySub.dateAddSlash2(this.textBoxKensa.Text.Trim());
-					this.textBoxKensa.Text = MySub.date_calc(this.textBoxKensa.Text.Trim(),0);
+					//日付でなければ空にする（製造年月・充填期限と同じ）
+					this.textBoxKensa.Text = MySub.dateCheck(this.textBoxKensa.Text) ? MySub.date_calc(this.textBoxKensa.Text.Trim(),0) : "";
 				}
 				this.SelectNextControl(this.ActiveControl,true,true,true,true);
 			}
