@@ -285,12 +285,34 @@ namespace csLPG.Tests
             Assert.Contains(seen, x => x.Contains("顧客の範囲の入力ミスです"));
         }
 
+        // 印刷範囲の終わりが 1 行目のページ (1 ページ 1 行) を描いて、次のページを求めたかを返す
+        static bool moreAfterFirstPage(Form f, string handler)
+        {
+            foreach (string n in new[] { "pos", "endPos", "line4page" })
+            {
+                f.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, n == "pos" ? 0 : 1);
+            }
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(1169, 827))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                System.Drawing.Rectangle r = new System.Drawing.Rectangle(0, 0, 1169, 827);
+                PrintPageEventArgs e = new PrintPageEventArgs(g, r, r, new PageSettings());
+                TestDb.Call(f, handler, null, e);
+                return e.HasMorePages;
+            }
+        }
+
         [Fact]
         public void OneCustomerRecordAndCheckArePreviewed()
         {
             TestDb.Fresh();
             twoCstms();
+            DbFunc.open();
+            TestDb.Exec("insert into data (cstmid,検針日,指針,消費量,平均,料金,lastflag) values(1,'2024/06/01',130.5,10,0.33,7000,0)");
+            TestDb.Exec("insert into tenken (cstmid,tdate,t0,lastflag) values(1,'2024/06/01',0,0)");
+            DbFunc.close();
             int[] p1 = null, p2 = null;
+            bool more1 = true, more2 = true;
             using (MainForm m = start())
             {
                 onDialogs(() => TestDb.Call(m, "btnCstmPrint_Click", null, EventArgs.Empty), f =>
@@ -300,10 +322,15 @@ namespace csLPG.Tests
                     p1 = countPages(f, "printDocument1");
                     p2 = countPages(f, "printDocumentTnkn");
                     TestDb.Call(f, "button1_Click", null, EventArgs.Empty);
+                    more1 = moreAfterFirstPage(f, "printDocument1_PrintPage");
                     TestDb.Call(f, "button2_Click", null, EventArgs.Empty);
+                    more2 = moreAfterFirstPage(f, "printDocumentTnkn_PrintPage");
                 });
             }
             Assert.True(p1[0] > 0 && p2[0] > 0);
+            // 印刷範囲の後に見出しだけのページを足さない
+            Assert.False(more1);
+            Assert.False(more2);
         }
 
         [Fact]

@@ -554,7 +554,7 @@ namespace csLPG
 				if(cnt>=line4page){
 					g.DrawLine(new Pen(Color.Black), x1, pe, x22, pe);
 					pc=pb;
-					e.HasMorePages=true;
+					e.HasMorePages = pos < endPos;
 					break;
 				}
 			}
@@ -857,7 +857,7 @@ namespace csLPG
 					g.DrawLine(new Pen(Color.Black), x1, _y+dy, x10, _y+dy);
 
 					y2=y1;
-					e.HasMorePages=true;
+					e.HasMorePages = pos < endPos;
 
 					g.DrawLine(new Pen(Color.Black), x1, _y, x1, _y+dy);//firstLine
 					g.DrawLine(new Pen(Color.Black), x2, _y, x2, _y+dy);
