@@ -150,7 +150,7 @@ namespace csLPG
 
 		private void textBoxKigo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				this.SelectNextControl(this.ActiveControl,true,true,true,true);
 			}
 		}
@@ -164,7 +164,7 @@ namespace csLPG
 
 		private void textBoxKigen_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				if( this.textBoxKigen.Text.Trim() != "" ){
 
 					this.toSeireki();
@@ -176,7 +176,7 @@ namespace csLPG
 
 		private void textBoxSeizo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				if( this.textBoxSeizo.Text.Trim() != "" ){
 					this.textBoxSeizo.Text = DateSeikeiYm(this.textBoxSeizo.Text,1);
 				}
@@ -186,7 +186,7 @@ namespace csLPG
 
 		private void textBoxKensa_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				if( this.textBoxKensa.Text.Trim() != "" ){
 					this.textBoxKensa.Text = MySub.dateAddSlash2(this.textBoxKensa.Text.Trim());
 					//日付でなければ空にする（製造年月・充填期限と同じ）
