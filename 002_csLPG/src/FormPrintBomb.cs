@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System;
 using System.Data;
 using System.Drawing;
