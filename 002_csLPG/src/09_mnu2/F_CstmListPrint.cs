@@ -183,7 +183,6 @@ namespace csLPG
 			}
 			sw.Close();
 			MessageBox.Show(fnameStr + " を作成しました ");
-			return;
 		}
 
 		private void buttonDisp_Click(object sender, EventArgs e)
@@ -304,7 +303,6 @@ namespace csLPG
 		{
 			DateTime now = DateTime.Now;
 			Graphics g = e.Graphics;
-			Font txtFont3 = new Font("ＭＳ ゴシック",8);
 			Font txtFont2 = new System.Drawing.Font( "ＭＳ ゴシック",8);
 			Font txtFont = new Font("ＭＳ ゴシック",10);
 
@@ -320,7 +318,7 @@ namespace csLPG
 			float item_y4 = 0f;
 
 			item_x1 = 20;
-			float cstm_name_ken = (float)7.8*ConfOpt.cstm_keta;
+			float cstm_name_ken = 7.8f*ConfOpt.cstm_keta;
 			item_x2 = item_x1 + cstm_name_ken;
 			item_x3 = item_x2 + g.MeasureString("氏名のサンプル８９０１２３４", txtFont).Width;
 			item_x4 = item_x3 + g.MeasureString("090-0000-0000", txtFont).Width;
@@ -389,8 +387,7 @@ namespace csLPG
 
 				telno = dtbl.Rows[pos]["cid"].ToString();
 				cus_name = dtbl.Rows[pos]["氏名"].ToString();
-				int name_len = cus_name.Length;
-				if( name_len > 14 )
+				if( cus_name.Length > 14 )
 					cus_name = cus_name.Substring( 0, 14 );
 				string addr;
 
@@ -440,14 +437,12 @@ namespace csLPG
 			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			txtFont.Dispose();
 			txtFont2.Dispose();
-			txtFont3.Dispose();
 		}
 
 		private void printDocument2_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			DateTime now = DateTime.Now;
 			Graphics g = e.Graphics;
-			Font txtFont3 = new Font("ＭＳ ゴシック",8);
 			Font txtFont2 = new System.Drawing.Font( "ＭＳ ゴシック",8);
 			Font txtFont = new Font("ＭＳ ゴシック",10);
 			float hg = 29f;
@@ -462,7 +457,7 @@ namespace csLPG
 			float item_y4 = 0f;
 
 			item_x1 = 20;
-			float cstm_name_ken = (float)7.8*ConfOpt.cstm_keta;
+			float cstm_name_ken = 7.8f*ConfOpt.cstm_keta;
 			item_x2 = item_x1 + cstm_name_ken;
 			item_x3 = item_x2 + g.MeasureString("氏名のサンプル８９０１２３４", txtFont).Width;
 			item_x4 = item_x3 + g.MeasureString("090-0000-0000", txtFont).Width;
@@ -524,8 +519,7 @@ namespace csLPG
 
 				telno = dtbl.Rows[pos]["cid"].ToString();
 				cus_name = dtbl.Rows[pos]["氏名"].ToString();
-				int name_len = cus_name.Length;
-				if( name_len > 14 )
+				if( cus_name.Length > 14 )
 					cus_name = cus_name.Substring( 0, 14 );
 
 				g.DrawString(telno, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
@@ -565,7 +559,6 @@ namespace csLPG
 			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			txtFont.Dispose();
 			txtFont2.Dispose();
-			txtFont3.Dispose();
 		}
 
 		private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
