@@ -410,7 +410,7 @@ namespace csLPG
             System.Drawing.Font fnt = new Font ( "ＭＳ ゴシック" , 10);
 
         
-            float left = 28f;
+            float hg = 28f;
             float top1 = 12f;
             // 現在行の 上部 と 下部
             float y1 = 0f;
@@ -436,7 +436,7 @@ namespace csLPG
             x[10] = 590f;
             x[11] = 720f; 
 
-            float pages = 12f;
+            float hchg = 12f;
 
             // 1 頁に 35 行
             int line = 0;
@@ -448,10 +448,10 @@ namespace csLPG
                 if ( line % line4page == 0 )
                 {
                     g.DrawString ( now.ToShortDateString() + " 作成 容器一覧"  + '\u3000' ,
-                        fnt , Brushes.Black, x1, top0 + 1 * pages );
-                    yy = top0 + 5 + 3 * pages;
+                        fnt , Brushes.Black, x1, top0 + 1 * hchg );
+                    yy = top0 + 5 + 3 * hchg;
                     y1 = yy - top1;
-                    y2 = y1 + left;
+                    y2 = y1 + hg;
                     // 縦書き改行にしたら プレビュー ダメ
                     g.DrawString (" 整理番号 " , fnt , Brushes.Black, x[1], yy );
                     g.DrawString ( "容量" , fnt , Brushes.Black, x[2], yy );
@@ -485,9 +485,9 @@ namespace csLPG
                 }
 
                 // 罫線の左一番上の場所など
-                yy += left;
+                yy += hg;
                 y1 = yy - top1;
-                y2 = y1 + left;
+                y2 = y1 + hg;
 
                 // 製造，最終，期限s は X桁になってしまう場合有り
                 string s1 = dtbl.Rows[pos]["製造年月"].ToString();
@@ -561,7 +561,7 @@ namespace csLPG
             System.Drawing.Font fnt = new Font ( "ＭＳ ゴシック" , 10);
 
         
-            float left = 28f;
+            float hg = 28f;
             float top1 = 12f;
             // 現在行の 上部 と 下部
             float y1 = 0f;float y2 = 0f;
@@ -580,7 +580,7 @@ namespace csLPG
             x[4] = g.MeasureString ("C1234/C1234/C1234/c1234/124" , fnt ).Width + x[3];
             x[5] = g.MeasureString ("C1234/C1234/C1234/c1234/123" , fnt ).Width + x[4];
 
-            float pages = 12f;
+            float hchg = 12f;
 
             // 1 頁に 35 行
             int line = 0;
@@ -592,10 +592,10 @@ namespace csLPG
                 if ( line % line4page == 0 )
                 {
                     g.DrawString ( now.ToShortDateString() + " 作成 顧客別 容器一覧"  + '\u3000' ,
-                        fnt , Brushes.Black, x1, top0 + 1 * pages );
-                    yy = top0 + 5 + 3 * pages;
+                        fnt , Brushes.Black, x1, top0 + 1 * hchg );
+                    yy = top0 + 5 + 3 * hchg;
                     y1 = yy - top1;
-                    y2 = y1 + left;
+                    y2 = y1 + hg;
                     // 縦書き改行にしたら プレビュー ダメ
                     g.DrawString ("  No   " , fnt , Brushes.Black, x[1], yy );
                     g.DrawString ( "\u3000\u3000\u3000\u3000\u3000氏\u3000\u3000名\u3000\u3000\u3000\u3000\u3000",
@@ -615,9 +615,9 @@ namespace csLPG
                 }
 
                 // 罫線の左一番上の場所など
-                yy += left;
+                yy += hg;
                 y1 = yy - top1;
-                y2 = y1 + left;
+                y2 = y1 + hg;
 
                 // 氏名の字数制限と 消費側，予備側 の 0 は空欄
                 string s1 = dtbl.Rows[pos]["氏名"].ToString();

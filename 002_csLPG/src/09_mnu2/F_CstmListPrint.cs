@@ -199,7 +199,7 @@ namespace csLPG
 				MessageBox.Show("顧客の範囲の入力ミスです");
 				return;
 			}
-			string strangee = " and c.syugoflag=0 ";
+			string strWhere = " and c.syugoflag=0 ";
 			string strOrderBy = " order by c.cstmid;";
 			if( radioButton2.Checked == true )  // POSコード順
 				strOrderBy = " order by c.posCode, c.cstmid ";
@@ -223,7 +223,7 @@ namespace csLPG
 						and g.id=c.koza
 					    and ( a2.city=c.addr1 and a2.code=c.addr2 )
 					    {4}",
-					ConfOpt.cstmIdSql, num1, num2, strangee, strOrderBy );
+					ConfOpt.cstmIdSql, num1, num2, strWhere, strOrderBy );
 
 
 			if( ConfOpt.jzip == true )
@@ -245,7 +245,7 @@ namespace csLPG
 							where c.cstmid>0 and ( c.cstmid between {1} and {2} ) {3}
 							and g.id=c.koza
 							{4}",
-						ConfOpt.cstmIdSql, num1, num2, strangee, strOrderBy );
+						ConfOpt.cstmIdSql, num1, num2, strWhere, strOrderBy );
 			}
 
 
@@ -372,7 +372,7 @@ namespace csLPG
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y3, item_x9, item_y3);
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y4, item_x9, item_y4);
 				}
-				string telno;
+				string cid;
 				string cus_name;
 				string kyu = "";
 				if( dtbl.Rows[pos]["閉"].ToString() == "1" )
@@ -385,7 +385,7 @@ namespace csLPG
 				item_y4 = item_y3 + hg;
 				g.DrawString((pos + 1).ToString().PadLeft(4), txtFont2, Brushes.Black, item_x1 - 30, item_y2);
 
-				telno = dtbl.Rows[pos]["cid"].ToString();
+				cid = dtbl.Rows[pos]["cid"].ToString();
 				cus_name = dtbl.Rows[pos]["氏名"].ToString();
 				if( cus_name.Length > 14 )
 					cus_name = cus_name.Substring( 0, 14 );
@@ -396,7 +396,7 @@ namespace csLPG
 				else
 					addr = dtbl.Rows[pos]["住所１"].ToString() + dtbl.Rows[pos]["住所２"].ToString() + dtbl.Rows[pos]["住所３"].ToString(); 
 
-				g.DrawString(telno, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
+				g.DrawString(cid, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
 				g.DrawString(dtbl.Rows[pos]["備考"].ToString(), txtFont2, Brushes.Black, item_x2, item_y2 - 10);
 				g.DrawString(cus_name, txtFont, Brushes.Black, item_x2, item_y2 + 1f);
 				g.DrawString(dtbl.Rows[pos]["TEL"].ToString(), txtFont, Brushes.Black, item_x3, item_y2);
@@ -504,7 +504,7 @@ namespace csLPG
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y3, item_x7, item_y3);
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y4, item_x7, item_y4);
 				}
-				string telno;
+				string cid;
 				string cus_name;
 				string kyu = "";
 				if( dtbl.Rows[pos]["閉"].ToString() == "1" )
@@ -517,12 +517,12 @@ namespace csLPG
 				item_y4 = item_y3 + hg;
 				g.DrawString((pos + 1).ToString().PadLeft(4), txtFont2, Brushes.Black, item_x1 - 30, item_y2);
 
-				telno = dtbl.Rows[pos]["cid"].ToString();
+				cid = dtbl.Rows[pos]["cid"].ToString();
 				cus_name = dtbl.Rows[pos]["氏名"].ToString();
 				if( cus_name.Length > 14 )
 					cus_name = cus_name.Substring( 0, 14 );
 
-				g.DrawString(telno, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
+				g.DrawString(cid, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
 				g.DrawString(dtbl.Rows[pos]["備考"].ToString(), txtFont2, Brushes.Black, item_x2, item_y2 - 10);
 				g.DrawString(cus_name, txtFont, Brushes.Black, item_x2, item_y2 + 1);
 				g.DrawString(dtbl.Rows[pos]["TEL"].ToString(), txtFont, Brushes.Black, item_x3, item_y2);

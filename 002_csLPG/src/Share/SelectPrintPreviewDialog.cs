@@ -26,8 +26,8 @@ namespace csLPG
         public SelectPrintPreviewDialog()
         {
             // Mono のプレビューは横置きのページも縦の用紙の大きさで描いて右を切るので、横長に描くものに替える
-            FieldInfo preview = typeof(PrintPreviewControl).GetField("controller", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (preview != null) { preview.SetValue(PrintPreviewControl, new LandscapePreviewController()); }
+            FieldInfo controller = typeof(PrintPreviewControl).GetField("controller", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (controller != null) { controller.SetValue(PrintPreviewControl, new LandscapePreviewController()); }
             // 元の印刷ボタンを隠して、範囲選択付きの印刷ボタンに置き換える
             foreach (Control c in Controls)
             {
