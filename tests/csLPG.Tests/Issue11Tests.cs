@@ -118,6 +118,10 @@ namespace csLPG.Tests
                     TestDb.Field<TextBox>(s, "textBoxKensa").Text = "2020/13/01";
                     TestDb.Call(s, "textBoxKensa_KeyDown", null, new KeyEventArgs(Keys.Enter));
                     Assert.Equal("", TestDb.Field<TextBox>(s, "textBoxKensa").Text);
+                    // 元号の文字付きの充填期限 (R7.4) も同じ (int.Parse で落ちない)
+                    TestDb.Field<TextBox>(s, "textBoxKigen").Text = "R7.4";
+                    TestDb.Call(s, "textBoxKigen_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("", TestDb.Field<TextBox>(s, "textBoxKigen").Text);
                     TestDb.Field<TextBox>(s, "textBoxNum").Text = "999";
                     TestDb.Field<TextBox>(s, "textBoxKigen").Text = "06-03";
                     TestDb.Call(s, "buttonSave_Click", null, EventArgs.Empty);

@@ -136,7 +136,7 @@ namespace csLPG
 			string[] aryDateYm = ym.Split('-');
 			string symd =string.Format("{0}/{1}/15",aryDateYm[0],aryDateYm[1]);
 
-			if( !DateTime.TryParse(symd, out _) ){
+			if( !DateTime.TryParse(symd, out _) || !int.TryParse(aryDateYm[0], out _) || !int.TryParse(aryDateYm[1], out _) ){
 				return "";
 			}
 
