@@ -114,6 +114,14 @@ namespace csLPG.Tests
                 {
                     s.mAry = ary;
                     TestDb.Call(s, "FormBombRegSub_Load", null, EventArgs.Empty);
+                    // 日付でない耐圧検査は Enter で空になる (落ちない)
+                    TestDb.Field<TextBox>(s, "textBoxKensa").Text = "2020/13/01";
+                    TestDb.Call(s, "textBoxKensa_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("", TestDb.Field<TextBox>(s, "textBoxKensa").Text);
+                    // 元号の文字付きの充填期限 (R7.4) も同じ (int.Parse で落ちない)
+                    TestDb.Field<TextBox>(s, "textBoxKigen").Text = "R7.4";
+                    TestDb.Call(s, "textBoxKigen_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("", TestDb.Field<TextBox>(s, "textBoxKigen").Text);
                     TestDb.Field<TextBox>(s, "textBoxNum").Text = "999";
                     TestDb.Field<TextBox>(s, "textBoxKigen").Text = "06-03";
                     TestDb.Call(s, "buttonSave_Click", null, EventArgs.Empty);
@@ -124,6 +132,10 @@ namespace csLPG.Tests
                 TestDb.Call(f, "rmBomb", "A2");
                 TestDb.Call(f, "updateList");
                 Assert.Equal(2, g.Rows.Count);
+                // 見出しで並べ替えた一覧でも、選んだ行の容器を変更・削除する
+                g.Sort(g.Columns["整理番号"], System.ComponentModel.ListSortDirection.Descending);
+                g.CurrentCell = g.Rows[0].Cells[0];
+                Assert.Equal("A3", ((string[])TestDb.Call(f, "mkAry"))[1]);
             }
             DbFunc.close();
         }
@@ -145,6 +157,11 @@ namespace csLPG.Tests
                 t.Text = "A1";
                 TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
                 Assert.Equal(2, g.Rows.Count);
+                TestDb.Call(f, "rmHis", 0);
+                // 見出しで並べ替えた一覧でも、選んだ行 (いちばん新しい 佐藤) を消す
+                MySub.passbomb("12", "佐藤", "2024/03/01", new[] { "A1" });
+                TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
+                g.Sort(g.Columns["日付"], System.ComponentModel.ListSortDirection.Descending);
                 TestDb.Call(f, "rmHis", 0);
             }
             Assert.Equal("店", Scalar("select name from bomb_his where bomb='A1'"));

@@ -183,7 +183,6 @@ namespace csLPG
 			}
 			sw.Close();
 			MessageBox.Show(fnameStr + " を作成しました ");
-			return;
 		}
 
 		private void buttonDisp_Click(object sender, EventArgs e)
@@ -200,7 +199,7 @@ namespace csLPG
 				MessageBox.Show("顧客の範囲の入力ミスです");
 				return;
 			}
-			string strangee = " and c.syugoflag=0 ";
+			string strWhere = " and c.syugoflag=0 ";
 			string strOrderBy = " order by c.cstmid;";
 			if( radioButton2.Checked == true )  // POSコード順
 				strOrderBy = " order by c.posCode, c.cstmid ";
@@ -224,7 +223,7 @@ namespace csLPG
 						and g.id=c.koza
 					    and ( a2.city=c.addr1 and a2.code=c.addr2 )
 					    {4}",
-					ConfOpt.cstmIdSql, num1, num2, strangee, strOrderBy );
+					ConfOpt.cstmIdSql, num1, num2, strWhere, strOrderBy );
 
 
 			if( ConfOpt.jzip == true )
@@ -246,7 +245,7 @@ namespace csLPG
 							where c.cstmid>0 and ( c.cstmid between {1} and {2} ) {3}
 							and g.id=c.koza
 							{4}",
-						ConfOpt.cstmIdSql, num1, num2, strangee, strOrderBy );
+						ConfOpt.cstmIdSql, num1, num2, strWhere, strOrderBy );
 			}
 
 
@@ -304,7 +303,6 @@ namespace csLPG
 		{
 			DateTime now = DateTime.Now;
 			Graphics g = e.Graphics;
-			Font txtFont3 = new Font("ＭＳ ゴシック",8);
 			Font txtFont2 = new System.Drawing.Font( "ＭＳ ゴシック",8);
 			Font txtFont = new Font("ＭＳ ゴシック",10);
 
@@ -320,7 +318,7 @@ namespace csLPG
 			float item_y4 = 0f;
 
 			item_x1 = 20;
-			float cstm_name_ken = (float)7.8*ConfOpt.cstm_keta;
+			float cstm_name_ken = 7.8f*ConfOpt.cstm_keta;
 			item_x2 = item_x1 + cstm_name_ken;
 			item_x3 = item_x2 + g.MeasureString("氏名のサンプル８９０１２３４", txtFont).Width;
 			item_x4 = item_x3 + g.MeasureString("090-0000-0000", txtFont).Width;
@@ -374,7 +372,7 @@ namespace csLPG
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y3, item_x9, item_y3);
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y4, item_x9, item_y4);
 				}
-				string telno;
+				string cid;
 				string cus_name;
 				string kyu = "";
 				if( dtbl.Rows[pos]["閉"].ToString() == "1" )
@@ -387,10 +385,9 @@ namespace csLPG
 				item_y4 = item_y3 + hg;
 				g.DrawString((pos + 1).ToString().PadLeft(4), txtFont2, Brushes.Black, item_x1 - 30, item_y2);
 
-				telno = dtbl.Rows[pos]["cid"].ToString();
+				cid = dtbl.Rows[pos]["cid"].ToString();
 				cus_name = dtbl.Rows[pos]["氏名"].ToString();
-				int name_len = cus_name.Length;
-				if( name_len > 14 )
+				if( cus_name.Length > 14 )
 					cus_name = cus_name.Substring( 0, 14 );
 				string addr;
 
@@ -399,7 +396,7 @@ namespace csLPG
 				else
 					addr = dtbl.Rows[pos]["住所１"].ToString() + dtbl.Rows[pos]["住所２"].ToString() + dtbl.Rows[pos]["住所３"].ToString(); 
 
-				g.DrawString(telno, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
+				g.DrawString(cid, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
 				g.DrawString(dtbl.Rows[pos]["備考"].ToString(), txtFont2, Brushes.Black, item_x2, item_y2 - 10);
 				g.DrawString(cus_name, txtFont, Brushes.Black, item_x2, item_y2 + 1f);
 				g.DrawString(dtbl.Rows[pos]["TEL"].ToString(), txtFont, Brushes.Black, item_x3, item_y2);
@@ -440,14 +437,12 @@ namespace csLPG
 			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			txtFont.Dispose();
 			txtFont2.Dispose();
-			txtFont3.Dispose();
 		}
 
 		private void printDocument2_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			DateTime now = DateTime.Now;
 			Graphics g = e.Graphics;
-			Font txtFont3 = new Font("ＭＳ ゴシック",8);
 			Font txtFont2 = new System.Drawing.Font( "ＭＳ ゴシック",8);
 			Font txtFont = new Font("ＭＳ ゴシック",10);
 			float hg = 29f;
@@ -462,7 +457,7 @@ namespace csLPG
 			float item_y4 = 0f;
 
 			item_x1 = 20;
-			float cstm_name_ken = (float)7.8*ConfOpt.cstm_keta;
+			float cstm_name_ken = 7.8f*ConfOpt.cstm_keta;
 			item_x2 = item_x1 + cstm_name_ken;
 			item_x3 = item_x2 + g.MeasureString("氏名のサンプル８９０１２３４", txtFont).Width;
 			item_x4 = item_x3 + g.MeasureString("090-0000-0000", txtFont).Width;
@@ -509,7 +504,7 @@ namespace csLPG
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y3, item_x7, item_y3);
 					g.DrawLine(new Pen(Color.Black), item_x1, item_y4, item_x7, item_y4);
 				}
-				string telno;
+				string cid;
 				string cus_name;
 				string kyu = "";
 				if( dtbl.Rows[pos]["閉"].ToString() == "1" )
@@ -522,13 +517,12 @@ namespace csLPG
 				item_y4 = item_y3 + hg;
 				g.DrawString((pos + 1).ToString().PadLeft(4), txtFont2, Brushes.Black, item_x1 - 30, item_y2);
 
-				telno = dtbl.Rows[pos]["cid"].ToString();
+				cid = dtbl.Rows[pos]["cid"].ToString();
 				cus_name = dtbl.Rows[pos]["氏名"].ToString();
-				int name_len = cus_name.Length;
-				if( name_len > 14 )
+				if( cus_name.Length > 14 )
 					cus_name = cus_name.Substring( 0, 14 );
 
-				g.DrawString(telno, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
+				g.DrawString(cid, txtFont, Brushes.Black, item_x1, item_y2 + 1f);
 				g.DrawString(dtbl.Rows[pos]["備考"].ToString(), txtFont2, Brushes.Black, item_x2, item_y2 - 10);
 				g.DrawString(cus_name, txtFont, Brushes.Black, item_x2, item_y2 + 1);
 				g.DrawString(dtbl.Rows[pos]["TEL"].ToString(), txtFont, Brushes.Black, item_x3, item_y2);
@@ -565,7 +559,6 @@ namespace csLPG
 			// g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
 			txtFont.Dispose();
 			txtFont2.Dispose();
-			txtFont3.Dispose();
 		}
 
 		private void printDocument1_BeginPrint(object sender, PrintEventArgs e)

@@ -136,7 +136,7 @@ namespace csLPG
 			string[] aryDateYm = ym.Split('-');
 			string symd =string.Format("{0}/{1}/15",aryDateYm[0],aryDateYm[1]);
 
-			if( !DateTime.TryParse(symd, out _) ){
+			if( !DateTime.TryParse(symd, out _) || !int.TryParse(aryDateYm[0], out _) || !int.TryParse(aryDateYm[1], out _) ){
 				return "";
 			}
 
@@ -150,7 +150,7 @@ namespace csLPG
 
 		private void textBoxKigo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				this.SelectNextControl(this.ActiveControl,true,true,true,true);
 			}
 		}
@@ -164,7 +164,7 @@ namespace csLPG
 
 		private void textBoxKigen_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				if( this.textBoxKigen.Text.Trim() != "" ){
 
 					this.toSeireki();
@@ -176,7 +176,7 @@ namespace csLPG
 
 		private void textBoxSeizo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				if( this.textBoxSeizo.Text.Trim() != "" ){
 					this.textBoxSeizo.Text = DateSeikeiYm(this.textBoxSeizo.Text,1);
 				}
@@ -186,10 +186,11 @@ namespace csLPG
 
 		private void textBoxKensa_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if( Convert.ToInt32(e.KeyCode) == 13 ){
+			if( e.KeyCode == Keys.Enter ){
 				if( this.textBoxKensa.Text.Trim() != "" ){
 					this.textBoxKensa.Text = MySub.dateAddSlash2(this.textBoxKensa.Text.Trim());
-					this.textBoxKensa.Text = MySub.date_calc(this.textBoxKensa.Text.Trim(),0);
+					//日付でなければ空にする（製造年月・充填期限と同じ）
+					this.textBoxKensa.Text = MySub.dateCheck(this.textBoxKensa.Text) ? MySub.date_calc(this.textBoxKensa.Text.Trim(),0) : "";
 				}
 				this.SelectNextControl(this.ActiveControl,true,true,true,true);
 			}
