@@ -1486,7 +1486,7 @@ namespace csLPG
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
             while (DbFunc.reader.Read())
             {
-                ranks.Add(string.Format(cstmidFmt,int.Parse(DbFunc.reader[0].ToString())),DbFunc.reader[1].ToString());
+                ranks[string.Format(cstmidFmt,int.Parse(DbFunc.reader[0].ToString()))] = DbFunc.reader[1].ToString();
             }
             DbFunc.reader.Close();
         }
