@@ -1253,9 +1253,10 @@ namespace csLPG
                                  "	    ,d.旧指針" +
                                  "	    ,d.新指針" +
                                  "	    ,d.旧消費量		" +
-                                 "from data d , cstminfo c " +
+                                 "	    ,o.oitem1,o.oitem2,o.oitem3,o.oitem4 " +
+                                 "from data d , cstminfo c, otheritem o " +
                                  "where " +
-                                 "c.syugoflag=0 and c.cstmid=d.cstmid " +
+                                 "c.syugoflag=0 and c.cstmid=d.cstmid and c.cstmid=o.cstmid " +
                                  "and  ( d.検針日 between {0} and {1}) " +
                                  "                   {2} {3}\n",tmpTime, tmp2Time, strwhereKyaku, strComboGrp);
 
@@ -1272,7 +1273,7 @@ namespace csLPG
 
             string strSQL2 = string.Format(
             "select \r\n" +
-            "d.cstmid , t.* from (data as d inner join cstminfo as c on c.cstmid=d.cstmid) \r\n" +
+            "d.cstmid , t.* from ((data as d inner join cstminfo as c on c.cstmid=d.cstmid) inner join otheritem as o on o.cstmid=c.cstmid) \r\n" +
             "left join tenken as t ON (\r\n" +
             "d.cstmid=t.cstmid\r\n" +
             "and d.検針日=t.tdate) where c.syugoflag=0\r\n" +
