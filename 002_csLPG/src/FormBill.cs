@@ -1200,7 +1200,7 @@ namespace csLPG
             {
                 strwhereKyaku += string.Format(" or ( d.cstmid between  {0} and {1})", cstm5, cstm6);
             }
-            strwhereKyaku += ") ";
+            strwhereKyaku += ") " + strAuto;
 
             String strorderby = " order by d.cstmid ,d.検針日;";
             if (radioButton2.Checked)

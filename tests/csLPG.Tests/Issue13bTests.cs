@@ -46,6 +46,15 @@ namespace csLPG.Tests
                 DataTable d = (DataTable)t.GetValue(null);
                 Assert.Equal(1, d.Rows.Count);
                 Assert.Equal(1, Convert.ToInt32(d.Rows[0]["cstmid"]));
+                // 検針日の範囲 (一覧表) でも自動検針の顧客だけ
+                foreach (string p in new[] { "dateTimePicker1", "dateTimePicker2" })
+                {
+                    DateTimePicker d2 = (DateTimePicker)typeof(FormBill).GetField(p, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    Assert.NotEqual(IntPtr.Zero, d2.Handle); // Mono の DateTimePicker は Handle ができるまで Text が空
+                    d2.Value = p == "dateTimePicker1" ? new DateTime(2024, 1, 1) : new DateTime(2024, 1, 31);
+                }
+                Assert.Equal(true, typeof(FormBill).GetMethod("billprncommon4kdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+                Assert.Equal(1, ((DataTable)t.GetValue(null)).Rows.Count);
             }
             using (FormBill f = new FormBill())
             {
