@@ -199,6 +199,27 @@ namespace csLPG.Tests
             Assert.Equal(2L, Convert.ToInt64(scalar("select count(*) from Mryokinsyubetu")));
         }
 
+        // 料金種別が 0 から 99 まであると新規登録は断る (100 は簡易ガスの番号)
+        [Fact]
+        public void RateMenuRefusesAKindAfter99()
+        {
+            TestDb.Fresh();
+            twoCstms();
+            DbFunc.open();
+            for (int i = 3; i < 100; i++) { TestDb.Exec("insert into Mryokinsyubetu values(" + i + ",'種別" + i + "',0,0,1800,0,'2024/04/01')"); }
+            DbFunc.close();
+            List<string> seen;
+            using (MainForm m = start())
+            {
+                seen = onDialogs(() => TestDb.Call(m, "btnRateMenu_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is FormRateMenu) { TestDb.Call(f, "btnNew_Click", null, EventArgs.Empty); }
+                });
+            }
+            Assert.Contains(seen, x => x.Contains("料金種別は、99までしか作成できません"));
+            Assert.DoesNotContain(seen, x => x.StartsWith("FormRate:"));
+        }
+
         [Fact]
         public void BombRegisterIsShownWithExpiryAndPreviewed()
         {

@@ -95,7 +95,7 @@ namespace csLPG
 
         private void btnNew_Click(object sender, EventArgs e)
         {
-            if(dtbl.Rows.Count > 100)
+            if(dtbl.Rows.Count >= 100)
             {
                 MessageBox.Show("料金種別は、99までしか作成できません");
                 return;
