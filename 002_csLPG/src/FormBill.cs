@@ -1362,8 +1362,7 @@ namespace csLPG
                 strorderby = " order by c.kensinjun ";
             }
             if (hyo) sSQL = "";
-            string tSQL = "";
-            tSQL = strAuto;
+            string tSQL = strAuto;
 
             string strSQL = string.Format(
             "select " +
@@ -3207,19 +3206,19 @@ namespace csLPG
 
                     y2 += wline;
                     g.DrawString(oitem1, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth1"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     y2 += wline;
                     g.DrawString(oitem2, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth2"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     y2 += wline;
                     g.DrawString(oitem3, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth3"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     y2 += wline;
                     g.DrawString(oitem4, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth4"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     if (j != 0 || dtbl.Rows[pos]["no_zan"].ToString() != "1")
                     {
