@@ -258,8 +258,7 @@ namespace csLPG
             int hx = 33;
             int hw = 63;
             gr.DrawString(ymd + " 改定", goshikku11, Brushes.Black, x + h744 - 125, y);
-            string lmvStr = "{0,3}{1,9}{2,9}{3,9}{4,9}{5,9}{6,9}{7,9}{8,9}{9,9}{10,9}";
-            lmvStr = "{0,3}{1,8}{2,8}{3,8}{4,8}{5,8}{6,8}{7,8}{8,8}{9,8}{10,8}";
+            string lmvStr = "{0,3}{1,8}{2,8}{3,8}{4,8}{5,8}{6,8}{7,8}{8,8}{9,8}{10,8}";
 
             string hdrstr = string.Format(
                 lmvStr,
