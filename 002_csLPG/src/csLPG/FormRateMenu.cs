@@ -83,7 +83,6 @@ namespace csLPG
             dataGridView1.MultiSelect = false;                // 複数行選択不可
             dataGridView1.AllowUserToAddRows = false;         // 新規レコード追加不可
             dataGridView1.RowHeadersWidth = 15;
-            dataGridView1.AllowUserToAddRows = false;         // 新規レコード追加不可
             dataGridView1.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
@@ -108,9 +107,7 @@ namespace csLPG
 
         private int decideRankNum()
         {
-            int num=0;
-            num = dataGridView1.CurrentCell.RowIndex;
-            return num;
+            return dataGridView1.CurrentCell.RowIndex;
         }
 
         private void btnMod_Click(object sender, EventArgs e)
