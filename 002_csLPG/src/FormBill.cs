@@ -580,7 +580,7 @@ namespace csLPG
         private void btnHyo_Click(object sender, System.EventArgs e)
         {
             int i;
-            int prtDlgHeight = 1250;
+            int prtDlgWidth = 1250;
             double prtDlgZoom = 1.0;
             hyo = true;
             line4page = 25;
@@ -648,7 +648,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocumentHyo;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
@@ -1493,7 +1493,7 @@ namespace csLPG
 
         private void btnBill4_Click(object sender, System.EventArgs e)
         {
-            int prtDlgHeight = 1000;
+            int prtDlgWidth = 1000;
             double prtDlgZoom = 0.75;
             hyo = false;
             pos = 0;
@@ -1504,7 +1504,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocument4;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
@@ -1547,7 +1547,7 @@ namespace csLPG
 
         private void btnBill4a_Click(object sender, EventArgs e)
         {
-            int prtDlgHeight = 1000;
+            int prtDlgWidth = 1000;
             double prtDlgZoom = 0.75;
             hyo = false;
             pos = 0;
@@ -1559,7 +1559,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocument4a;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
@@ -2894,7 +2894,7 @@ namespace csLPG
 
         private void btnBill3_Click(object sender, System.EventArgs e)
         {
-            int prtDlgHeight = 1000;
+            int prtDlgWidth = 1000;
             double prtDlgZoom = 1.0;
             hyo = false;
             pos = 0;
@@ -2905,7 +2905,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocument3;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
