@@ -1700,9 +1700,9 @@ namespace csLPG
 
             Boolean dcng;
             String tmpZ;
-            String tmpSmall;
-            String tmpLarge;
-            String tmpKoushin;
+            String tmpChngDate;
+            String tmpOldMeter;
+            String tmpNewMeter;
             String tmpW4;
 
             while (pos < dtbl.Rows.Count)
@@ -1740,18 +1740,18 @@ namespace csLPG
                 }
                 dcng = false;
                 tmpZ = dtbl.Rows[pos]["前検針日"].ToString();
-                tmpSmall = "";
-                tmpLarge = "";
-                tmpKoushin = "";
+                tmpChngDate = "";
+                tmpOldMeter = "";
+                tmpNewMeter = "";
                 tmpW4 = "";
                 if (dtbl.Rows[pos]["交換日"].ToString() != "" && dtbl.Rows[pos]["chng"].ToString() == "")
                 {
                     dcng = true;
                     tmpZ = dtbl.Rows[pos]["前検針日4chng"].ToString().Substring(5, 5);
-                    tmpSmall = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
-                    tmpLarge = dtbl.Rows[pos]["旧指針"].ToString();
-                    tmpKoushin = dtbl.Rows[pos]["新指針"].ToString();
-                    tmpW4 = tmpSmall + " メータ交換. 旧" + tmpLarge + " m3 = 新" + tmpKoushin + " m3";
+                    tmpChngDate = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
+                    tmpOldMeter = dtbl.Rows[pos]["旧指針"].ToString();
+                    tmpNewMeter = dtbl.Rows[pos]["新指針"].ToString();
+                    tmpW4 = tmpChngDate + " メータ交換. 旧" + tmpOldMeter + " m3 = 新" + tmpNewMeter + " m3";
                     x0 = (340 - g.MeasureString(tmpW4, fnt2).Width) / 2;
                 }
 
@@ -2317,9 +2317,9 @@ namespace csLPG
             String tmpstrYago;
             Boolean dcng;
             String tmpZ;
-            String tmpSmall;
-            String tmpLarge;
-            String tmpKoushin;
+            String tmpChngDate;
+            String tmpOldMeter;
+            String tmpNewMeter;
             String tmpW4;
             String cstmid;
             int wlen1;
@@ -2388,18 +2388,18 @@ namespace csLPG
                 }
                 dcng = false;
                 tmpZ = dtbl.Rows[pos]["前検針日"].ToString();
-                tmpSmall = "";
-                tmpLarge = "";
-                tmpKoushin = "";
+                tmpChngDate = "";
+                tmpOldMeter = "";
+                tmpNewMeter = "";
                 tmpW4 = "";
                 if (dtbl.Rows[pos]["交換日"].ToString() != "" && dtbl.Rows[pos]["chng"].ToString() == "")
                 {
                     dcng = true;
                     tmpZ = dtbl.Rows[pos]["前検針日4chng"].ToString().Substring(5, 5);
-                    tmpSmall = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
-                    tmpLarge = dtbl.Rows[pos]["旧指針"].ToString();
-                    tmpKoushin = dtbl.Rows[pos]["新指針"].ToString();
-                    tmpW4 = tmpSmall + " メータ交換. 旧" + tmpLarge + " m3 = 新" + tmpKoushin + " m3";
+                    tmpChngDate = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
+                    tmpOldMeter = dtbl.Rows[pos]["旧指針"].ToString();
+                    tmpNewMeter = dtbl.Rows[pos]["新指針"].ToString();
+                    tmpW4 = tmpChngDate + " メータ交換. 旧" + tmpOldMeter + " m3 = 新" + tmpNewMeter + " m3";
                     x0 = (340 - g.MeasureString(tmpW4, fnt2).Width) / 2;
                 }
 
@@ -3033,21 +3033,21 @@ namespace csLPG
                 int wlen1;
                 Boolean dcng;
                 String tmpZ;
-                String tmpSmall;
-                String tmpLarge;
-                String tmpKoushin;
+                String tmpChngDate;
+                String tmpOldMeter;
+                String tmpNewMeter;
                 dcng = false;
                 tmpZ = dtbl.Rows[pos]["前検針日"].ToString();
-                tmpSmall = "";
-                tmpLarge = "";
-                tmpKoushin = "";
+                tmpChngDate = "";
+                tmpOldMeter = "";
+                tmpNewMeter = "";
                 if (dtbl.Rows[pos]["交換日"].ToString() != "" && dtbl.Rows[pos]["chng"].ToString() == "")
                 {
                     dcng = true;
                     tmpZ = dtbl.Rows[pos]["前検針日4chng"].ToString().Substring(5, 5);
-                    tmpSmall = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
-                    tmpLarge = dtbl.Rows[pos]["旧指針"].ToString();
-                    tmpKoushin = dtbl.Rows[pos]["新指針"].ToString();
+                    tmpChngDate = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
+                    tmpOldMeter = dtbl.Rows[pos]["旧指針"].ToString();
+                    tmpNewMeter = dtbl.Rows[pos]["新指針"].ToString();
                 }
 
                 wline = 18;
@@ -3254,7 +3254,7 @@ namespace csLPG
                     y1 = y2;
                     if (dcng)
                     {
-                        String tmpsyoryo = tmpSmall + " メータ交換. 旧" + tmpLarge + "m3 = 新" + tmpKoushin + "m3";
+                        String tmpsyoryo = tmpChngDate + " メータ交換. 旧" + tmpOldMeter + "m3 = 新" + tmpNewMeter + "m3";
                         g.DrawString(tmpsyoryo, fnt2, System.Drawing.Brushes.Black, (float)tmpX10, (float)y2);
                     }
                     y2 = syuryosenPos + wline;
