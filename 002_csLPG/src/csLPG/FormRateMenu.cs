@@ -313,8 +313,8 @@ namespace csLPG
 
             int lfx = 50;
             int lfy = 18;
-            int top = lfx - 3;
-            int left = lfy - 3;
+            int left = lfx - 3;
+            int top = lfy - 3;
             int hsp = 20;
             string rankstr = rnknum.ToString();
 
@@ -334,7 +334,7 @@ namespace csLPG
             g.DrawString(kakushu + " 改定", fn2, Brushes.Black, lfx + vledw - 125, lfy);
             tmp = String.Format("{0,3}{1,8}{2,8}{3,8}{4,8}{5,8}{6,8}{7,8}{8,8}{9,8}{10,8}", "", 0.0 * by10, 0.1 * by10, 0.2 * by10, 0.3 * by10, 0.4 * by10, 0.5 * by10, 0.6 * by10, 0.7 * by10, 0.8 * by10, 0.9 * by10);
             g.DrawString(tmp, fn2, Brushes.Black, lfx ,lfy + hsp);
-            g.DrawLine(new Pen(System.Drawing.Color.Black), top, left + hsp, top + vledw, left + hsp); // sen.3
+            g.DrawLine(new Pen(System.Drawing.Color.Black), left, top + hsp, left + vledw, top + hsp); // sen.3
             k = 2;
             for (double i = 0; i < maxk; i++)
             {
@@ -351,19 +351,19 @@ namespace csLPG
                     CalcRate.calcRate(rankstr, ((i + 0.8) * by10)),
                     CalcRate.calcRate(rankstr, ((i + 0.9) * by10)));
                 g.DrawString(tmp, fn2, Brushes.Black, lfx, lfy + k * hsp);
-                g.DrawLine(new Pen(System.Drawing.Color.Black), top, left + k * hsp, top + vledw, left + k * hsp); // sen.3
+                g.DrawLine(new Pen(System.Drawing.Color.Black), left, top + k * hsp, left + vledw, top + k * hsp); // sen.3
                 k++;
             }
-            g.DrawLine(new Pen(System.Drawing.Color.Black), top, left + (maxk + 2) * hsp, top + vledw, left + (maxk + 2) * hsp); // 外枠4
+            g.DrawLine(new Pen(System.Drawing.Color.Black), left, top + (maxk + 2) * hsp, left + vledw, top + (maxk + 2) * hsp); // 外枠4
 
-            g.DrawLine(new Pen(System.Drawing.Color.Black), top, left + (1 * hsp), top, left + (maxk + 2) *hsp); // 外枠1
-            g.DrawLine(new Pen(System.Drawing.Color.Black), top + lefw, left + (1 * hsp), top + lefw, left + (maxk + 2) * hsp); // sen.1
+            g.DrawLine(new Pen(System.Drawing.Color.Black), left, top + (1 * hsp), left, top + (maxk + 2) *hsp); // 外枠1
+            g.DrawLine(new Pen(System.Drawing.Color.Black), left + lefw, top + (1 * hsp), left + lefw, top + (maxk + 2) * hsp); // sen.1
 
             for (int i =1 ; i < 10; i++) // sen.2
             {
-                g.DrawLine(new Pen(System.Drawing.Color.Black), top + wlineh*i + lefw, left + (1 * hsp), top + wlineh *i + lefw, left + (maxk + 2) * hsp);
+                g.DrawLine(new Pen(System.Drawing.Color.Black), left + wlineh*i + lefw, top + (1 * hsp), left + wlineh *i + lefw, top + (maxk + 2) * hsp);
             }
-            g.DrawLine(new Pen(System.Drawing.Color.Black), top + vledw, left + (1 * hsp), top + vledw, left + (maxk + 2) * hsp); // 外枠2
+            g.DrawLine(new Pen(System.Drawing.Color.Black), left + vledw, top + (1 * hsp), left + vledw, top + (maxk + 2) * hsp); // 外枠2
 
             // リソースを解放する
             // g.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
