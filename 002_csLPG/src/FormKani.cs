@@ -254,10 +254,10 @@ namespace csLPG
             gr.DrawString(ty, goshikku13, Brushes.Black, x, y - 3);
             int v = 51;
 
-            int h744 = 662;
+            int tblw = 662;
             int hx = 33;
             int hw = 63;
-            gr.DrawString(ymd + " 改定", goshikku11, Brushes.Black, x + h744 - 125, y);
+            gr.DrawString(ymd + " 改定", goshikku11, Brushes.Black, x + tblw - 125, y);
             string lmvStr = "{0,3}{1,8}{2,8}{3,8}{4,8}{5,8}{6,8}{7,8}{8,8}{9,8}{10,8}";
 
             string hdrstr = string.Format(
@@ -274,7 +274,7 @@ namespace csLPG
                 0.8 * by10,
                 0.9 * by10);
             gr.DrawString(hdrstr, goshikku11, Brushes.Black, x, y + yinc * 1);
-            gr.DrawLine(new Pen(Color.Black), xl, yl + yinc, xl + h744, yl + yinc);
+            gr.DrawLine(new Pen(Color.Black), xl, yl + yinc, xl + tblw, yl + yinc);
             int gyo = 2;
             for (double i = 0; i < v; i++)
             {
@@ -294,13 +294,13 @@ namespace csLPG
                     CalcRate.calcRate(sttr, i * by10 + 0.9 * by10)
                  );
                 gr.DrawString(str2, goshikku11, Brushes.Black, x, y + yinc * gyo);
-                gr.DrawLine(new Pen(Color.Black), xl, yl + yinc * gyo, xl + h744, yl + yinc * gyo);
+                gr.DrawLine(new Pen(Color.Black), xl, yl + yinc * gyo, xl + tblw, yl + yinc * gyo);
                 gyo++;
 
             }
 
 
-            gr.DrawLine(new Pen(Color.Black), xl, yl + yinc * (v + 2), xl + h744, yl + yinc * (v + 2));
+            gr.DrawLine(new Pen(Color.Black), xl, yl + yinc * (v + 2), xl + tblw, yl + yinc * (v + 2));
             gr.DrawLine(new Pen(Color.Black), xl, yl + yinc, xl, yl + yinc * (v + 2));
             gr.DrawLine(new Pen(Color.Black), xl + hx, yl + yinc, xl + hx, yl + yinc * (v + 2));
             for (int i = 1; i < 10; i++)
@@ -308,7 +308,7 @@ namespace csLPG
                 gr.DrawLine(new Pen(Color.Black), xl + hx + hw * i, yl + yinc, xl + hx + hw * i, yl + yinc * (v + 2));
             }
 
-            gr.DrawLine(new Pen(Color.Black), xl + h744, yl + yinc, xl + h744, yl + yinc * (v + 2));
+            gr.DrawLine(new Pen(Color.Black), xl + tblw, yl + yinc, xl + tblw, yl + yinc * (v + 2));
 
             // gr.Dispose(); e.Graphics は印刷側のもの (Mono は次のページにも使う)
             goshikku13.Dispose();
