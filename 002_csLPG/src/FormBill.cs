@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System;
 using System.Data;
 using System.Data.OleDb;
-using Microsoft.VisualBasic;
 using System.ComponentModel;
 
 namespace csLPG
@@ -786,10 +785,10 @@ namespace csLPG
                     g.DrawString(" 指 針 ", fnt3, System.Drawing.Brushes.Black, (float)(posShisin), (float)(hline1));
                     g.DrawString("消費量", fnt3, System.Drawing.Brushes.Black, (float)(posKaisin), (float)(hline1));
                     g.DrawString(" 料金 ", fnt3, System.Drawing.Brushes.Black, (float)(posShouhi), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[1], 3), fnt3, System.Drawing.Brushes.Black, (float)(posRyokin), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[2], 3), fnt3, System.Drawing.Brushes.Black, (float)(posOth1), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[3], 3), fnt3, System.Drawing.Brushes.Black, (float)(posOth2), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[4], 3), fnt3, System.Drawing.Brushes.Black, (float)(posOth3), (float)(hline1));
+                    g.DrawString(oth4item[1].Substring(0, Math.Min(3, oth4item[1].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posRyokin), (float)(hline1));
+                    g.DrawString(oth4item[2].Substring(0, Math.Min(3, oth4item[2].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posOth1), (float)(hline1));
+                    g.DrawString(oth4item[3].Substring(0, Math.Min(3, oth4item[3].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posOth2), (float)(hline1));
+                    g.DrawString(oth4item[4].Substring(0, Math.Min(3, oth4item[4].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posOth3), (float)(hline1));
                     g.DrawString(" 小 計 ", fnt3, System.Drawing.Brushes.Black, (float)(posOth4), (float)(hline1));
                     g.DrawString(" 前月残", fnt3, System.Drawing.Brushes.Black, (float)(posGokei), (float)(hline1));
                     g.DrawString("集金日", fnt3, System.Drawing.Brushes.Black, (float)(posZan1), (float)(hline1));
@@ -1736,7 +1735,7 @@ namespace csLPG
                 int wlen1 = (wstr.Length);
                 if (wlen1 > 20)
                 {
-                    wstr = Strings.Mid(wstr, 1, 20);
+                    wstr = wstr.Substring(0, 20);
                 }
                 dcng = false;
                 tmpZ = dtbl.Rows[pos]["前検針日"].ToString();
