@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System;
 using System.Data;
 using System.Data.OleDb;
-using Microsoft.VisualBasic;
 using System.ComponentModel;
 
 namespace csLPG
@@ -580,7 +579,7 @@ namespace csLPG
         private void btnHyo_Click(object sender, System.EventArgs e)
         {
             int i;
-            int prtDlgHeight = 1250;
+            int prtDlgWidth = 1250;
             double prtDlgZoom = 1.0;
             hyo = true;
             line4page = 25;
@@ -648,7 +647,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocumentHyo;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
@@ -786,10 +785,10 @@ namespace csLPG
                     g.DrawString(" 指 針 ", fnt3, System.Drawing.Brushes.Black, (float)(posShisin), (float)(hline1));
                     g.DrawString("消費量", fnt3, System.Drawing.Brushes.Black, (float)(posKaisin), (float)(hline1));
                     g.DrawString(" 料金 ", fnt3, System.Drawing.Brushes.Black, (float)(posShouhi), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[1], 3), fnt3, System.Drawing.Brushes.Black, (float)(posRyokin), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[2], 3), fnt3, System.Drawing.Brushes.Black, (float)(posOth1), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[3], 3), fnt3, System.Drawing.Brushes.Black, (float)(posOth2), (float)(hline1));
-                    g.DrawString(Strings.Left(oth4item[4], 3), fnt3, System.Drawing.Brushes.Black, (float)(posOth3), (float)(hline1));
+                    g.DrawString(oth4item[1].Substring(0, Math.Min(3, oth4item[1].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posRyokin), (float)(hline1));
+                    g.DrawString(oth4item[2].Substring(0, Math.Min(3, oth4item[2].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posOth1), (float)(hline1));
+                    g.DrawString(oth4item[3].Substring(0, Math.Min(3, oth4item[3].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posOth2), (float)(hline1));
+                    g.DrawString(oth4item[4].Substring(0, Math.Min(3, oth4item[4].Length)), fnt3, System.Drawing.Brushes.Black, (float)(posOth3), (float)(hline1));
                     g.DrawString(" 小 計 ", fnt3, System.Drawing.Brushes.Black, (float)(posOth4), (float)(hline1));
                     g.DrawString(" 前月残", fnt3, System.Drawing.Brushes.Black, (float)(posGokei), (float)(hline1));
                     g.DrawString("集金日", fnt3, System.Drawing.Brushes.Black, (float)(posZan1), (float)(hline1));
@@ -1200,7 +1199,7 @@ namespace csLPG
             {
                 strwhereKyaku += string.Format(" or ( d.cstmid between  {0} and {1})", cstm5, cstm6);
             }
-            strwhereKyaku += ") ";
+            strwhereKyaku += ") " + strAuto;
 
             String strorderby = " order by d.cstmid ,d.検針日;";
             if (radioButton2.Checked)
@@ -1253,9 +1252,10 @@ namespace csLPG
                                  "	    ,d.旧指針" +
                                  "	    ,d.新指針" +
                                  "	    ,d.旧消費量		" +
-                                 "from data d , cstminfo c " +
+                                 "	    ,o.oitem1,o.oitem2,o.oitem3,o.oitem4 " +
+                                 "from data d , cstminfo c, otheritem o " +
                                  "where " +
-                                 "c.syugoflag=0 and c.cstmid=d.cstmid " +
+                                 "c.syugoflag=0 and c.cstmid=d.cstmid and c.cstmid=o.cstmid " +
                                  "and  ( d.検針日 between {0} and {1}) " +
                                  "                   {2} {3}\n",tmpTime, tmp2Time, strwhereKyaku, strComboGrp);
 
@@ -1272,7 +1272,7 @@ namespace csLPG
 
             string strSQL2 = string.Format(
             "select \r\n" +
-            "d.cstmid , t.* from (data as d inner join cstminfo as c on c.cstmid=d.cstmid) \r\n" +
+            "d.cstmid , t.* from ((data as d inner join cstminfo as c on c.cstmid=d.cstmid) inner join otheritem as o on o.cstmid=c.cstmid) \r\n" +
             "left join tenken as t ON (\r\n" +
             "d.cstmid=t.cstmid\r\n" +
             "and d.検針日=t.tdate) where c.syugoflag=0\r\n" +
@@ -1361,8 +1361,7 @@ namespace csLPG
                 strorderby = " order by c.kensinjun ";
             }
             if (hyo) sSQL = "";
-            string tSQL = "";
-            tSQL = strAuto;
+            string tSQL = strAuto;
 
             string strSQL = string.Format(
             "select " +
@@ -1486,14 +1485,14 @@ namespace csLPG
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
             while (DbFunc.reader.Read())
             {
-                ranks.Add(string.Format(cstmidFmt,int.Parse(DbFunc.reader[0].ToString())),DbFunc.reader[1].ToString());
+                ranks[string.Format(cstmidFmt,int.Parse(DbFunc.reader[0].ToString()))] = DbFunc.reader[1].ToString();
             }
             DbFunc.reader.Close();
         }
 
         private void btnBill4_Click(object sender, System.EventArgs e)
         {
-            int prtDlgHeight = 1000;
+            int prtDlgWidth = 1000;
             double prtDlgZoom = 0.75;
             hyo = false;
             pos = 0;
@@ -1504,7 +1503,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocument4;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
@@ -1547,7 +1546,7 @@ namespace csLPG
 
         private void btnBill4a_Click(object sender, EventArgs e)
         {
-            int prtDlgHeight = 1000;
+            int prtDlgWidth = 1000;
             double prtDlgZoom = 0.75;
             hyo = false;
             pos = 0;
@@ -1559,7 +1558,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocument4a;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
@@ -1700,9 +1699,9 @@ namespace csLPG
 
             Boolean dcng;
             String tmpZ;
-            String tmpSmall;
-            String tmpLarge;
-            String tmpKoushin;
+            String tmpChngDate;
+            String tmpOldMeter;
+            String tmpNewMeter;
             String tmpW4;
 
             while (pos < dtbl.Rows.Count)
@@ -1736,22 +1735,22 @@ namespace csLPG
                 int wlen1 = (wstr.Length);
                 if (wlen1 > 20)
                 {
-                    wstr = Strings.Mid(wstr, 1, 20);
+                    wstr = wstr.Substring(0, 20);
                 }
                 dcng = false;
                 tmpZ = dtbl.Rows[pos]["前検針日"].ToString();
-                tmpSmall = "";
-                tmpLarge = "";
-                tmpKoushin = "";
+                tmpChngDate = "";
+                tmpOldMeter = "";
+                tmpNewMeter = "";
                 tmpW4 = "";
                 if (dtbl.Rows[pos]["交換日"].ToString() != "" && dtbl.Rows[pos]["chng"].ToString() == "")
                 {
                     dcng = true;
                     tmpZ = dtbl.Rows[pos]["前検針日4chng"].ToString().Substring(5, 5);
-                    tmpSmall = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
-                    tmpLarge = dtbl.Rows[pos]["旧指針"].ToString();
-                    tmpKoushin = dtbl.Rows[pos]["新指針"].ToString();
-                    tmpW4 = tmpSmall + " メータ交換. 旧" + tmpLarge + " m3 = 新" + tmpKoushin + " m3";
+                    tmpChngDate = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
+                    tmpOldMeter = dtbl.Rows[pos]["旧指針"].ToString();
+                    tmpNewMeter = dtbl.Rows[pos]["新指針"].ToString();
+                    tmpW4 = tmpChngDate + " メータ交換. 旧" + tmpOldMeter + " m3 = 新" + tmpNewMeter + " m3";
                     x0 = (340 - g.MeasureString(tmpW4, fnt2).Width) / 2;
                 }
 
@@ -2317,9 +2316,9 @@ namespace csLPG
             String tmpstrYago;
             Boolean dcng;
             String tmpZ;
-            String tmpSmall;
-            String tmpLarge;
-            String tmpKoushin;
+            String tmpChngDate;
+            String tmpOldMeter;
+            String tmpNewMeter;
             String tmpW4;
             String cstmid;
             int wlen1;
@@ -2388,18 +2387,18 @@ namespace csLPG
                 }
                 dcng = false;
                 tmpZ = dtbl.Rows[pos]["前検針日"].ToString();
-                tmpSmall = "";
-                tmpLarge = "";
-                tmpKoushin = "";
+                tmpChngDate = "";
+                tmpOldMeter = "";
+                tmpNewMeter = "";
                 tmpW4 = "";
                 if (dtbl.Rows[pos]["交換日"].ToString() != "" && dtbl.Rows[pos]["chng"].ToString() == "")
                 {
                     dcng = true;
                     tmpZ = dtbl.Rows[pos]["前検針日4chng"].ToString().Substring(5, 5);
-                    tmpSmall = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
-                    tmpLarge = dtbl.Rows[pos]["旧指針"].ToString();
-                    tmpKoushin = dtbl.Rows[pos]["新指針"].ToString();
-                    tmpW4 = tmpSmall + " メータ交換. 旧" + tmpLarge + " m3 = 新" + tmpKoushin + " m3";
+                    tmpChngDate = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
+                    tmpOldMeter = dtbl.Rows[pos]["旧指針"].ToString();
+                    tmpNewMeter = dtbl.Rows[pos]["新指針"].ToString();
+                    tmpW4 = tmpChngDate + " メータ交換. 旧" + tmpOldMeter + " m3 = 新" + tmpNewMeter + " m3";
                     x0 = (340 - g.MeasureString(tmpW4, fnt2).Width) / 2;
                 }
 
@@ -2894,7 +2893,7 @@ namespace csLPG
 
         private void btnBill3_Click(object sender, System.EventArgs e)
         {
-            int prtDlgHeight = 1000;
+            int prtDlgWidth = 1000;
             double prtDlgZoom = 1.0;
             hyo = false;
             pos = 0;
@@ -2905,7 +2904,7 @@ namespace csLPG
 
             prtDlg = new SelectPrintPreviewDialog();
             prtDlg.Document = printDocument3;
-            prtDlg.Width = prtDlgHeight;
+            prtDlg.Width = prtDlgWidth;
             prtDlg.Height = 700;
             prtDlg.PrintPreviewControl.Zoom = prtDlgZoom;
             prtDlg.AutoClose = true;
@@ -3033,21 +3032,21 @@ namespace csLPG
                 int wlen1;
                 Boolean dcng;
                 String tmpZ;
-                String tmpSmall;
-                String tmpLarge;
-                String tmpKoushin;
+                String tmpChngDate;
+                String tmpOldMeter;
+                String tmpNewMeter;
                 dcng = false;
                 tmpZ = dtbl.Rows[pos]["前検針日"].ToString();
-                tmpSmall = "";
-                tmpLarge = "";
-                tmpKoushin = "";
+                tmpChngDate = "";
+                tmpOldMeter = "";
+                tmpNewMeter = "";
                 if (dtbl.Rows[pos]["交換日"].ToString() != "" && dtbl.Rows[pos]["chng"].ToString() == "")
                 {
                     dcng = true;
                     tmpZ = dtbl.Rows[pos]["前検針日4chng"].ToString().Substring(5, 5);
-                    tmpSmall = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
-                    tmpLarge = dtbl.Rows[pos]["旧指針"].ToString();
-                    tmpKoushin = dtbl.Rows[pos]["新指針"].ToString();
+                    tmpChngDate = dtbl.Rows[pos]["交換日"].ToString().Substring(5, 5);
+                    tmpOldMeter = dtbl.Rows[pos]["旧指針"].ToString();
+                    tmpNewMeter = dtbl.Rows[pos]["新指針"].ToString();
                 }
 
                 wline = 18;
@@ -3206,19 +3205,19 @@ namespace csLPG
 
                     y2 += wline;
                     g.DrawString(oitem1, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth1"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     y2 += wline;
                     g.DrawString(oitem2, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth2"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     y2 += wline;
                     g.DrawString(oitem3, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth3"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     y2 += wline;
                     g.DrawString(oitem4, fnt3, System.Drawing.Brushes.Black
-                            , (System.Drawing.RectangleF)MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
+                            , MySub.rct(tmpX10, (float)y2, tmpX12 - tmpX10 + 5, wline - 5));
                     g.DrawString(dtbl.Rows[pos]["oth4"].ToString().PadLeft(8) + " 円", fnt3_2, System.Drawing.Brushes.Black, (float)x6, (float)y2);
                     if (j != 0 || dtbl.Rows[pos]["no_zan"].ToString() != "1")
                     {
@@ -3254,7 +3253,7 @@ namespace csLPG
                     y1 = y2;
                     if (dcng)
                     {
-                        String tmpsyoryo = tmpSmall + " メータ交換. 旧" + tmpLarge + "m3 = 新" + tmpKoushin + "m3";
+                        String tmpsyoryo = tmpChngDate + " メータ交換. 旧" + tmpOldMeter + "m3 = 新" + tmpNewMeter + "m3";
                         g.DrawString(tmpsyoryo, fnt2, System.Drawing.Brushes.Black, (float)tmpX10, (float)y2);
                     }
                     y2 = syuryosenPos + wline;
