@@ -119,6 +119,29 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void AutoReadingBillsLikeKensin()
+        {
+            Open();
+            CalcRate.confRate();
+            TestDb.Exec("update cstminfo set autokensin=1");
+            // 顧客 2: その他1 は固定額 300、その他2 は検針月の予定 200 (前の月の予定は入らない)
+            TestDb.Exec("update cstminfo set ofix1=300 where cstmid=2");
+            TestDb.Exec("insert into other2 (cstmid,odate,oth2) values (2,#2024/02/01#,200)");
+            TestDb.Exec("insert into other3 (cstmid,odate,oth3) values (2,#2024/01/01#,900)");
+            using (FormAutoFromFile f = new FormAutoFromFile(0))
+            {
+                Assert.Equal("", TestDb.Call(f, "saveLine", (object)new[] { "2", "2024/02/10", "210" }));
+            }
+            int ryokin = CalcRate.calcRate(0, 10);
+            Assert.Equal(300, Convert.ToInt32(Scalar("select oth1 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(200, Convert.ToInt32(Scalar("select oth2 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select oth3 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=2")));
+            DbFunc.close();
+        }
+
+        [Fact]
         public void AutoReadingForTheForecastOnlyMarksTheLastRow()
         {
             Open();

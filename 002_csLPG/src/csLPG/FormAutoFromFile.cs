@@ -108,15 +108,27 @@ namespace csLPG
 			int days = (kdate - pkdate).Days;
 			double avg = MySub.ToHalfAdjust(syohi / days, 3);
 			int ryokin = CalcRate.calcRate(Convert.ToInt32(rank), syohi);
+			// その他 1-4 は検針月の予定 (other1-4) か顧客の固定額 (検針後の整理と同じ)
+			MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
+			int[] ofix = { 0, ci.ofix1, ci.ofix2, ci.ofix3, ci.ofix4 };
+			int[] oth = new int[5];
+			DateTime month = new DateTime(kdate.Year, kdate.Month, 1);
+			for (int i = 1; i <= 4; i++)
+			{
+				DbFunc.cmd.CommandText = "select oth" + i + " from other" + i + " where cstmid=" + cstm + " and odate>=" + DbFunc.dbdate(month.ToShortDateString()) + " and odate<" + DbFunc.dbdate(month.AddMonths(1).ToShortDateString());
+				object o = DbFunc.cmd.ExecuteScalar();
+				oth[i] = (ofix[i] != 0) ? ofix[i] : (o == null) ? 0 : Convert.ToInt32(o);
+			}
+			int zan2 = zan + ryokin + oth[1] + oth[2] + oth[3] + oth[4];
 			DbFunc.cmd.CommandText = "update data set nyukin_plan=0 ,lastflag=0 where lastflag=1 and cstmid=" + cstm;
 			DbFunc.cmd.ExecuteNonQuery();
 			DbFunc.cmd.CommandText = string.Format(@"INSERT INTO data (cstmid,検針日,前検針日
 				,指針,消費量,平均,料金
 				,前月残,期間,前指針,差引残,nyukin_plan
 				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,lastflag)
-				VALUES({0},{1},'{2}',{3},{4},{5},{6},{7},{8},{9},{10},{11},0,0,0,0,{12},0,{12},'',1)",
+				VALUES({0},{1},'{2}',{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},0,{16},'',1)",
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
-				zan, days, pmeter, zan + ryokin, zan + ryokin, point);
+				zan, days, pmeter, zan2, zan2, oth[1], oth[2], oth[3], oth[4], point);
 			DbFunc.cmd.ExecuteNonQuery();
 			// 請求 (FormBill) は最後の点検の行 (tenken の lastflag=1) と組むので、点検の行がまだない顧客には検針日の行をおく
 			DbFunc.cmd.CommandText = "select count(*) from tenken where lastflag=1 and cstmid=" + cstm;
