@@ -122,6 +122,8 @@ namespace csLPG.Tests
         public void AutoReadingBillsLikeKensin()
         {
             Open();
+            TestDb.Exec("update Mryokinsyubetu set 基本料金=1500 where rank=0");
+            TestDb.Exec("update Tryokin set tanka=500 where rank=0 and \"index\"=1");
             CalcRate.confRate();
             TestDb.Exec("update cstminfo set autokensin=1");
             // 顧客 2: その他1 は固定額 300、その他2 は検針月の予定 200 (前の月の予定は入らない)
@@ -138,6 +140,23 @@ namespace csLPG.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("select oth3 from data where lastflag=1 and cstmid=2")));
             Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=2")));
             Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=2")));
+            // 外税: 料金は税抜き、その他4 が消費税
+            ConfOpt.sotoZei = 1;
+            try
+            {
+                using (FormAutoFromFile f = new FormAutoFromFile(0))
+                {
+                    Assert.Equal("", TestDb.Call(f, "saveLine", (object)new[] { "1", "2024/02/10", "112.5" }));
+                }
+                int tax = (int)(CalcRate.calcRate(0, 12.5) * (ConfOpt.tax - 1));
+                Assert.True(tax > 0);
+                Assert.Equal(tax, Convert.ToInt32(Scalar("select oth4 from data where lastflag=1 and cstmid=1")));
+                Assert.Equal(500 + CalcRate.calcRate(0, 12.5) + tax, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+            }
+            finally
+            {
+                ConfOpt.sotoZei = 0;
+            }
             DbFunc.close();
         }
 

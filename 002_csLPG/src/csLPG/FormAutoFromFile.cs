@@ -108,7 +108,7 @@ namespace csLPG
 			int days = (kdate - pkdate).Days;
 			double avg = MySub.ToHalfAdjust(syohi / days, 3);
 			int ryokin = CalcRate.calcRate(Convert.ToInt32(rank), syohi);
-			// その他 1-4 は検針月の予定 (other1-4) か顧客の固定額 (検針後の整理と同じ)
+			// その他 1-4 は検針月の予定 (other1-4) か顧客の固定額、外税なら その他4 が消費税 (検針後の整理と同じ)
 			MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
 			int[] ofix = { 0, ci.ofix1, ci.ofix2, ci.ofix3, ci.ofix4 };
 			int[] oth = new int[5];
@@ -119,6 +119,8 @@ namespace csLPG
 				object o = DbFunc.cmd.ExecuteScalar();
 				oth[i] = (ofix[i] != 0) ? ofix[i] : (o == null) ? 0 : Convert.ToInt32(o);
 			}
+			if (ConfOpt.sotoZei == 1)
+				oth[4] = (int)((ryokin + oth[1] + oth[2] + oth[3]) * (ConfOpt.tax - 1));
 			int zan2 = zan + ryokin + oth[1] + oth[2] + oth[3] + oth[4];
 			DbFunc.cmd.CommandText = "update data set nyukin_plan=0 ,lastflag=0 where lastflag=1 and cstmid=" + cstm;
 			DbFunc.cmd.ExecuteNonQuery();
