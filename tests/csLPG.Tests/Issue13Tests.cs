@@ -130,6 +130,8 @@ namespace csLPG.Tests
             TestDb.Exec("update cstminfo set ofix1=300 where cstmid=2");
             TestDb.Exec("insert into other2 (cstmid,odate,oth2) values (2,#2024/02/01#,200)");
             TestDb.Exec("insert into other3 (cstmid,odate,oth3) values (2,#2024/01/01#,900)");
+            // 顧客 1 は翌月入金: 入金予定は前月残だけ
+            TestDb.Exec("update cstminfo set nyukin_plan_month=1 where cstmid=1");
             using (FormAutoFromFile f = new FormAutoFromFile(0))
             {
                 Assert.Equal("", TestDb.Call(f, "saveLine", (object)new[] { "2", "2024/02/10", "210" }));
@@ -152,6 +154,7 @@ namespace csLPG.Tests
                 Assert.True(tax > 0);
                 Assert.Equal(tax, Convert.ToInt32(Scalar("select oth4 from data where lastflag=1 and cstmid=1")));
                 Assert.Equal(500 + CalcRate.calcRate(0, 12.5) + tax, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+                Assert.Equal(500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=1")));
             }
             finally
             {

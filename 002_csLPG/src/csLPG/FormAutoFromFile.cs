@@ -108,7 +108,7 @@ namespace csLPG
 			int days = (kdate - pkdate).Days;
 			double avg = MySub.ToHalfAdjust(syohi / days, 3);
 			int ryokin = CalcRate.calcRate(Convert.ToInt32(rank), syohi);
-			// その他 1-4 は検針月の予定 (other1-4) か顧客の固定額、外税なら その他4 が消費税 (検針後の整理と同じ)
+			// その他 1-4 は検針月の予定 (other1-4) か顧客の固定額、外税なら その他4 が消費税。翌月入金の顧客の入金予定は前月残だけ (検針後の整理と同じ)
 			MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
 			int[] ofix = { 0, ci.ofix1, ci.ofix2, ci.ofix3, ci.ofix4 };
 			int[] oth = new int[5];
@@ -130,7 +130,7 @@ namespace csLPG
 				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,lastflag)
 				VALUES({0},{1},'{2}',{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},0,{16},'',1)",
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
-				zan, days, pmeter, zan2, zan2, oth[1], oth[2], oth[3], oth[4], point);
+				zan, days, pmeter, zan2, (ci.nyukinNextMonth == 1) ? zan : zan2, oth[1], oth[2], oth[3], oth[4], point);
 			DbFunc.cmd.ExecuteNonQuery();
 			// 請求 (FormBill) は最後の点検の行 (tenken の lastflag=1) と組むので、点検の行がまだない顧客には検針日の行をおく
 			DbFunc.cmd.CommandText = "select count(*) from tenken where lastflag=1 and cstmid=" + cstm;
