@@ -80,7 +80,7 @@ namespace csLPG
 			object rank = DbFunc.cmd.ExecuteScalar();
 			if (rank == null)
 				return "自動検針の顧客ではありません";
-			DbFunc.cmd.CommandText = "select 検針日,指針,差引残,point from data where lastflag=1 and cstmid=" + cstm;
+			DbFunc.cmd.CommandText = "select 検針日,指針,差引残,point,切指針 from data where lastflag=1 and cstmid=" + cstm;
 			DbFunc.reader = DbFunc.cmd.ExecuteReader();
 			if (!DbFunc.reader.Read())
 			{
@@ -91,6 +91,7 @@ namespace csLPG
 			double pmeter = Convert.ToDouble(DbFunc.reader[1]);
 			int zan = Convert.ToInt32(DbFunc.reader[2]);
 			int point = Convert.ToInt32(DbFunc.reader[3]);
+			double rometer = Convert.ToDouble(DbFunc.reader[4]);
 			DbFunc.reader.Close();
 			if (kdate <= pkdate || meter < pmeter)
 				return "前回の検針より前です";
@@ -122,15 +123,19 @@ namespace csLPG
 			if (ConfOpt.sotoZei == 1)
 				oth[4] = (int)((ryokin + oth[1] + oth[2] + oth[3]) * (ConfOpt.tax - 1));
 			int zan2 = zan + ryokin + oth[1] + oth[2] + oth[3] + oth[4];
+			// 切指針は前の行のまま、予想日は切指針までの日数から (検針後の整理と同じ)
+			double pavg = (ci.bomb == 1 && syohi / days < ci.avg_avg) ? ci.avg_avg : syohi / days;
+			string plandate = MySub.date_calc(kdate.ToShortDateString(), (int)((rometer - meter) / ((pavg == 0) ? 0.01 : pavg)));
 			DbFunc.cmd.CommandText = "update data set nyukin_plan=0 ,lastflag=0 where lastflag=1 and cstmid=" + cstm;
 			DbFunc.cmd.ExecuteNonQuery();
-			DbFunc.cmd.CommandText = string.Format(@"INSERT INTO data (cstmid,検針日,前検針日
-				,指針,消費量,平均,料金
+			DbFunc.cmd.CommandText = string.Format(@"INSERT INTO data (cstmid,検針日,予想日,前検針日
+				,指針,消費量,平均,料金,切指針
 				,前月残,期間,前指針,差引残,nyukin_plan
 				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,lastflag)
-				VALUES({0},{1},'{2}',{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},0,{16},'',1)",
+				VALUES({0},{1},{17},'{2}',{3},{4},{5},{6},{18},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},0,{16},'',1)",
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
-				zan, days, pmeter, zan2, (ci.nyukinNextMonth == 1) ? zan : zan2, oth[1], oth[2], oth[3], oth[4], point);
+				zan, days, pmeter, zan2, (ci.nyukinNextMonth == 1) ? zan : zan2, oth[1], oth[2], oth[3], oth[4], point,
+				DbFunc.dbdate(plandate), rometer);
 			DbFunc.cmd.ExecuteNonQuery();
 			// 請求 (FormBill) は最後の点検の行 (tenken の lastflag=1) と組むので、点検の行がまだない顧客には検針日の行をおく
 			DbFunc.cmd.CommandText = "select count(*) from tenken where lastflag=1 and cstmid=" + cstm;
