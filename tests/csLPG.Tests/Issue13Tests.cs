@@ -103,7 +103,7 @@ namespace csLPG.Tests
             Open();
             CalcRate.confRate();
             TestDb.Exec("update cstminfo set autokensin=1");
-            TestDb.Exec("update data set 切指針=140 where cstmid=1");
+            TestDb.Exec("update data set 切指針=140, 振替日=#2024/01/27#, 振替額=500 where cstmid=1");
             using (FormAutoFromFile f = new FormAutoFromFile(0))
             {
                 Assert.Equal("自動検針の顧客ではありません", TestDb.Call(f, "saveLine", (object)new[] { "9", "2024/02/10", "120" }));
@@ -117,6 +117,9 @@ namespace csLPG.Tests
             // 切指針は前の行のまま、予想日は 31 日で 12.5 m3 の割合で 140 まで: 68 日後
             Assert.Equal(140.0, Convert.ToDouble(Scalar("select 切指針 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(new DateTime(2024, 4, 18), Scalar("select 予想日 from data where lastflag=1 and cstmid=1"));
+            // 前の行の振替は請求書の領収に出す振替済に
+            Assert.Equal("01/27", Scalar("select 振替済日 from data where lastflag=1 and cstmid=1"));
+            Assert.Equal(500, Convert.ToInt32(Scalar("select 振替済額 from data where lastflag=1 and cstmid=1")));
             // 請求 (FormBill) は点検の最後の行と組むので、点検の行のない顧客にも 1 行おく
             Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from tenken where lastflag=1 and cstmid=1")));
             DbFunc.close();

@@ -80,7 +80,7 @@ namespace csLPG
 			object rank = DbFunc.cmd.ExecuteScalar();
 			if (rank == null)
 				return "自動検針の顧客ではありません";
-			DbFunc.cmd.CommandText = "select 検針日,指針,差引残,point,切指針 from data where lastflag=1 and cstmid=" + cstm;
+			DbFunc.cmd.CommandText = "select 検針日,指針,差引残,point,切指針,振替日,振替額 from data where lastflag=1 and cstmid=" + cstm;
 			DbFunc.reader = DbFunc.cmd.ExecuteReader();
 			if (!DbFunc.reader.Read())
 			{
@@ -92,6 +92,9 @@ namespace csLPG
 			int zan = Convert.ToInt32(DbFunc.reader[2]);
 			int point = Convert.ToInt32(DbFunc.reader[3]);
 			double rometer = Convert.ToDouble(DbFunc.reader[4]);
+			// 前の行の振替は新しい行の振替済 (請求書の領収) に (検針後の整理と同じ)
+			int trnsSumiGaku = Convert.ToInt32(DbFunc.reader[6]);
+			string trnsSumiDate = (trnsSumiGaku > 0 && DbFunc.reader[5] != DBNull.Value) ? Convert.ToDateTime(DbFunc.reader[5]).ToString("MM/dd") : "";
 			DbFunc.reader.Close();
 			if (kdate <= pkdate || meter < pmeter)
 				return "前回の検針より前です";
@@ -131,11 +134,11 @@ namespace csLPG
 			DbFunc.cmd.CommandText = string.Format(@"INSERT INTO data (cstmid,検針日,予想日,前検針日
 				,指針,消費量,平均,料金,切指針
 				,前月残,期間,前指針,差引残,nyukin_plan
-				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,lastflag)
-				VALUES({0},{1},{17},'{2}',{3},{4},{5},{6},{18},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},0,{16},'',1)",
+				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,振替済日,振替済額,lastflag)
+				VALUES({0},{1},{17},'{2}',{3},{4},{5},{6},{18},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},0,{16},'','{19}',{20},1)",
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
 				zan, days, pmeter, zan2, (ci.nyukinNextMonth == 1) ? zan : zan2, oth[1], oth[2], oth[3], oth[4], point,
-				DbFunc.dbdate(plandate), rometer);
+				DbFunc.dbdate(plandate), rometer, trnsSumiDate, trnsSumiGaku);
 			DbFunc.cmd.ExecuteNonQuery();
 			// 請求 (FormBill) は最後の点検の行 (tenken の lastflag=1) と組むので、点検の行がまだない顧客には検針日の行をおく
 			DbFunc.cmd.CommandText = "select count(*) from tenken where lastflag=1 and cstmid=" + cstm;
