@@ -149,6 +149,11 @@ namespace csLPG.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("select oth3 from data where lastflag=1 and cstmid=2")));
             Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=2")));
             Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=2")));
+            // ポイントは前回の 3 に今回の分を足す
+            int addPt = ((ConfOpt.calc_point == 0) ? ryokin : ryokin + 500) / ConfOpt.per_point;
+            Assert.True(addPt > 0);
+            Assert.Equal(addPt, Convert.ToInt32(Scalar("select addPt from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(3 + addPt, Convert.ToInt32(Scalar("select point from data where lastflag=1 and cstmid=2")));
             // 外税: 料金は税抜き、その他4 が消費税
             ConfOpt.sotoZei = 1;
             try

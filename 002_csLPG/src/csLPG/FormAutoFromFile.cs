@@ -126,6 +126,8 @@ namespace csLPG
 			if (ConfOpt.sotoZei == 1)
 				oth[4] = (int)((ryokin + oth[1] + oth[2] + oth[3]) * (ConfOpt.tax - 1));
 			int zan2 = zan + ryokin + oth[1] + oth[2] + oth[3] + oth[4];
+			// 今回のポイントは料金 (設定により料金とその他) から (検針後の整理と同じ)
+			int addPt = ((ConfOpt.calc_point == 0) ? ryokin : ryokin + oth[1] + oth[2] + oth[3] + oth[4]) / ConfOpt.per_point;
 			// 切指針は前の行のまま、予想日は切指針までの日数から (検針後の整理と同じ)
 			double pavg = (ci.bomb == 1 && syohi / days < ci.avg_avg) ? ci.avg_avg : syohi / days;
 			string plandate = MySub.date_calc(kdate.ToShortDateString(), (int)((rometer - meter) / ((pavg == 0) ? 0.01 : pavg)));
@@ -135,10 +137,10 @@ namespace csLPG
 				,指針,消費量,平均,料金,切指針
 				,前月残,期間,前指針,差引残,nyukin_plan
 				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,振替済日,振替済額,lastflag)
-				VALUES({0},{1},{17},'{2}',{3},{4},{5},{6},{18},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},0,{16},'','{19}',{20},1)",
+				VALUES({0},{1},{17},'{2}',{3},{4},{5},{6},{18},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{21},{22},'','{19}',{20},1)",
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
 				zan, days, pmeter, zan2, (ci.nyukinNextMonth == 1) ? zan : zan2, oth[1], oth[2], oth[3], oth[4], point,
-				DbFunc.dbdate(plandate), rometer, trnsSumiDate, trnsSumiGaku);
+				DbFunc.dbdate(plandate), rometer, trnsSumiDate, trnsSumiGaku, addPt, point + addPt);
 			DbFunc.cmd.ExecuteNonQuery();
 			// 請求 (FormBill) は最後の点検の行 (tenken の lastflag=1) と組むので、点検の行がまだない顧客には検針日の行をおく
 			DbFunc.cmd.CommandText = "select count(*) from tenken where lastflag=1 and cstmid=" + cstm;
