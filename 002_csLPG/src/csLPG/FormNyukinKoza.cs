@@ -179,8 +179,8 @@ namespace csLPG
         private void display(int opt)
         {
             this.dataGridView1.Rows.Clear();
-            int.TryParse(this.tBxCstm1.Text.ToString(), out this.cstm1);
-            int.TryParse(this.tBxCstm2.Text.ToString(), out this.cstm2);
+            int.TryParse(this.tBxCstm1.Text, out this.cstm1);
+            int.TryParse(this.tBxCstm2.Text, out this.cstm2);
             this.cstmRange = " AND ( d.cstmid between " + this.cstm1.ToString() + " and " + this.cstm2.ToString() + " ) ";
             if (ConfOpt.banks[this.bankid].kouiki == "1")
             {
@@ -259,8 +259,7 @@ namespace csLPG
             this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             for (int j = 1; j < ConfOpt.banks.Length; j++)
             {
-                ComboBox comboBox = this.comboBox1;
-                comboBox.Items.Add(string.Format("{0,2}:" , j) + ConfOpt.banks[j].bank_name);
+                this.comboBox1.Items.Add(string.Format("{0,2}:" , j) + ConfOpt.banks[j].bank_name);
                 this.trnsDate[j] = ConfOpt.banks[j].trnsDate;
             }
             this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -777,20 +776,17 @@ namespace csLPG
             else
             {
                 this.line4page = 50;
-                int num = 1000;
-                double zoom = 1.0;
                 this.pos = 0;
-                this.endPos = 0x2710;
+                this.endPos = 10000;
                 this.prtDlg = new SelectPrintPreviewDialog();
                 this.prtDlg.Document = this.printDocument1;
-                this.prtDlg.Width = num;
+                this.prtDlg.Width = 1000;
                 this.prtDlg.Height = 700;
-                this.prtDlg.PrintPreviewControl.Zoom = zoom;
+                this.prtDlg.PrintPreviewControl.Zoom = 1.0;
                 this.prtDlg.AutoClose = true;
                 this.printDocument1.DefaultPageSettings.Landscape = false;
                 this.prtDlg.ShowDialog();
-                bool mOK = this.prtDlg.mOK;
-                if (mOK)
+                if (this.prtDlg.mOK)
                 {
                     this.fromPage = this.prtDlg.FromPage;
                     this.toPage = this.prtDlg.ToPage;
