@@ -92,12 +92,12 @@ namespace csLPG
 
         private void btnIkkatuKoza_Click(object sender, EventArgs e)
         {
-            int num;
+            int max;
             if (ConfOpt.vpsmode)
-                num = this.dataGridView1.Rows.Count + 10;
+                max = this.dataGridView1.Rows.Count + 10;
             else
-                num = (this.dataGridView1.Rows.Count * 2) + 10;
-            this.progressBar1.Maximum = num;
+                max = (this.dataGridView1.Rows.Count * 2) + 10;
+            this.progressBar1.Maximum = max;
             this.progressBar1.Value = 0;
             if (this.comboBox1.Text.Trim() == "")
             {
@@ -159,15 +159,15 @@ namespace csLPG
             string strSql = " AND (";
             DbFunc.cmd.CommandText = "select id  from Mginko where nokouiki=" + ConfOpt.banks[this.bankid].nokouiki;
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
-            int num2 = 0;
+            int cnt = 0;
             while (DbFunc.reader.Read())
             {
-                if (num2 > 0)
+                if (cnt > 0)
                 {
                     strSql = strSql + " or ";
                 }
                 strSql = strSql + "  c.koza=" + DbFunc.reader[0].ToString();
-                num2++;
+                cnt++;
             }
             DbFunc.reader.Close();
             strSql = strSql + " ) ";
@@ -197,39 +197,39 @@ namespace csLPG
             {
                 this.confSql();
             }
-            int num = 0;
-            int num2 = 0;
-            int rsvtGaku = 0;
+            int trnsSum = 0;
+            int trnsCnt = 0;
+            int trnsGaku = 0;
             DbFunc.cmd.CommandText = this.sqlStr;
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
             while (DbFunc.reader.Read())
             {
-                string a = "";
-                string str2 = "";
-                string str3 = "";
+                string kdate = "";
+                string sdate = "";
+                string tdate = "";
                 if (DbFunc.reader[2].ToString().Length > 10)
                 {
-                    a = DbFunc.reader[2].ToString().Substring(0, 10);
+                    kdate = DbFunc.reader[2].ToString().Substring(0, 10);
                 }
                 if (DbFunc.reader[3].ToString().Length > 10)
                 {
-                    str2 = DbFunc.reader[3].ToString().Substring(0, 10);
+                    sdate = DbFunc.reader[3].ToString().Substring(0, 10);
                 }
                 if (DbFunc.reader[5].ToString().Length > 10)
                 {
-                    str3 = DbFunc.reader[5].ToString().Substring(0, 10);
+                    tdate = DbFunc.reader[5].ToString().Substring(0, 10);
                 }
-                this.dataGridView1.Rows.Add(new object[] { DbFunc.reader[0].ToString(), DbFunc.reader[1].ToString(), a, str2, DbFunc.reader[4].ToString(), str3, DbFunc.reader[6].ToString(), DbFunc.reader[7].ToString(), DbFunc.reader[8].ToString(), "0" });
-                int.TryParse(DbFunc.reader[6].ToString(), out rsvtGaku);
-                num += rsvtGaku;
-                if (rsvtGaku != 0)
+                this.dataGridView1.Rows.Add(new object[] { DbFunc.reader[0].ToString(), DbFunc.reader[1].ToString(), kdate, sdate, DbFunc.reader[4].ToString(), tdate, DbFunc.reader[6].ToString(), DbFunc.reader[7].ToString(), DbFunc.reader[8].ToString(), "0" });
+                int.TryParse(DbFunc.reader[6].ToString(), out trnsGaku);
+                trnsSum += trnsGaku;
+                if (trnsGaku != 0)
                 {
-                    num2++;
+                    trnsCnt++;
                     this.trnsGakuDone = true;
                 }
             }
             DbFunc.reader.Close();
-            this.toolStripStatusLabel1.Text = string.Format("振替入金件数{0,4}件　　振替入金額合計{1,8}円", num2, num);
+            this.toolStripStatusLabel1.Text = string.Format("振替入金件数{0,4}件　　振替入金額合計{1,8}円", trnsCnt, trnsSum);
             btnIkkatuKoza.Enabled = true;
             if (this.trnsGakuDone && (opt == 0))
             {
@@ -279,17 +279,17 @@ namespace csLPG
                 if (((this.dataGridView1.Rows[i].Cells[6].Value.ToString() == "0") && (this.dataGridView1.Rows[i].Cells[8].Value.ToString() != "0")) && ((this.dataGridView1.Rows[i].Cells[8].Value.ToString() != "") && (this.dataGridView1.Rows[i].Cells[9].Value.ToString() == "0")))
                 {
                     string strCstmId = this.dataGridView1.Rows[i].Cells[0].Value.ToString();
-                    int result = 0;
-                    int num3 = 0;
-					int.TryParse(this.dataGridView1.Rows[i].Cells[8].Value.ToString(), out result);
-					int.TryParse(this.dataGridView1.Rows[i].Cells[7].Value.ToString(), out num3);
+                    int plan = 0;
+                    int zan = 0;
+					int.TryParse(this.dataGridView1.Rows[i].Cells[8].Value.ToString(), out plan);
+					int.TryParse(this.dataGridView1.Rows[i].Cells[7].Value.ToString(), out zan);
                     if (ConfOpt.vpsmode)
                     {
-                        sNyukin.MkList4exeVps(i, strCstmId, result, num3, this.trnsDateTmp, "koza");
+                        sNyukin.MkList4exeVps(i, strCstmId, plan, zan, this.trnsDateTmp, "koza");
                     }
                     else
                     {
-                        sNyukin.MkList4exeAccess(i, strCstmId, result, num3, this.trnsDateTmp, "koza");
+                        sNyukin.MkList4exeAccess(i, strCstmId, plan, zan, this.trnsDateTmp, "koza");
                     }
                 }
             }
@@ -600,10 +600,10 @@ namespace csLPG
         {
             Font font = new Font("ＭＳ ゴシック", 7f);
             Font font2 = new Font("ＭＳ ゴシック", 9f);
-            float num4 = 20f;
-            float num5 = 6f;
-            float num6 = 70f;
-            float num7 = 60f;
+            float lineH = 20f;
+            float lineOfs = 6f;
+            float dateW = 70f;
+            float gakuW = 60f;
 
 
             float x, kara, pos1, pos2, pos3, pos4, pos5, pos6, pos7, pos8, pos9;
@@ -615,14 +615,14 @@ namespace csLPG
 
             x = 16f;
             kara = x + 8 * ConfOpt.cstm_keta;
-            pos1 = num7 * 2 + 40 + kara;
-            pos2 = num6 + pos1;
-            pos3 = num6 + pos2;
-            pos4 = num7 + pos3;
-            pos5 = num6 + pos4;
-            pos6 = num7 + pos5;
-            pos7 = num7 + pos6;
-            pos8 = num7 + pos7;
+            pos1 = gakuW * 2 + 40 + kara;
+            pos2 = dateW + pos1;
+            pos3 = dateW + pos2;
+            pos4 = gakuW + pos3;
+            pos5 = dateW + pos4;
+            pos6 = gakuW + pos5;
+            pos7 = gakuW + pos6;
+            pos8 = gakuW + pos7;
             pos9 = 30 + pos8;
 
             if (this.pos == 0)
@@ -645,8 +645,8 @@ namespace csLPG
                     e.Graphics.DrawString(this.comboBox1.Text, font2, Brushes.Black, x, (aftery - 25));
                     y2 = aftery;
 
-                    y3 = y2 - num5;
-                    y4 = y3 + num4;
+                    y3 = y2 - lineOfs;
+                    y4 = y3 + lineH;
 
                     e.Graphics.DrawLine(new Pen(Color.Black), x, y3, x, y4);
                     e.Graphics.DrawLine(new Pen(Color.Black), kara, y3, kara, y4);
@@ -673,37 +673,37 @@ namespace csLPG
                     e.Graphics.DrawString("　予定額", font2, Brushes.Black, pos7 + 0f, y2);
                     e.Graphics.DrawString("除外", font2, Brushes.Black, pos8 + 0f, y2);
                 }
-                y2 += num4;
+                y2 += lineH;
 
-                y3 = y2 - num5;
-                y4 = y3 + num4;
-                string str3 = this.dataGridView1.Rows[this.pos].Cells[0].Value.ToString();
-                string str4 = this.dataGridView1.Rows[this.pos].Cells[1].Value.ToString();
-                string str5 = this.dataGridView1.Rows[this.pos].Cells[2].Value.ToString();
-                string str6 = this.dataGridView1.Rows[this.pos].Cells[3].Value.ToString();
-                string str7 = this.dataGridView1.Rows[this.pos].Cells[4].Value.ToString();
-                string str8 = this.dataGridView1.Rows[this.pos].Cells[5].Value.ToString();
-                string str9 = this.dataGridView1.Rows[this.pos].Cells[6].Value.ToString();
-                string str10 = this.dataGridView1.Rows[this.pos].Cells[7].Value.ToString();
-                string str11 = this.dataGridView1.Rows[this.pos].Cells[8].Value.ToString();
-                string str12 = this.dataGridView1.Rows[this.pos].Cells[9].Value.ToString();
-                if (str4.Length > 15)
+                y3 = y2 - lineOfs;
+                y4 = y3 + lineH;
+                string cid = this.dataGridView1.Rows[this.pos].Cells[0].Value.ToString();
+                string name = this.dataGridView1.Rows[this.pos].Cells[1].Value.ToString();
+                string kdate = this.dataGridView1.Rows[this.pos].Cells[2].Value.ToString();
+                string sdate = this.dataGridView1.Rows[this.pos].Cells[3].Value.ToString();
+                string sgaku = this.dataGridView1.Rows[this.pos].Cells[4].Value.ToString();
+                string tdate = this.dataGridView1.Rows[this.pos].Cells[5].Value.ToString();
+                string tgaku = this.dataGridView1.Rows[this.pos].Cells[6].Value.ToString();
+                string zan = this.dataGridView1.Rows[this.pos].Cells[7].Value.ToString();
+                string plan = this.dataGridView1.Rows[this.pos].Cells[8].Value.ToString();
+                string jogai = this.dataGridView1.Rows[this.pos].Cells[9].Value.ToString();
+                if (name.Length > 15)
                 {
-                    str4 = str4.Substring(0, 15);
+                    name = name.Substring(0, 15);
                 }
                 e.Graphics.DrawString((this.pos + 1).ToString().PadLeft(3), font, Brushes.Black, x - 20f, y2);
-                e.Graphics.DrawString(str3, font2, Brushes.Black, x + 0f, y2);
+                e.Graphics.DrawString(cid, font2, Brushes.Black, x + 0f, y2);
 
-                e.Graphics.DrawString(str4, font2, Brushes.Black, kara + 0f, y2);
+                e.Graphics.DrawString(name, font2, Brushes.Black, kara + 0f, y2);
                 e.Graphics.FillRectangle(Brushes.White, new Rectangle((int)pos1, (int)y3 + 3, ((int)(pos7 - pos1)) - 5, 15));
-                e.Graphics.DrawString(str5, font2, Brushes.Black, pos1 + 0f, y2);
-                e.Graphics.DrawString(str6, font2, Brushes.Black, pos2 + 0f, y2);
-                e.Graphics.DrawString(str7.PadLeft(8), font2, Brushes.Black, pos3 + 0f, y2);
-                e.Graphics.DrawString(str8, font2, Brushes.Black, pos4 + 0f, y2);
-                e.Graphics.DrawString(str9.PadLeft(8), font2, Brushes.Black, pos5 + 0f, y2);
-                e.Graphics.DrawString(str10.PadLeft(8), font2, Brushes.Black, pos6 + 0f, y2);
-                e.Graphics.DrawString(str11.PadLeft(8), font2, Brushes.Black, pos7 + 0f, y2);
-                e.Graphics.DrawString(str12, font2, Brushes.Black, pos8 + 10f, y2);
+                e.Graphics.DrawString(kdate, font2, Brushes.Black, pos1 + 0f, y2);
+                e.Graphics.DrawString(sdate, font2, Brushes.Black, pos2 + 0f, y2);
+                e.Graphics.DrawString(sgaku.PadLeft(8), font2, Brushes.Black, pos3 + 0f, y2);
+                e.Graphics.DrawString(tdate, font2, Brushes.Black, pos4 + 0f, y2);
+                e.Graphics.DrawString(tgaku.PadLeft(8), font2, Brushes.Black, pos5 + 0f, y2);
+                e.Graphics.DrawString(zan.PadLeft(8), font2, Brushes.Black, pos6 + 0f, y2);
+                e.Graphics.DrawString(plan.PadLeft(8), font2, Brushes.Black, pos7 + 0f, y2);
+                e.Graphics.DrawString(jogai, font2, Brushes.Black, pos8 + 10f, y2);
                 e.Graphics.DrawLine(new Pen(Color.Black), x, y3, x, y4);
                 e.Graphics.DrawLine(new Pen(Color.Black), kara, y3, kara, y4);
                 e.Graphics.DrawLine(new Pen(Color.Black), pos1, y3, pos1, y4);
