@@ -72,6 +72,34 @@ namespace csLPG.Tests
         }
 
         [Fact]
+        public void Trns2RefusesAMissingFolder()
+        {
+            using (MainForm m = start())
+            using (FormTrns2 f = new FormTrns2())
+            {
+                TestDb.Call(f, "FormTrns2_Load", null, EventArgs.Empty);
+                TestDb.Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                TestDb.Field<TextBox>(f, "tBxFolder").Text = Path.Combine(Directory.GetCurrentDirectory(), "nofolder", "fd");
+                // 出たメッセージ (Mono の MessageBoxForm) の本文を読んで閉じる
+                string shown = null;
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                    if (box == null) return;
+                    t.Stop();
+                    shown = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box) as string;
+                    box.Close();
+                };
+                t.Start();
+                TestDb.Call(f, "btnMake_Click", null, EventArgs.Empty);
+                t.Stop();
+                Assert.Equal("出力先のフォルダがありません", shown);
+                Assert.Equal(new DateTime(2024, 5, 27), scalar("select 振替日 from Mginko where id=1"));
+            }
+        }
+
+        [Fact]
         public void KekkaImportStoresPaidAndReportsUnknownCustomer()
         {
             using (MainForm m = start())

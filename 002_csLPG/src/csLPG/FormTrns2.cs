@@ -86,6 +86,11 @@ namespace csLPG
                 MessageBox.Show("金融機関を指定してください");
                 return;
             }
+            if (!Directory.Exists(tBxFolder.Text))
+            {
+                MessageBox.Show("出力先のフォルダがありません");
+                return;
+            }
             int n = makeFile();
             lblMsg.Text = string.Format("{0} に {1} 件の振替データを作成しました", fileName(), n);
         }
