@@ -132,6 +132,7 @@ namespace csLPG.Tests
             Open();
             CalcRate.confRate();
             TestDb.Exec("update cstminfo set autokensin=1");
+            TestDb.Exec("update data set 切指針=140, 振替日=#2024/01/27#, 振替額=500 where cstmid=1");
             using (FormAutoFromFile f = new FormAutoFromFile(0))
             {
                 Assert.Equal("自動検針の顧客ではありません", TestDb.Call(f, "saveLine", (object)new[] { "9", "2024/02/10", "120" }));
@@ -142,8 +143,64 @@ namespace csLPG.Tests
             Assert.Equal(31L, Convert.ToInt64(Scalar("select 期間 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(500 + CalcRate.calcRate(0, 12.5), Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
             Assert.Equal(500 + CalcRate.calcRate(0, 12.5), Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=1")));
+            // 切指針は前の行のまま、予想日は 31 日で 12.5 m3 の割合で 140 まで: 68 日後
+            Assert.Equal(140.0, Convert.ToDouble(Scalar("select 切指針 from data where lastflag=1 and cstmid=1")));
+            Assert.Equal(new DateTime(2024, 4, 18), Scalar("select 予想日 from data where lastflag=1 and cstmid=1"));
+            // 前の行の振替は請求書の領収に出す振替済に
+            Assert.Equal("01/27", Scalar("select 振替済日 from data where lastflag=1 and cstmid=1"));
+            Assert.Equal(500, Convert.ToInt32(Scalar("select 振替済額 from data where lastflag=1 and cstmid=1")));
             // 請求 (FormBill) は点検の最後の行と組むので、点検の行のない顧客にも 1 行おく
             Assert.Equal(1L, Convert.ToInt64(Scalar("select count(*) from tenken where lastflag=1 and cstmid=1")));
+            DbFunc.close();
+        }
+
+        [Fact]
+        public void AutoReadingBillsLikeKensin()
+        {
+            Open();
+            TestDb.Exec("update Mryokinsyubetu set 基本料金=1500 where rank=0");
+            TestDb.Exec("update Tryokin set tanka=500 where rank=0 and \"index\"=1");
+            CalcRate.confRate();
+            TestDb.Exec("update cstminfo set autokensin=1");
+            // 顧客 2: その他1 は固定額 300、その他2 は検針月の予定 200 (前の月の予定は入らない)
+            TestDb.Exec("update cstminfo set ofix1=300 where cstmid=2");
+            TestDb.Exec("insert into other2 (cstmid,odate,oth2) values (2,#2024/02/01#,200)");
+            TestDb.Exec("insert into other3 (cstmid,odate,oth3) values (2,#2024/01/01#,900)");
+            // 顧客 1 は翌月入金: 入金予定は前月残だけ
+            TestDb.Exec("update cstminfo set nyukin_plan_month=1 where cstmid=1");
+            using (FormAutoFromFile f = new FormAutoFromFile(0))
+            {
+                Assert.Equal("", TestDb.Call(f, "saveLine", (object)new[] { "2", "2024/02/10", "210" }));
+            }
+            int ryokin = CalcRate.calcRate(0, 10);
+            Assert.Equal(300, Convert.ToInt32(Scalar("select oth1 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(200, Convert.ToInt32(Scalar("select oth2 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select oth3 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(ryokin + 500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=2")));
+            // ポイントは前回の 3 に今回の分を足す
+            int addPt = ((ConfOpt.calc_point == 0) ? ryokin : ryokin + 500) / ConfOpt.per_point;
+            Assert.True(addPt > 0);
+            Assert.Equal(addPt, Convert.ToInt32(Scalar("select addPt from data where lastflag=1 and cstmid=2")));
+            Assert.Equal(3 + addPt, Convert.ToInt32(Scalar("select point from data where lastflag=1 and cstmid=2")));
+            // 外税: 料金は税抜き、その他4 が消費税
+            ConfOpt.sotoZei = 1;
+            try
+            {
+                using (FormAutoFromFile f = new FormAutoFromFile(0))
+                {
+                    Assert.Equal("", TestDb.Call(f, "saveLine", (object)new[] { "1", "2024/02/10", "112.5" }));
+                }
+                int tax = (int)(CalcRate.calcRate(0, 12.5) * (ConfOpt.tax - 1));
+                Assert.True(tax > 0);
+                Assert.Equal(tax, Convert.ToInt32(Scalar("select oth4 from data where lastflag=1 and cstmid=1")));
+                Assert.Equal(500 + CalcRate.calcRate(0, 12.5) + tax, Convert.ToInt32(Scalar("select 差引残 from data where lastflag=1 and cstmid=1")));
+                Assert.Equal(500, Convert.ToInt32(Scalar("select nyukin_plan from data where lastflag=1 and cstmid=1")));
+            }
+            finally
+            {
+                ConfOpt.sotoZei = 0;
+            }
             DbFunc.close();
         }
 

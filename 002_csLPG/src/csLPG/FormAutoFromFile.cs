@@ -80,7 +80,7 @@ namespace csLPG
 			object rank = DbFunc.cmd.ExecuteScalar();
 			if (rank == null)
 				return "自動検針の顧客ではありません";
-			DbFunc.cmd.CommandText = "select 検針日,指針,差引残,point from data where lastflag=1 and cstmid=" + cstm;
+			DbFunc.cmd.CommandText = "select 検針日,指針,差引残,point,切指針,振替日,振替額 from data where lastflag=1 and cstmid=" + cstm;
 			DbFunc.reader = DbFunc.cmd.ExecuteReader();
 			if (!DbFunc.reader.Read())
 			{
@@ -91,6 +91,10 @@ namespace csLPG
 			double pmeter = Convert.ToDouble(DbFunc.reader[1]);
 			int zan = Convert.ToInt32(DbFunc.reader[2]);
 			int point = Convert.ToInt32(DbFunc.reader[3]);
+			double rometer = Convert.ToDouble(DbFunc.reader[4]);
+			// 前の行の振替は新しい行の振替済 (請求書の領収) に (検針後の整理と同じ)
+			int trnsSumiGaku = Convert.ToInt32(DbFunc.reader[6]);
+			string trnsSumiDate = (trnsSumiGaku > 0 && DbFunc.reader[5] != DBNull.Value) ? Convert.ToDateTime(DbFunc.reader[5]).ToString("MM/dd") : "";
 			DbFunc.reader.Close();
 			if (kdate <= pkdate || meter < pmeter)
 				return "前回の検針より前です";
@@ -108,15 +112,35 @@ namespace csLPG
 			int days = (kdate - pkdate).Days;
 			double avg = MySub.ToHalfAdjust(syohi / days, 3);
 			int ryokin = CalcRate.calcRate(Convert.ToInt32(rank), syohi);
+			// その他 1-4 は検針月の予定 (other1-4) か顧客の固定額、外税なら その他4 が消費税。翌月入金の顧客の入金予定は前月残だけ (検針後の整理と同じ)
+			MySub.cstminfo ci = MySub.get_cstm_info(cstm.ToString());
+			int[] ofix = { 0, ci.ofix1, ci.ofix2, ci.ofix3, ci.ofix4 };
+			int[] oth = new int[5];
+			DateTime month = new DateTime(kdate.Year, kdate.Month, 1);
+			for (int i = 1; i <= 4; i++)
+			{
+				DbFunc.cmd.CommandText = "select oth" + i + " from other" + i + " where cstmid=" + cstm + " and odate>=" + DbFunc.dbdate(month.ToShortDateString()) + " and odate<" + DbFunc.dbdate(month.AddMonths(1).ToShortDateString());
+				object o = DbFunc.cmd.ExecuteScalar();
+				oth[i] = (ofix[i] != 0) ? ofix[i] : (o == null) ? 0 : Convert.ToInt32(o);
+			}
+			if (ConfOpt.sotoZei == 1)
+				oth[4] = (int)((ryokin + oth[1] + oth[2] + oth[3]) * (ConfOpt.tax - 1));
+			int zan2 = zan + ryokin + oth[1] + oth[2] + oth[3] + oth[4];
+			// 今回のポイントは料金 (設定により料金とその他) から (検針後の整理と同じ)
+			int addPt = ((ConfOpt.calc_point == 0) ? ryokin : ryokin + oth[1] + oth[2] + oth[3] + oth[4]) / ConfOpt.per_point;
+			// 切指針は前の行のまま、予想日は切指針までの日数から (検針後の整理と同じ)
+			double pavg = (ci.bomb == 1 && syohi / days < ci.avg_avg) ? ci.avg_avg : syohi / days;
+			string plandate = MySub.date_calc(kdate.ToShortDateString(), (int)((rometer - meter) / ((pavg == 0) ? 0.01 : pavg)));
 			DbFunc.cmd.CommandText = "update data set nyukin_plan=0 ,lastflag=0 where lastflag=1 and cstmid=" + cstm;
 			DbFunc.cmd.ExecuteNonQuery();
-			DbFunc.cmd.CommandText = string.Format(@"INSERT INTO data (cstmid,検針日,前検針日
-				,指針,消費量,平均,料金
+			DbFunc.cmd.CommandText = string.Format(@"INSERT INTO data (cstmid,検針日,予想日,前検針日
+				,指針,消費量,平均,料金,切指針
 				,前月残,期間,前指針,差引残,nyukin_plan
-				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,lastflag)
-				VALUES({0},{1},'{2}',{3},{4},{5},{6},{7},{8},{9},{10},{11},0,0,0,0,{12},0,{12},'',1)",
+				,oth1,oth2,oth3,oth4,prePt,addPt,point,chng,振替済日,振替済額,lastflag)
+				VALUES({0},{1},{17},'{2}',{3},{4},{5},{6},{18},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{21},{22},'','{19}',{20},1)",
 				cstm, DbFunc.dbdate(kdate.ToShortDateString()), pkdate.ToString("MM/dd"), meter, syohi, avg, ryokin,
-				zan, days, pmeter, zan + ryokin, zan + ryokin, point);
+				zan, days, pmeter, zan2, (ci.nyukinNextMonth == 1) ? zan : zan2, oth[1], oth[2], oth[3], oth[4], point,
+				DbFunc.dbdate(plandate), rometer, trnsSumiDate, trnsSumiGaku, addPt, point + addPt);
 			DbFunc.cmd.ExecuteNonQuery();
 			// 請求 (FormBill) は最後の点検の行 (tenken の lastflag=1) と組むので、点検の行がまだない顧客には検針日の行をおく
 			DbFunc.cmd.CommandText = "select count(*) from tenken where lastflag=1 and cstmid=" + cstm;
