@@ -25,6 +25,21 @@ namespace csLPG.Tests
             return DbFunc.cmd.ExecuteScalar();
         }
 
+        // 次に開いた画面 (MessageBox も) で act をして閉じる
+        static void whenShown<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                act(f);
+                f.Close();
+            };
+            t.Start();
+        }
+
         [Fact]
         public void CstmRegSinkiWritesTheCustomerAndItsRows()
         {
@@ -45,6 +60,26 @@ namespace csLPG.Tests
                 Assert.Contains("00123:Yamada", ConfOpt.numCstmsAll);
                 Assert.Equal(true, TestDb.Call(f, "numUsed", 123));
                 Assert.Equal(false, TestDb.Call(f, "numUsed", 124));
+            }
+            DbFunc.close();
+        }
+
+        // 顧客情報の変更: 番号の欄に打った名前は SQL に入れず「存在しません」
+        [Fact]
+        public void CstmRegHenkoTakesOnlyANumberToRead()
+        {
+            open();
+            TestDb.Exec("insert into cstminfo (cstmid,name) values(5,'O''Neil')");
+            using (FormCstmReg f = new FormCstmReg("henko"))
+            {
+                TestDb.Call(f, "FormCstmReg_Load", null, EventArgs.Empty);
+                TestDb.Field<ComboBox>(f, "comboBoxCstm").Text = "O'Neil";
+                whenShown<Form>(m => { });
+                TestDb.Call(f, "readCstm");
+                Assert.Equal("", TestDb.Field<TextBox>(f, "textBoxName").Text);
+                TestDb.Field<ComboBox>(f, "comboBoxCstm").Text = "00005:O'Neil";
+                TestDb.Call(f, "readCstm");
+                Assert.Equal("O'Neil", TestDb.Field<TextBox>(f, "textBoxName").Text);
             }
             DbFunc.close();
         }

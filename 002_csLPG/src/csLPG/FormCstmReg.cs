@@ -334,8 +334,9 @@ namespace csLPG
         {
             if (comboBoxCstm.Text.Trim() == "") return;
             cstm = comboBoxCstm.Text.Split(new char[] { ':' })[0];
+            int.TryParse(cstm, out tmpi);
 
-            DbFunc.createAdapter("select * from cstminfo where cstmid=" + cstm);
+            DbFunc.createAdapter("select * from cstminfo where cstmid=" + tmpi);
             DataTable dt = new DataTable();
             DbFunc.adpt.Fill(dt);
             if (dt.Rows.Count == 0)
