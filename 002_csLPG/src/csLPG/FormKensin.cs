@@ -64,7 +64,7 @@ namespace csLPG {
             kakuninInvisible();
         }
         private void tBxKdate_KeyDown(object sender, KeyEventArgs e) {
-            if (e.KeyCode == Keys.Return) {
+            if (e.KeyCode == Keys.Return && !tBxKdate.ReadOnly) {
                 tmp = tBxKdate.Text.Trim();
                 if (tmp == "") {
                     return;
@@ -502,15 +502,15 @@ namespace csLPG {
             inputInvisible();
             kakuninInvisible();
             string[] words = comboBox1.Text.Split(':');
-            cstm = words[0];
             if (opt == "")
-                currenti = Array.IndexOf(ConfOpt.cstmNums, cstm);
+                currenti = Array.IndexOf(ConfOpt.cstmNums, words[0]);
             else
-                currenti = Array.IndexOf(ConfOpt.cstmNums4kjun, cstm);
+                currenti = Array.IndexOf(ConfOpt.cstmNums4kjun, words[0]);
             if (currenti == -1) {
-                MessageBox.Show(cstm + " は存在しません");
+                MessageBox.Show(words[0] + " は存在しません");
                 return;
             }
+            cstm = words[0];
             comboBox1.SelectedIndex = currenti;
             dgvReset();
             ci = MySub.get_cstm_info(cstm);
