@@ -45,7 +45,7 @@ namespace csLPG
 			{
 				Directory.CreateDirectory(dir);
 			}
-			File2 = ( dir + @"\mujun.txt");
+			File2 = ( dir + Path.DirectorySeparatorChar + "mujun.txt");
 			sw = new StreamWriter(File2, false, Encoding.GetEncoding("Shift_JIS"));
 			// すべての顧客について調査する
 			for (int i = 0; i < ConfOpt.numCstms.Length; i++)
