@@ -51,10 +51,10 @@ namespace csLPG.Tests
                 TestDb.Field<TextBox>(f, "textBoxName").Text = "Yamada";
                 TestDb.Field<TextBox>(f, "textBoxTel").Text = "03-1111";
                 TestDb.Field<TextBox>(f, "textBoxSiyo").Text = "B";
-                TestDb.Field<CheckBox>(f, "checkBoxOfix2").Checked = true;
+                TestDb.Field<TextBox>(f, "textBoxOfix2").Text = "500";
                 TestDb.Field<TextBox>(f, "textBoxKnum").Text = "012-1-1234567";
                 TestDb.Call(f, "btnSave_Click", null, EventArgs.Empty);
-                Assert.Equal("Yamada|03-1111|2|123|1|012-1-1234567", scalar("select name||'|'||tel||'|'||bomb||'|'||kensinjun||'|'||ofix2||'|'||k_num from cstminfo where cstmid=123"));
+                Assert.Equal("Yamada|03-1111|2|123|500|012-1-1234567", scalar("select name||'|'||tel||'|'||bomb||'|'||kensinjun||'|'||ofix2||'|'||k_num from cstminfo where cstmid=123"));
                 Assert.Equal("B", scalar("select siyo from yobi where cstmid=123"));
                 Assert.Equal(1L, Convert.ToInt64(scalar("select count(*) from otheritem where cstmid=123")));
                 Assert.Contains("00123:Yamada", ConfOpt.numCstmsAll);

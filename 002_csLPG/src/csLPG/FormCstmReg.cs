@@ -38,10 +38,10 @@ namespace csLPG
         private TextBox textBoxKnum;
         private TextBox textBoxKname;
         private CheckBox checkBoxHeisen;
-        private CheckBox checkBoxOfix1;
-        private CheckBox checkBoxOfix2;
-        private CheckBox checkBoxOfix3;
-        private CheckBox checkBoxOfix4;
+        private TextBox textBoxOfix1;
+        private TextBox textBoxOfix2;
+        private TextBox textBoxOfix3;
+        private TextBox textBoxOfix4;
         private Button btnSave;
         private Button btnClose;
 
@@ -111,11 +111,6 @@ namespace csLPG
                 if (i == 0 || !string.IsNullOrEmpty(ConfOpt.haiso_center[i])) comboBoxHcenter.Items.Add(i.ToString() + ":" + ConfOpt.haiso_center[i]);
             }
             comboBoxHcenter.SelectedIndex = 0;
-
-            checkBoxOfix1.Text = ConfOpt.oth4item[1];
-            checkBoxOfix2.Text = ConfOpt.oth4item[2];
-            checkBoxOfix3.Text = ConfOpt.oth4item[3];
-            checkBoxOfix4.Text = ConfOpt.oth4item[4];
         }
 
         protected override void Dispose(bool disposing)
@@ -187,6 +182,16 @@ namespace csLPG
                 MessageBox.Show("グループの入力ミスです");
                 textBoxGrp.Focus();
                 return false;
+            }
+            foreach (TextBox t in new TextBox[] { textBoxOfix1, textBoxOfix2, textBoxOfix3, textBoxOfix4 })
+            {
+                if (t.Text.Trim() == "") t.Text = "0";
+                if (!int.TryParse(t.Text, out n))
+                {
+                    MessageBox.Show("固定額の入力ミスです");
+                    t.Focus();
+                    return false;
+                }
             }
             if (mode == "sinki" && textBoxMeter.Text.Trim() == "") textBoxMeter.Text = "0";
             double m;
@@ -281,10 +286,10 @@ namespace csLPG
                     " ,heisen =" + (checkBoxHeisen.Checked ? "1" : "0") +
                     " ,hcenter =" + comboBoxHcenter.Text.Split(':')[0] +
                     " ,memo1 ='" + q(textBoxMemo.Text) +
-                    "' ,ofix1 =" + (checkBoxOfix1.Checked ? "1" : "0") +
-                    " ,ofix2 =" + (checkBoxOfix2.Checked ? "1" : "0") +
-                    " ,ofix3 =" + (checkBoxOfix3.Checked ? "1" : "0") +
-                    " ,ofix4 =" + (checkBoxOfix4.Checked ? "1" : "0") +
+                    "' ,ofix1 =" + textBoxOfix1.Text +
+                    " ,ofix2 =" + textBoxOfix2.Text +
+                    " ,ofix3 =" + textBoxOfix3.Text +
+                    " ,ofix4 =" + textBoxOfix4.Text +
                     " where cstmid=" + cstm;
                 DbFunc.cmd.ExecuteNonQuery();
 
@@ -376,10 +381,10 @@ namespace csLPG
             textBoxGrp.Text = r["grp"].ToString();
             textBoxMemo.Text = r["memo1"].ToString();
             checkBoxHeisen.Checked = r["heisen"].ToString() == "1";
-            checkBoxOfix1.Checked = r["ofix1"].ToString() == "1";
-            checkBoxOfix2.Checked = r["ofix2"].ToString() == "1";
-            checkBoxOfix3.Checked = r["ofix3"].ToString() == "1";
-            checkBoxOfix4.Checked = r["ofix4"].ToString() == "1";
+            textBoxOfix1.Text = r["ofix1"].ToString();
+            textBoxOfix2.Text = r["ofix2"].ToString();
+            textBoxOfix3.Text = r["ofix3"].ToString();
+            textBoxOfix4.Text = r["ofix4"].ToString();
 
             string[] y = MySub.get_yobi(cstm);
             textBoxSiyo.Text = y[0] == "0" ? "" : y[0];
@@ -446,10 +451,10 @@ namespace csLPG
             this.textBoxKnum = new TextBox();
             this.textBoxKname = new TextBox();
             this.checkBoxHeisen = new CheckBox();
-            this.checkBoxOfix1 = new CheckBox();
-            this.checkBoxOfix2 = new CheckBox();
-            this.checkBoxOfix3 = new CheckBox();
-            this.checkBoxOfix4 = new CheckBox();
+            this.textBoxOfix1 = new TextBox();
+            this.textBoxOfix2 = new TextBox();
+            this.textBoxOfix3 = new TextBox();
+            this.textBoxOfix4 = new TextBox();
             this.btnSave = new Button();
             this.btnClose = new Button();
             this.SuspendLayout();
@@ -505,19 +510,12 @@ namespace csLPG
             this.checkBoxHeisen.Text = "閉栓";
             this.checkBoxHeisen.Location = new Point(535, 295);
             this.checkBoxHeisen.Size = new Size(100, 24);
-            this.checkBoxOfix1.Location = new Point(20, 425);
-            this.checkBoxOfix2.Location = new Point(170, 425);
-            this.checkBoxOfix3.Location = new Point(320, 425);
-            this.checkBoxOfix4.Location = new Point(470, 425);
-            this.checkBoxOfix1.Size = new Size(140, 24);
-            this.checkBoxOfix2.Size = new Size(140, 24);
-            this.checkBoxOfix3.Size = new Size(140, 24);
-            this.checkBoxOfix4.Size = new Size(140, 24);
             this.Controls.Add(this.checkBoxHeisen);
-            this.Controls.Add(this.checkBoxOfix1);
-            this.Controls.Add(this.checkBoxOfix2);
-            this.Controls.Add(this.checkBoxOfix3);
-            this.Controls.Add(this.checkBoxOfix4);
+            // その他1-4 の毎月の固定額 (0 = 固定なし、検針後の整理とハンディはこの額を優先する)
+            addItem(ConfOpt.oth4item[1], this.textBoxOfix1, 20, 425, 60);
+            addItem(ConfOpt.oth4item[2], this.textBoxOfix2, 200, 425, 60);
+            addItem(ConfOpt.oth4item[3], this.textBoxOfix3, 380, 425, 60);
+            addItem(ConfOpt.oth4item[4], this.textBoxOfix4, 560, 425, 60);
             //
             // btnSave / btnClose
             //
