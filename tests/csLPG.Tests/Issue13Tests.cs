@@ -158,6 +158,7 @@ namespace csLPG.Tests
         public void AutoReadingBillsLikeKensin()
         {
             Open();
+            ConfOpt.sotoZei = 0;   // 内税 (ほかのテストが外税にしたままでも)
             TestDb.Exec("update Mryokinsyubetu set 基本料金=1500 where rank=0");
             TestDb.Exec("update Tryokin set tanka=500 where rank=0 and \"index\"=1");
             CalcRate.confRate();
