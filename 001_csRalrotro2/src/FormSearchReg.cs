@@ -108,13 +108,7 @@ and k.cstmid <> {3}
 
 			data = new string[n][];
 			string prev_cstmid="";
-			string wk_shubetsu="";
-			string wk_maker="";
-			string wk_kataban="";
 			string wk_cstmid="";
-			string prev_kataban="";
-			string prev_shubetsu="";
-			string prev_maker="";
 			string wk_id="";
 			string prev_id="";
 
@@ -125,9 +119,6 @@ and k.cstmid <> {3}
 				wkstr[1] = string.Format(ConfOpt.cstmidFmt, dtbl.Rows[r]["顧客番号"]);
 				wkstr[2] = dtbl.Rows[r]["氏名"].ToString();
 				wk_cstmid = dtbl.Rows[r]["顧客番号"].ToString();
-				wk_shubetsu = dtbl.Rows[r]["種別"].ToString();
-				wk_maker = dtbl.Rows[r]["メーカー"].ToString();
-				wk_kataban = dtbl.Rows[r]["型式"].ToString();
 				wk_id = dtbl.Rows[r]["id"].ToString();
 
 				wkstr[7] = "";
@@ -143,7 +134,7 @@ and k.cstmid <> {3}
 					wkstr[10] = "";
 				}
 
-				if ((r > 0) && (wk_cstmid == prev_cstmid) && (wk_id == prev_id) && (wk_shubetsu == prev_shubetsu) && (wk_maker == prev_maker) && (wk_kataban == prev_kataban)) {
+				if ((r > 0) && (wk_cstmid == prev_cstmid) && (wk_id == prev_id)) {
 					wkstr[2] = "";
 					wkstr[3] = "";
 					wkstr[4] = "";
@@ -166,9 +157,6 @@ and k.cstmid <> {3}
 				data[r] = wkstr;
 
 				prev_cstmid = wk_cstmid;
-				prev_shubetsu = wk_shubetsu;
-				prev_maker = wk_maker;
-				prev_kataban = wk_kataban;
 				prev_id = wk_id;
 			}
 
