@@ -146,7 +146,7 @@ namespace csLPG {
         private void tBxMeter_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Return) {
                 tmp = tBxMeter.Text;
-                if (!double.TryParse(tmp, out meter)) {
+                if (!double.TryParse(tmp, out _)) {
                     return;
                 }
                 // 日付の妥当性は検針日入力でチェック済みなので省略する
@@ -359,7 +359,7 @@ namespace csLPG {
         private void tBxAvg_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Return) {
                 tmp = tBxAvg.Text;
-                if (!double.TryParse(tmp, out avg)) {
+                if (!double.TryParse(tmp, out _)) {
                     return;
                 }
                 if (ConfOpt.calc_point == 0) {

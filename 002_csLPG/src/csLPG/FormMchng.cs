@@ -159,7 +159,7 @@ namespace csLPG
       if (e.KeyCode == Keys.Return)
       {
         tmp = tBxOldMeter.Text;
-        if (!double.TryParse(tmp, out oldMeter)) return;
+        if (!double.TryParse(tmp, out _)) return;
         oldMeter = MySub.ToHalfAdjust(tmp, 1);
         tBxOldMeter.Text = string.Format("{0:F1}", oldMeter);
         syohi = string.Format("{0:F1}", oldMeter - oldPmeter);
@@ -181,7 +181,7 @@ namespace csLPG
       if (e.KeyCode == Keys.Return)
       {
         tmp = tBxNewMeter.Text;
-        if (!double.TryParse(tmp, out newMeter)) return;
+        if (!double.TryParse(tmp, out _)) return;
         newMeter = MySub.ToHalfAdjust(tmp, 1);
         tBxNewMeter.Text = string.Format("{0:F1}", newMeter);
         tBxNewMeter.ReadOnly = true;
