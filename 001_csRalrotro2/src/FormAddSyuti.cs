@@ -231,8 +231,10 @@ namespace csRalrotro {
 				newid = ( nid + 1 ).ToString();
 
 				DbFunc.cmd.CommandText = string.Format (
-					"insert into syuti (cstmid,id,日付,内容,実施者) values({0},{1},{2},'{3}',{4})",
-					cstmid, newid, date, naiyo.Replace("'", "''"), psn );
+					"insert into syuti (cstmid,id,日付,内容,実施者) values({0},{1},{2},?,{3})",
+					cstmid, newid, date, psn );
+				DbFunc.cmd.Parameters.Clear();
+				DbFunc.cmd.Parameters.AddWithValue("?", naiyo);
 				if ( date != "NULL" )
 					DbFunc.cmd.ExecuteNonQuery();
 				else

@@ -97,14 +97,17 @@ namespace csRalrotro
                                     "   id=" + id.ToString() +
                                     " ,種別=" + type.ToString() +
                                     " ,メーカー=" + maker.ToString() +
-                                    " ,製造番号='" + number.Replace("'", "''") +
-                                    "' ,型式='" + model.Replace("'", "''") +
-                                    "' ,入口=" + inlet.ToString() +
+                                    " ,製造番号=?" +
+                                    " ,型式=?" +
+                                    " ,入口=" + inlet.ToString() +
                                     " ,最大流量=" + string.Format("{0:F1}", flow) +
                                     " ,交換期限=" + DbFunc.dbdate(dateTime.ToShortDateString()) +
                                     " where cstmid=" + result.ToString() +
                                     " and id=" + id.ToString();
                     DbFunc.cmd.CommandText = sql;
+                    DbFunc.cmd.Parameters.Clear();
+                    DbFunc.cmd.Parameters.AddWithValue("?", number);
+                    DbFunc.cmd.Parameters.AddWithValue("?", model);
                     if (DbFunc.cmd.ExecuteNonQuery() == 0)
                     {
                         DbFunc.cmd.CommandText = string.Format("insert into meter (cstmid,id) values({0},{1})", result, id);

@@ -89,12 +89,14 @@ namespace csRalrotro
                                     "   id=" + id.ToString() +
                                     " ,種別=" + type.ToString() +
                                     " ,メーカー=" + maker.ToString() +
-                                    " ,型式='" + model.Replace("'", "''") +
-                                    "' ,流量=" + flow.ToString() +
+                                    " ,型式=?" +
+                                    " ,流量=" + flow.ToString() +
                                     " ,有効年月=" + DbFunc.dbdate(dateTime.ToShortDateString()) +
                                     " where cstmid=" + result.ToString() +
                                     " and id=" + id.ToString();
                     DbFunc.cmd.CommandText = sql;
+                    DbFunc.cmd.Parameters.Clear();
+                    DbFunc.cmd.Parameters.AddWithValue("?", model);
                     if (DbFunc.cmd.ExecuteNonQuery() == 0)
                     {
                         DbFunc.cmd.CommandText = string.Format("insert into reg (cstmid,id) values({0},{1})", result, id);

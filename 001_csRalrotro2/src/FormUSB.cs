@@ -47,8 +47,9 @@ namespace csRalrotro
         private void buttonClose_Click(object sender, EventArgs e)
         {
             ConfOpt.zdrive = comboBox1.Text;
-            DbFunc.cmd.CommandText = string.Format("update Moptions set zdrive='{0}' ", 
-                                        (ConfOpt.zdrive ?? "").Replace("'", "''"));
+            DbFunc.cmd.CommandText = "update Moptions set zdrive=? ";
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", ConfOpt.zdrive ?? "");
             DbFunc.cmd.ExecuteNonQuery();
 
             this.Close();

@@ -115,12 +115,14 @@ namespace csRalrotro
                 this.labelMsg.Text = "名称を入れてください";
                 return;
             }
-            string name = this.textBoxName.Text.Trim().Replace("'", "''");
+            string name = this.textBoxName.Text.Trim();
 
-            DbFunc.cmd.CommandText = "update Mcodetbl set name='" + name + "' where code=" + code.ToString();
+            DbFunc.cmd.CommandText = "update Mcodetbl set name=? where code=" + code.ToString();
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", name);
             if (DbFunc.cmd.ExecuteNonQuery() == 0)
             {
-                DbFunc.cmd.CommandText = "insert into Mcodetbl (code,name) values (" + code.ToString() + ",'" + name + "')";
+                DbFunc.cmd.CommandText = "insert into Mcodetbl (code,name) values (" + code.ToString() + ",?)";
                 DbFunc.cmd.ExecuteNonQuery();
             }
             MyHash.confmyMaker();

@@ -79,7 +79,9 @@ namespace csRalrotro
                 DbFunc.cmd.ExecuteNonQuery();
                 if (name != "")
                 {
-                    DbFunc.cmd.CommandText = "insert into Mcodetbl (code,name) values (" + code.ToString() + ",'" + name.Replace("'", "''") + "')";
+                    DbFunc.cmd.CommandText = "insert into Mcodetbl (code,name) values (" + code.ToString() + ",?)";
+                    DbFunc.cmd.Parameters.Clear();
+                    DbFunc.cmd.Parameters.AddWithValue("?", name);
                     DbFunc.cmd.ExecuteNonQuery();
                 }
             }

@@ -13,6 +13,8 @@ namespace System.Data.OleDb
             select = new OleDbCommand(selectCommandText, connection);
         }
 
+        public OleDbCommand SelectCommand { get { return select; } }
+
         // Adds the rows (and the missing columns, typed) to the table; returns the number of rows.
         public int Fill(DataTable table)
         {

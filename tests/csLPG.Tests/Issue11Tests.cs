@@ -122,14 +122,25 @@ namespace csLPG.Tests
                     TestDb.Field<TextBox>(s, "textBoxKigen").Text = "R7.4";
                     TestDb.Call(s, "textBoxKigen_KeyDown", null, new KeyEventArgs(Keys.Enter));
                     Assert.Equal("", TestDb.Field<TextBox>(s, "textBoxKigen").Text);
-                    TestDb.Field<TextBox>(s, "textBoxNum").Text = "999";
+                    TestDb.Field<TextBox>(s, "textBoxNum").Text = "99'9";
                     TestDb.Field<TextBox>(s, "textBoxKigen").Text = "06-03";
                     TestDb.Call(s, "buttonSave_Click", null, EventArgs.Empty);
                 }
-                Assert.Equal("999", Scalar("select 番号 from bomb where 整理番号='A1'"));
+                Assert.Equal("99'9", Scalar("select 番号 from bomb where 整理番号='A1'"));
                 Assert.Equal(12, Convert.ToInt32(Scalar("select location from bomb where 整理番号='A1'")));
                 Assert.Equal(new DateTime(ConfOpt.nengo_kanzan + 6, 3, 15), Scalar("select 期限s from bomb where 整理番号='A1'"));
                 TestDb.Call(f, "rmBomb", "A2");
+                // 新規の容器 (引用符のある整理番号と記号)
+                using (FormBombRegSub s = new FormBombRegSub("sinki"))
+                {
+                    TestDb.Call(s, "FormBombRegSub_Load", null, EventArgs.Empty);
+                    TestDb.Field<TextBox>(s, "textBoxTenBan").Text = "B'1";
+                    TestDb.Field<TextBox>(s, "textBoxKg").Text = "50";
+                    TestDb.Field<TextBox>(s, "textBoxKigo").Text = "L'P";
+                    TestDb.Call(s, "buttonSave_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("L'P", Scalar("select 記号 from bomb where 整理番号='B''1'"));
+                TestDb.Call(f, "rmBomb", "B'1");
                 TestDb.Call(f, "updateList");
                 Assert.Equal(2, g.Rows.Count);
                 // 見出しで並べ替えた一覧でも、選んだ行の容器を変更・削除する
@@ -159,7 +170,7 @@ namespace csLPG.Tests
                 Assert.Equal(2, g.Rows.Count);
                 TestDb.Call(f, "rmHis", 0);
                 // 見出しで並べ替えた一覧でも、選んだ行 (いちばん新しい 佐藤) を消す
-                MySub.passbomb("12", "佐藤", "2024/03/01", new[] { "A1" });
+                MySub.passbomb("12", "O'Hara", "2024/03/01", new[] { "A1" });
                 TestDb.Call(f, "buttonDisp_Click", null, EventArgs.Empty);
                 g.Sort(g.Columns["日付"], System.ComponentModel.ListSortDirection.Descending);
                 TestDb.Call(f, "rmHis", 0);

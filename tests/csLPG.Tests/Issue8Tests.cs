@@ -165,7 +165,7 @@ namespace csLPG.Tests
                 f.Show();
                 System.Data.DataTable dt = TestDb.Field<System.Data.DataTable>(f, "dtbl");
                 System.Data.DataRow r = dt.NewRow();
-                r["銀行名"] = "Mizuho";
+                r["銀行名"] = "Mizuho's";
                 r["銀行番号"] = 1;
                 dt.Rows.Add(r);
                 dt.Rows.Add(dt.NewRow());
@@ -173,7 +173,7 @@ namespace csLPG.Tests
                 r["振替日"] = new DateTime(2026, 1, 27);
                 Assert.Equal(true, TestDb.Call(f, "saveList"));
                 Assert.Equal("0001", ConfOpt.banks[1].bank_num);
-                Assert.Equal("Mizuho", ConfOpt.banks[1].bank_name);
+                Assert.Equal("Mizuho's", ConfOpt.banks[1].bank_name);
                 TestDb.Call(f, "updateList");
                 DataGridView g = TestDb.Field<DataGridView>(f, "dataGridView1");
                 g.Rows[0].Cells["銀行番号"].Value = 2;
@@ -190,7 +190,7 @@ namespace csLPG.Tests
                 dt.Rows[0]["振替日"] = DateTime.MinValue;   // Mono が空にした日付のセルから返す値
                 Assert.Equal(false, TestDb.Call(f, "saveList"));
             }
-            Assert.Equal("1:Mizuho:2,2:Oita:3", scalar("select group_concat(id||':'||銀行名||':'||銀行番号) from Mginko where id>0"));
+            Assert.Equal("1:Mizuho's:2,2:Oita:3", scalar("select group_concat(id||':'||銀行名||':'||銀行番号) from Mginko where id>0"));
             DbFunc.close();
         }
 
@@ -223,17 +223,17 @@ namespace csLPG.Tests
             {
                 TestDb.Call(f, "FormAddressMenu_Load", null, EventArgs.Empty);
                 Assert.Equal(true, TestDb.Call(f, "addCity", "Mito"));
-                Assert.Equal(true, TestDb.Call(f, "addTown", "Omachi"));
+                Assert.Equal(true, TestDb.Call(f, "addTown", "O'machi"));
                 Assert.Equal(false, TestDb.Call(f, "addCity", "Mito"));
             }
-            Assert.Equal("1|0||1|1|Omachi", scalar("select group_concat(city||'|'||code||'|'||jusyo,'|') from (select * from pre_jusyo2 where city=1 order by code)"));
+            Assert.Equal("1|0||1|1|O'machi", scalar("select group_concat(city||'|'||code||'|'||jusyo,'|') from (select * from pre_jusyo2 where city=1 order by code)"));
             using (FormCstmReg c = new FormCstmReg("sinki"))
             {
                 TestDb.Call(c, "FormCstmReg_Load", null, EventArgs.Empty);
                 ComboBox a1 = TestDb.Field<ComboBox>(c, "comboBoxAddr1");
                 a1.SelectedIndex = 1;
                 Assert.Equal("Mito", a1.Text);
-                Assert.Equal(new object[] { "", "Omachi" }, TestDb.Field<ComboBox>(c, "comboBoxAddr2").Items.Cast<object>().ToArray());
+                Assert.Equal(new object[] { "", "O'machi" }, TestDb.Field<ComboBox>(c, "comboBoxAddr2").Items.Cast<object>().ToArray());
             }
             DbFunc.close();
         }

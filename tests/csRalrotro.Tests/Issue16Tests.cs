@@ -96,10 +96,10 @@ namespace csRalrotro.Tests
                 f.Show();
                 Assert.Equal(3, field<DataGridView>(f, "dataGridView1").Rows.Count);   // 50-52
                 field<TextBox>(f, "textBoxCode").Text = "53";
-                field<TextBox>(f, "textBoxName").Text = "超音波メータ";
+                field<TextBox>(f, "textBoxName").Text = "超音波メータ (Kaz's)";
                 call(f, "buttonReg_Click", null, EventArgs.Empty);
-                Assert.Equal("超音波メータ", scalar("select name from Mcodetbl where code=53"));
-                Assert.Equal("超音波メータ", MyHash.myCode["53"]);
+                Assert.Equal("超音波メータ (Kaz's)", scalar("select name from Mcodetbl where code=53"));
+                Assert.Equal("超音波メータ (Kaz's)", MyHash.myCode["53"]);
                 Assert.Equal(4, field<DataGridView>(f, "dataGridView1").Rows.Count);
 
                 field<TextBox>(f, "textBoxName").Text = "膜式";
@@ -131,10 +131,10 @@ namespace csRalrotro.Tests
                 DataGridView g = field<DataGridView>(f, "dataGridView1");
                 Assert.Equal(20.25f, g.Font.Size);
                 Assert.Equal("9020", g.Rows[0].Cells[0].Value);
-                g.Rows[1].Cells[1].Value = "ガス漏れ警報器を設置してください";
+                g.Rows[1].Cells[1].Value = "ガス漏れ警報器を設置してください (Sato's)";
                 call(f, "buttonReg_Click", null, EventArgs.Empty);
-                Assert.Equal("ガス漏れ警報器を設置してください", scalar("select name from Mcodetbl where code=9021"));
-                Assert.Equal("ガス漏れ警報器を設置してください", MyHash.myCode["9021"]);
+                Assert.Equal("ガス漏れ警報器を設置してください (Sato's)", scalar("select name from Mcodetbl where code=9021"));
+                Assert.Equal("ガス漏れ警報器を設置してください (Sato's)", MyHash.myCode["9021"]);
 
                 // 空にした行は削除
                 g.Rows[1].Cells[1].Value = "";
@@ -150,8 +150,8 @@ namespace csRalrotro.Tests
             using (MainForm m = start())
             {
                 Encoding sj = Encoding.GetEncoding("shift_jis");
-                File.WriteAllText(ConfOpt.workdir + "\\csv\\gasMeter.csv", "2,2,52,300,A123,マイコン形,61,2.5,2034/06/01\r\n9,1,50,300,X,Y,61,1.0,2034/06/01\r\n1,2,50,300,X,Y,61,1.0\r\n", sj);
-                File.WriteAllText(ConfOpt.workdir + "\\csv\\reg.csv", "3,2,0,100,単段式,5.0,2035/01/01\r\n9,1,0,100,X,1.0,2035/01/01\r\n1,2,0,100,X,1.0\r\n", sj);
+                File.WriteAllText(ConfOpt.workdir + "\\csv\\gasMeter.csv", "2,2,52,300,A'123,マイコン形,61,2.5,2034/06/01\r\n9,1,50,300,X,Y,61,1.0,2034/06/01\r\n1,2,50,300,X,Y,61,1.0\r\n", sj);
+                File.WriteAllText(ConfOpt.workdir + "\\csv\\reg.csv", "3,2,0,100,単段式'A,5.0,2035/01/01\r\n9,1,0,100,X,1.0,2035/01/01\r\n1,2,0,100,X,1.0\r\n", sj);
                 using (FormCsvMeter f = new FormCsvMeter())
                 {
                     f.Show();
@@ -160,7 +160,7 @@ namespace csRalrotro.Tests
                     Assert.Contains("取込成功　2", items);
                     Assert.Contains("9 という顧客番号は存在しませんでした", items);
                     Assert.Contains("1 の交換期限のミス", items);   // 期限の欄がない
-                    Assert.Equal("マイコン形", scalar("select 型式 from meter where cstmid=2 and id=2"));
+                    Assert.Equal("A'123|マイコン形", scalar("select 製造番号||'|'||型式 from meter where cstmid=2 and id=2"));
                     Assert.Null(scalar("select 型式 from meter where cstmid=9"));
                     f.Close();
                 }
@@ -170,7 +170,7 @@ namespace csRalrotro.Tests
                     call(f, "buttonImport_Click", null, EventArgs.Empty);
                     Assert.Contains("9 という顧客番号は存在しませんでした", field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()));
                     Assert.Contains("1 の有効年月のミス", field<ListBox>(f, "listBox1").Items.Cast<object>().Select(o => o.ToString()));
-                    Assert.Equal("単段式", scalar("select 型式 from reg where cstmid=3 and id=2"));
+                    Assert.Equal("単段式'A", scalar("select 型式 from reg where cstmid=3 and id=2"));
                     f.Close();
                 }
             }

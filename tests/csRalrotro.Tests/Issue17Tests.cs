@@ -151,7 +151,7 @@ namespace csRalrotro.Tests
                 f.Show();
                 field<TextBox>(f, "textBoxCstm1").Text = "1";
                 field<TextBox>(f, "textBoxCstm2").Text = "2";
-                field<ComboBox>(f, "comboBoxContent").SelectedIndex = 1;
+                field<ComboBox>(f, "comboBoxContent").Text = "定期保安点検 (Sato's)";
                 // 実施者なしは断る
                 Assert.Contains("実施者を指定してください", answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty)));
                 Assert.Equal("0", scalar("cshoan2", "select count(*) from syuti"));
@@ -159,7 +159,7 @@ namespace csRalrotro.Tests
                 field<ComboBox>(f, "comboBoxPerson").SelectedIndex = 1;
                 Assert.Contains("追加しました", answering(() => call(f, "buttonAdd_Click", null, EventArgs.Empty)));
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), scalar("cshoan2", "select substr(日付,1,10) from syuti where cstmid=2 and id=1"));
-                Assert.Equal("定期保安点検", scalar("cshoan2", "select 内容 from syuti where cstmid=1 and id=1"));
+                Assert.Equal("定期保安点検 (Sato's)", scalar("cshoan2", "select 内容 from syuti where cstmid=1 and id=1"));
 
                 // ガス灯油検針 (csLPG2) で検針の年月を書き損じても、次に選ぶ検針配送管理は csLPG1 のまま
                 File.Copy(Path.Combine(repo, "002_csLPG", "bin", "Debug", "net48", "sample"), "C:\\0csLpg2\\data\\cslpg2.mdb");
@@ -215,7 +215,8 @@ namespace csRalrotro.Tests
                 Assert.DoesNotContain("where cstmid=00001;", data);
                 Assert.Contains("insert into Msyuti_bunsyo values(2,'定期保安点検');", File.ReadAllText(d + "tabletCode.sql"));
                 Assert.Contains("noPref,", File.ReadAllText(d + "option.txt"));
-                f.Close();
+                call(f, "buttonClose_Click", null, EventArgs.Empty);
+                Assert.Equal("H", scalar("cshoan2", "select zdrive from Moptions"));
             }
         }
 

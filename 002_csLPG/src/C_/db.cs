@@ -69,9 +69,10 @@ namespace csLPG
             cn4hoan.Dispose();
         }
 
-        public static void createAdapter(string sql)
+        public static void createAdapter(string sql, params object[] values)
         {
             adpt = new OleDbDataAdapter(sql, cn);
+            foreach (object v in values) adpt.SelectCommand.Parameters.AddWithValue("?", v);
         }
 
         // mdbに保存する際に、# で囲んで、空なら　NULL

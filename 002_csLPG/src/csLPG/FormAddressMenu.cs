@@ -89,7 +89,9 @@ namespace csLPG
             name = name.Trim();
             if (name == "" || listBox1.Items.Contains(name)) return false;
             int code = listBox1.Items.Count + 1;
-            DbFunc.cmd.CommandText = string.Format("insert into pre_jusyo1 (code,jusyo) values({0},'{1}')", code, name.Replace("'", "''"));
+            DbFunc.cmd.CommandText = string.Format("insert into pre_jusyo1 (code,jusyo) values({0},?)", code);
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", name);
             DbFunc.cmd.ExecuteNonQuery();
             DbFunc.cmd.CommandText = string.Format("insert into pre_jusyo2 (city,code,jusyo) values({0},0,'')", code);
             DbFunc.cmd.ExecuteNonQuery();
@@ -106,8 +108,10 @@ namespace csLPG
             name = name.Trim();
             int city = listBox1.SelectedIndex + 1;
             if (city <= 0 || name == "" || listBox2.Items.Contains(name)) return false;
-            DbFunc.cmd.CommandText = string.Format("insert into pre_jusyo2 (city,code,jusyo) values({0},{1},'{2}')",
-                city, listBox2.Items.Count + 1, name.Replace("'", "''"));
+            DbFunc.cmd.CommandText = string.Format("insert into pre_jusyo2 (city,code,jusyo) values({0},{1},?)",
+                city, listBox2.Items.Count + 1);
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", name);
             DbFunc.cmd.ExecuteNonQuery();
             updateList2();
             return true;
@@ -127,7 +131,9 @@ namespace csLPG
         {
             int n = listBox1.SelectedIndex;
             if (n < 0 || textBox1.Text.Trim() == "") return;
-            DbFunc.cmd.CommandText = string.Format("update pre_jusyo1 set jusyo='{0}' where code={1}", textBox1.Text.Trim().Replace("'", "''"), n + 1);
+            DbFunc.cmd.CommandText = string.Format("update pre_jusyo1 set jusyo=? where code={0}", n + 1);
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", textBox1.Text.Trim());
             DbFunc.cmd.ExecuteNonQuery();
             updateList1();
             listBox1.SelectedIndex = n;
@@ -137,8 +143,10 @@ namespace csLPG
         {
             int n = listBox2.SelectedIndex;
             if (n < 0 || textBox2.Text.Trim() == "") return;
-            DbFunc.cmd.CommandText = string.Format("update pre_jusyo2 set jusyo='{0}' where city={1} and code={2}",
-                textBox2.Text.Trim().Replace("'", "''"), listBox1.SelectedIndex + 1, n + 1);
+            DbFunc.cmd.CommandText = string.Format("update pre_jusyo2 set jusyo=? where city={0} and code={1}",
+                listBox1.SelectedIndex + 1, n + 1);
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", textBox2.Text.Trim());
             DbFunc.cmd.ExecuteNonQuery();
             updateList2();
         }

@@ -47,7 +47,7 @@ namespace csLPG
             dataGridView1.DataSource = dtbl;
         }
 
-        // SQL に書く値
+        // SQL に書く値。文字列は ? とし、値は DbFunc.cmd のパラメータに足す
         private string sqlValue(DataRow r, DataColumn c)
         {
             if (r[c] == DBNull.Value || r[c].ToString() == "")
@@ -56,7 +56,11 @@ namespace csLPG
                 if (c.DataType == typeof(DateTime)) return "NULL";
                 return "0";
             }
-            if (c.DataType == typeof(string)) return "'" + r[c].ToString().Replace("'", "''") + "'";
+            if (c.DataType == typeof(string))
+            {
+                DbFunc.cmd.Parameters.AddWithValue("?", r[c].ToString());
+                return "?";
+            }
             if (c.DataType == typeof(DateTime)) return DbFunc.dbdate(((DateTime)r[c]).ToShortDateString());
             return r[c].ToString();
         }
@@ -79,6 +83,7 @@ namespace csLPG
             int id = int.Parse(DbFunc.cmd.ExecuteScalar().ToString());
             foreach (DataRow r in dtbl.Rows)
             {
+                DbFunc.cmd.Parameters.Clear();
                 if (r.RowState == DataRowState.Added && r["銀行名"].ToString().Trim() != "")
                 {
                     id++;

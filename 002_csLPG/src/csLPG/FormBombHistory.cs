@@ -39,9 +39,8 @@ namespace csLPG
 
         private void updateList()
         {
-            sqlStr = "select bomb as 整理番号,hdate as 日付,name as 氏名 from bomb_his where bomb='"
-                + textBoxBomb.Text.Trim().Replace("'", "''") + "' order by hdate";
-            DbFunc.createAdapter(sqlStr);
+            sqlStr = "select bomb as 整理番号,hdate as 日付,name as 氏名 from bomb_his where bomb=? order by hdate";
+            DbFunc.createAdapter(sqlStr, textBoxBomb.Text.Trim());
             dtbl = new DataTable();
             DbFunc.adpt.Fill(dtbl);
             dataGridView1.DataSource = dtbl;
@@ -65,9 +64,12 @@ namespace csLPG
         private void rmHis(int row)
         {
             DataRow r = ((DataRowView)dataGridView1.Rows[row].DataBoundItem).Row;
-            DbFunc.cmd.CommandText = "delete from bomb_his where bomb='" + r["整理番号"].ToString().Replace("'", "''")
-                + "' and hdate=" + DbFunc.dbdate(((DateTime)r["日付"]).ToShortDateString())
-                + " and name='" + r["氏名"].ToString().Replace("'", "''") + "'";
+            DbFunc.cmd.CommandText = "delete from bomb_his where bomb=?"
+                + " and hdate=" + DbFunc.dbdate(((DateTime)r["日付"]).ToShortDateString())
+                + " and name=?";
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", r["整理番号"].ToString());
+            DbFunc.cmd.Parameters.AddWithValue("?", r["氏名"].ToString());
             DbFunc.cmd.ExecuteNonQuery();
         }
 

@@ -105,7 +105,9 @@ namespace csLPG
 
         private void rmBomb(string tenban)
         {
-            DbFunc.cmd.CommandText = "delete from bomb where 整理番号='" + tenban.Replace("'", "''") + "'";
+            DbFunc.cmd.CommandText = "delete from bomb where 整理番号=?";
+            DbFunc.cmd.Parameters.Clear();
+            DbFunc.cmd.Parameters.AddWithValue("?", tenban);
             DbFunc.cmd.ExecuteNonQuery();
         }
 

@@ -252,17 +252,17 @@ namespace csLPG
 			}
 		
 			sqlStr = string.Format("update bomb set " +
-				"\r\n					整理番号='{1}'"+
-				"\r\n					,容量={2}"+
-				"\r\n					,記号='{3}'"+
-				"\r\n					,番号='{4}'"+
-				"\r\n					,製造={5}"+
-				"\r\n					,検査={6}"+
-				"\r\n					,期限='{7}'"+
-				"\r\n					,期限s={8}"+
-				"\r\n					,location={9} "+
-				"\r\n					where 整理番号='{0}'  And 容量={10}",
-				sqlEsc(tenbanOld),sqlEsc(ary[1]),ary[2],sqlEsc(ary[3]),sqlEsc(ary[4]),seizo,kensa,sqlEsc(ary[7]),kigens,locationStr,kgOld);
+				"\r\n					整理番号=?"+
+				"\r\n					,容量={0}"+
+				"\r\n					,記号=?"+
+				"\r\n					,番号=?"+
+				"\r\n					,製造={1}"+
+				"\r\n					,検査={2}"+
+				"\r\n					,期限=?"+
+				"\r\n					,期限s={3}"+
+				"\r\n					,location={4} "+
+				"\r\n					where 整理番号=?  And 容量={5}",
+				ary[2],seizo,kensa,kigens,locationStr,kgOld);
 
 			//ここから追加チェック処理
 			if( this.textBoxTenBan.Text.Trim() == "" ){
@@ -285,6 +285,9 @@ namespace csLPG
 			//ここまで
 
 			DbFunc.cmd.CommandText = sqlStr;
+			DbFunc.cmd.Parameters.Clear();
+			foreach (string s in new string[] { ary[1], ary[3], ary[4], ary[7], tenbanOld })
+				DbFunc.cmd.Parameters.AddWithValue("?", s);
 			DbFunc.cmd.ExecuteNonQuery();
 			return true;
 		}
@@ -344,16 +347,13 @@ namespace csLPG
 
 			DbFunc.cmd.CommandText = string.Format(
 				"insert into bomb (整理番号,容量,記号,番号,製造,検査,期限,期限s,location)" +
-				"\r\n				values('{1}',{2},'{3}','{4}',{5},{6},'{7}',{8},{9})",0,sqlEsc(ary[1]),ary[2],sqlEsc(ary[3]),sqlEsc(ary[4]),seizo,kensa,sqlEsc(ary[7]),kigens,0);
+				"\r\n				values(?,{0},?,?,{1},{2},?,{3},{4})",ary[2],seizo,kensa,kigens,0);
+			DbFunc.cmd.Parameters.Clear();
+			foreach (string s in new string[] { ary[1], ary[3], ary[4], ary[7] })
+				DbFunc.cmd.Parameters.AddWithValue("?", s);
 			DbFunc.cmd.ExecuteNonQuery();
 			
 			return true;
-		}
-
-		//SQL文字列リテラル用にシングルクォートをエスケープ
-		private static string sqlEsc(string s)
-		{
-			return s == null ? "" : s.Replace("'","''");
 		}
 
 		/// <summary>
