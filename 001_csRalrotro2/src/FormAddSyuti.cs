@@ -242,6 +242,7 @@ namespace csRalrotro {
 				
 			}
 
+			DbFunc.cmd.Parameters.Clear();
 			System.Windows.Forms.MessageBox.Show ( "追加しました" );
 
 		}

@@ -109,6 +109,7 @@ namespace csRalrotro
                 }
             }
 
+            DbFunc.cmd.Parameters.Clear();
             if (num == 0)
                 this.listBox1.Items.Add("取り込むデータがありませんでした");
 

@@ -51,6 +51,7 @@ namespace csRalrotro
             DbFunc.cmd.Parameters.Clear();
             DbFunc.cmd.Parameters.AddWithValue("?", ConfOpt.zdrive ?? "");
             DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.Parameters.Clear();
 
             this.Close();
         }

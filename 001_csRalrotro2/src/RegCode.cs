@@ -125,6 +125,7 @@ namespace csRalrotro
                 DbFunc.cmd.CommandText = "insert into Mcodetbl (code,name) values (" + code.ToString() + ",?)";
                 DbFunc.cmd.ExecuteNonQuery();
             }
+            DbFunc.cmd.Parameters.Clear();
             MyHash.confmyMaker();
             this.labelMsg.Text = code.ToString() + " を登録しました";
             showList();

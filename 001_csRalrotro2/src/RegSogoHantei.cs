@@ -85,6 +85,7 @@ namespace csRalrotro
                     DbFunc.cmd.ExecuteNonQuery();
                 }
             }
+            DbFunc.cmd.Parameters.Clear();
             MyHash.confmyMaker();
             this.labelMsg.Text = "登録しました";
         }

@@ -93,6 +93,7 @@ namespace csLPG
             DbFunc.cmd.Parameters.Clear();
             DbFunc.cmd.Parameters.AddWithValue("?", name);
             DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.Parameters.Clear();
             DbFunc.cmd.CommandText = string.Format("insert into pre_jusyo2 (city,code,jusyo) values({0},0,'')", code);
             DbFunc.cmd.ExecuteNonQuery();
             updateList1();
@@ -113,6 +114,7 @@ namespace csLPG
             DbFunc.cmd.Parameters.Clear();
             DbFunc.cmd.Parameters.AddWithValue("?", name);
             DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.Parameters.Clear();
             updateList2();
             return true;
         }
@@ -135,6 +137,7 @@ namespace csLPG
             DbFunc.cmd.Parameters.Clear();
             DbFunc.cmd.Parameters.AddWithValue("?", textBox1.Text.Trim());
             DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.Parameters.Clear();
             updateList1();
             listBox1.SelectedIndex = n;
         }
@@ -148,6 +151,7 @@ namespace csLPG
             DbFunc.cmd.Parameters.Clear();
             DbFunc.cmd.Parameters.AddWithValue("?", textBox2.Text.Trim());
             DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.Parameters.Clear();
             updateList2();
         }
 

@@ -109,6 +109,7 @@ namespace csLPG
                     DbFunc.cmd.ExecuteNonQuery();
                 }
             }
+            DbFunc.cmd.Parameters.Clear();
             ConfOpt.confBanks();
             return true;
         }

@@ -71,6 +71,7 @@ namespace csLPG
             DbFunc.cmd.Parameters.AddWithValue("?", r["整理番号"].ToString());
             DbFunc.cmd.Parameters.AddWithValue("?", r["氏名"].ToString());
             DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.Parameters.Clear();
         }
 
         protected override void Dispose(bool disposing)

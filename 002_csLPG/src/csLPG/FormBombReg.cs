@@ -109,6 +109,7 @@ namespace csLPG
             DbFunc.cmd.Parameters.Clear();
             DbFunc.cmd.Parameters.AddWithValue("?", tenban);
             DbFunc.cmd.ExecuteNonQuery();
+            DbFunc.cmd.Parameters.Clear();
         }
 
         protected override void Dispose(bool disposing)

@@ -289,6 +289,7 @@ namespace csLPG
 			foreach (string s in new string[] { ary[1], ary[3], ary[4], ary[7], tenbanOld })
 				DbFunc.cmd.Parameters.AddWithValue("?", s);
 			DbFunc.cmd.ExecuteNonQuery();
+			DbFunc.cmd.Parameters.Clear();
 			return true;
 		}
 
@@ -352,6 +353,7 @@ namespace csLPG
 			foreach (string s in new string[] { ary[1], ary[3], ary[4], ary[7] })
 				DbFunc.cmd.Parameters.AddWithValue("?", s);
 			DbFunc.cmd.ExecuteNonQuery();
+			DbFunc.cmd.Parameters.Clear();
 			
 			return true;
 		}
